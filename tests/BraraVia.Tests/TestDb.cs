@@ -12,7 +12,7 @@ namespace BraraVia.Tests
     /// </summary>
     public static class TestDb
     {
-        public const string DBName = "bims_test";
+        public static readonly string DBName = System.Environment.GetEnvironmentVariable("BIMS_TEST_DB") ?? "bims_test";
 
         public static string ConnStr
         {
