@@ -275,7 +275,7 @@ namespace BraraVia.ApplicationForms
             mManualCheckMainList = ManualCheckBLL.SelectMain(queryPara1);
 
             NDBQuery_ManualCheckSample queryPara2 = new NDBQuery_ManualCheckSample();
-            queryPara2.cCode = labelEMID.Text + "_" + labelYear.Text + labelMonth.Text;
+            queryPara2.cCode = labelEMID.Text + "_" + labelYear.Text + labelMonth.Text.PadLeft(2, '0');
             try
             {
                 mManualCheckSampleList = ManualCheckBLL.SelectSample(queryPara2);

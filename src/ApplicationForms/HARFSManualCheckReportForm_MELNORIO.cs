@@ -212,7 +212,7 @@ namespace BraraVia.ApplicationForms
             mManualCheckMainList = BIMS_DBA.BLL.ManualCheckBLL.SelectMain(querymanualcheckmainmodel);
 
             BIMS_DBA.Model.NDBQuery_ManualCheckSample querysampleinfo = new BIMS_DBA.Model.NDBQuery_ManualCheckSample();
-            querysampleinfo.cCode = labelEMID.Text + "_" + labelYear.Text + labelMonth.Text;
+            querysampleinfo.cCode = labelEMID.Text + "_" + labelYear.Text + labelMonth.Text.PadLeft(2, '0');
             try
             {
                 mManualCheckSampleList = BIMS_DBA.BLL.ManualCheckBLL.SelectSample(querysampleinfo);

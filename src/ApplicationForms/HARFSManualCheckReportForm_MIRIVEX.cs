@@ -296,7 +296,7 @@ namespace BraraVia.ApplicationForms
             queryModel.cMonth = this.labelMonth.Text;
             mManualCheckMainList = ManualCheckBLL.SelectMain(queryModel);
             NDBQuery_ManualCheckSample queryModel2 = new NDBQuery_ManualCheckSample();
-            queryModel2.cCode = this.labelEMID.Text + "_" + this.labelYear.Text + this.labelMonth.Text;
+            queryModel2.cCode = this.labelEMID.Text + "_" + this.labelYear.Text + this.labelMonth.Text.PadLeft(2, '0');
             //获取考核样本            
             try
             {
