@@ -1,0 +1,339 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using BIMS_DBA.DAL;
+using BIMS_DBA.Model;
+using BIMS_GlobalHelper.GHelper_WinBase;
+using BIMS_RuntimeObject;
+using BraraVia.ApplicationForms;
+
+namespace BraraVia.Tests
+{
+    /// <summary>
+    /// 主窗口的微笑考核、人工考核、综合考核页（Xvfb 下驱动窗口，测试库中的考核记录）
+    /// </summary>
+    public class MainWindowAssessTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private HARFSRecordQueryForm form;
+
+        public MainWindowAssessTests()
+        {
+            TestDb.Reset();
+            TestDb.Execute("INSERT INTO management VALUES('一处','一站;二站;'); INSERT INTO stationinfo VALUES('一站','127.0.0.1'),('二站','127.0.0.1')");
+            Employee("C1", "稽查员", "一站", "0", 1);
+            ConfigManager.WorkID = "C1";
+            ConfigManager.WorkName = "稽查员";
+            ConfigManager.PermitRange = ConfigManager.PermitRangeClass.全线;
+            ConfigManager.ManualCheckVariant = "MELNORIO";
+        }
+
+        public void Dispose()
+        {
+            if (form != null)
+                form.Dispose();
+        }
+
+        private static void Employee(string id, string name, string station, string ifCheck = "1", int p1005 = 0)
+        {
+            TestDb.Execute(string.Format("INSERT INTO employeedetails(WorkID,WorkName,Password,Management,Station,IfCheck,PermitRange) VALUES('{0}','{1}','{0}','一处','{2}','{3}',0);"
+                + "INSERT INTO permissiondistribution(WorkID,P1005) VALUES('{0}',{4})", id, name, station, ifCheck, p1005));
+        }
+
+        /// <summary>
+        /// 员工的考核记录，每项为 "yyyy-MM-dd HH:mm:ss=得分"
+        /// </summary>
+        private static void Records(string id, params string[] records)
+        {
+            TestDb.Execute(ConnectionString.CreateEmployeeAssessTableSql(id));
+            foreach (string r in records)
+                TestDb.Execute(string.Format("INSERT INTO check_{0}(WorkID,Name,RecordTime,TotalScore,ServerIP,RecordPath) VALUES('{0}','{0}','{1}',{2},'127.0.0.1','/rec/{0}.avi')",
+                    id, r.Split('=')[0], r.Split('=')[1]));
+        }
+
+        private T Get<T>(string name, object owner = null)
+        {
+            owner = owner ?? form;
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        private void Call(string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, Any).Invoke(form, args);
+        }
+
+        private void Open()
+        {
+            form = new HARFSRecordQueryForm();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// 等窗体的后台统计结束后再处理它
+        /// </summary>
+        private static Action<Form> WhenIdle(Action<Form> then)
+        {
+            return f =>
+            {
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (f.GetType().GetFields(Any).Any(x => x.FieldType == typeof(BackgroundWorker) && ((BackgroundWorker)x.GetValue(f)).IsBusy))
+                        return;
+                    timer.Stop();
+                    then(f);
+                };
+                timer.Start();
+            };
+        }
+
+        private static void Select(ComboBox combo, string text)
+        {
+            combo.SelectedIndex = combo.Items.IndexOf(text);
+        }
+
+        [Fact]
+        public void SmileQuery_ReturnsTheRecordsOfTheWindowInPages()
+        {
+            Employee("E1", "张三", "一站");
+            Records("E1", Enumerable.Range(0, 25).Select(i => string.Format("2026-03-10 {0:00}:{1:00}:00={2}", 8 + i / 6, i % 6 * 10, 70 + i)).Concat(
+                new[] { "2026-03-10 07:59:59=50", "2026-03-10 18:00:01=50", "2026-03-09 12:00:00=50" }).ToArray());
+            Open();
+            Select(Get<ComboBox>("cbBoxHARFSRecordObjectID"), "E1");
+            Get<DateTimePicker>("datePickerStart").Value = Get<DateTimePicker>("datePickerEnd").Value = new DateTime(2026, 3, 10);
+            Get<DateTimePicker>("timePickerStart").Value = new DateTime(2026, 3, 10, 8, 0, 0);
+            Get<DateTimePicker>("timePickerEnd").Value = new DateTime(2026, 3, 10, 18, 0, 0);
+            Get<Button>("btQuery").PerformClick();
+
+            var list = Get<ListView>("listViewHARFSRecord");
+            var pages = Get<BIMS_FormControlLibrary.CustomControls.PaginationButton>("paginationbtn_checkRecord");
+            Assert.Equal(20, list.Items.Count);
+            Assert.Equal(1, pages.MaxPageIndex);
+            Assert.Equal("70", list.Items[0].SubItems[5].Text);
+            pages.CurrentPageIndex = 1;
+            var records = list.Items.Cast<ListViewItem>().Select(x => (NDBRecord_HARFSObjectAssessment)x.Tag).ToList();
+            Assert.Equal(new[] { 90, 91, 92, 93, 94 }, records.Select(x => x.TotalScore));
+            Assert.All(records, x => Assert.Equal("E1", x.WorkID));
+
+            Get<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
+            Get<Button>("btQuery").PerformClick();
+            Assert.Equal(28, Get<System.Collections.IList>("m_assessList").Count);
+        }
+
+        [Fact]
+        public void PreviousAndNextEmployee_AndNamesakesByName()
+        {
+            Employee("E1", "张三", "一站");
+            Employee("E2", "李四", "一站");
+            Employee("E3", "张三", "一站");
+            Employee("E9", "王五", "二站");
+            Records("E1", "2026-03-10 09:00:00=77");
+            Records("E2", "2026-03-10 09:00:00=88");
+            Open();
+            Select(Get<ComboBox>("btn_selectstation2"), "一站");
+            var ids = Get<ComboBox>("cbBoxHARFSRecordObjectID");
+            Assert.Equal(new[] { "C1", "E1", "E2", "E3" }, ids.Items.Cast<string>());
+            Get<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
+            Select(ids, "E1");
+            Get<Button>("btNext").PerformClick();
+            Assert.Equal("E2", ids.Text);
+            Assert.Equal(88, ((NDBRecord_HARFSObjectAssessment)Get<ListView>("listViewHARFSRecord").Items.Cast<ListViewItem>().Single().Tag).TotalScore);
+            ModalDialogs.Answer(ModalDialogs.OK);
+            Get<Button>("btNext").PerformClick();                 //E3 没有考核记录表
+            Assert.Equal("E3", ids.Text);
+            Assert.EndsWith(":操作提示", ModalDialogs.Seen.Single());
+            Assert.Empty(Get<ListView>("listViewHARFSRecord").Items);
+            Get<Button>("btNext").PerformClick();
+            Assert.Equal("E3", ids.Text);
+            Get<Button>("btPrevID").PerformClick();
+            Get<Button>("btPrevID").PerformClick();
+            Assert.Equal("E1", ids.Text);
+
+            Get<RadioButton>("radioButtonQueryAssessByEmployeeName").Checked = true;
+            Select(Get<ComboBox>("cbBoxHARFSRecordObjectName"), "张三");
+            var sameName = Get<ComboBox>("comboBoxSameNameID");
+            Assert.True(sameName.Visible);
+            Assert.Equal(new[] { "E1", "E3" }, sameName.Items.Cast<string>());
+            Get<Button>("btNext").PerformClick();
+            Assert.Equal("李四", Get<ComboBox>("cbBoxHARFSRecordObjectName").Text);
+            Assert.Equal("E2", sameName.Text);
+        }
+
+        [Fact]
+        public void FullStatisticsAndStationRanking_OpenForThePeriod()
+        {
+            Open();
+            Select(Get<ComboBox>("comboBoxReportYear"), "2026");
+            Select(Get<ComboBox>("comboBoxReportMonth"), "2");
+            Select(Get<ComboBox>("comboBoxReportDate"), "11");
+            Assert.Equal(28, Get<ComboBox>("comboBoxReportDate").Items.Count);
+            Assert.Equal(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DayOfWeek.Wednesday), Get<ComboBox>("comboBoxWeekOfDay").Text);
+
+            Get<ComboBox>("comboBoxReportType").SelectedIndex = 0;
+            DateTime start = DateTime.MinValue, end = DateTime.MinValue;
+            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>("mReportStartTime", f); end = Get<DateTime>("mReportEndTime", f); f.Close(); }));
+            Get<Button>("btReport").PerformClick();
+            Assert.Equal(new DateTime(2026, 2, 1), start);
+            Assert.Equal(new DateTime(2026, 2, 28, 23, 59, 59), end);
+
+            ModalDialogs.Answer(ModalDialogs.OK);
+            Get<Button>("btnReportRank").PerformClick();               //所站不限时提示选择所站
+            Assert.Single(ModalDialogs.Seen);
+
+            Select(Get<ComboBox>("btn_selectstation2"), "一站");
+            Get<ComboBox>("comboBoxReportType").SelectedIndex = 1;
+            string station = null;
+            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>("mReportStartTime", f); end = Get<DateTime>("mReportEndTime", f); station = Get<string>("mStation", f); f.Close(); }));
+            Get<Button>("btnReportRank").PerformClick();
+            Get<ContextMenuStrip>("m_rankMenu").Items[0].PerformClick();
+            Assert.Equal("一站", station);
+            Assert.Equal(new DateTime(2026, 2, 11).GetMonthWeekFirstDay().Date, start);
+            Assert.Equal(new DateTime(2026, 2, 11).GetMonthWeekLastDay().Date.AddDays(1).AddSeconds(-1), end);
+            Assert.Equal("PersonalRankForm", ModalDialogs.Seen.Single().Split(':')[0]);
+
+            Get<ComboBox>("comboBoxReportType").SelectedIndex = 3;
+            Assert.True(Get<Panel>("panel1").Visible);
+            Get<DateTimePicker>("dateTimePicker1").Value = new DateTime(2026, 1, 5);
+            Get<DateTimePicker>("dateTimePicker2").Value = new DateTime(2026, 1, 20);
+            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>("mReportStartTime", f); end = Get<DateTime>("mReportEndTime", f); f.Close(); }));
+            Get<Button>("btnReportRank").PerformClick();
+            Get<ContextMenuStrip>("m_rankMenu").Items[1].PerformClick();
+            Assert.Equal("ClassPlacingForm", ModalDialogs.Seen.Single().Split(':')[0]);
+            Assert.Equal(new DateTime(2026, 1, 5), start);
+            Assert.Equal(new DateTime(2026, 1, 20, 23, 59, 59), end);
+        }
+
+        [Fact]
+        public void PublishTasks_ListCheckShowDetailsAndConfirm()
+        {
+            Employee("E1", "张三", "一站");
+            Records("E1", "2026-03-02 09:00:00=81", "2026-03-03 10:00:00=82", "2026-03-04 11:00:00=83", "2026-03-04 22:00:00=10");
+            Open();
+            Select(Get<ComboBox>("comboBoxManualCheckYear"), "2026");
+            Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
+            Get<TextBox>("textBoxManualCheckCount").Text = "2";
+            Get<CheckBox>("checkBoxifrecheck").Checked = false;
+            Action<Form> pickAll = f => f.GetType().GetMethod("buttonOK_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+            ModalDialogs.Answer(pickAll, pickAll, f => { }, f =>
+            {
+                f.DialogResult = DialogResult.OK;
+                Application.OpenForms.OfType<MultiSetCheckTaskForm>().Single().DialogResult = DialogResult.OK;
+            });
+            Get<Button>("buttonPostManualTask").PerformClick();
+            Assert.Equal("SelectEmployeeForm:请选择被考核人员", ModalDialogs.Seen[0]);
+            Assert.Equal("SelectEmployeeForm:请选择稽查人员", ModalDialogs.Seen[1]);
+            Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(*) FROM manualchecksample WHERE cCode='E1_20260301'"));
+
+            var grid = Get<DataGridView>("dataGridViewManualTask");
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal("E1", grid.Rows[0].Cells[2].Value);
+            Assert.Equal("未考核", grid.Rows[0].Cells[8].Value);
+
+            ModalDialogs.Answer(f =>
+            {
+                var scores = (DataGridView)f.GetType().GetField("dataGridView1", Any).GetValue(f);
+                for (int n = 0; n < 2; n++)
+                {
+                    for (int j = 0; j < 10; j++)
+                        scores.Rows[j].Cells[3 + n].Value = "0.5";
+                    scores.Rows[10].Cells[3 + n].Value = "4";
+                    scores.Rows[11].Cells[3 + n].Value = "9";
+                }
+                scores.Rows[11].Cells[13].Value = "18";
+                f.GetType().GetMethod("button1_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+            }, ModalDialogs.OK);
+            Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
+            Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask"));
+            Assert.Equal("18", TestDb.Scalar("SELECT cScore FROM manualcheckmain WHERE cCode='E1_20260301'"));
+            Assert.Equal(0, grid.Rows.Count);                         //已完成的任务默认不显示
+
+            Get<CheckBox>("checkBoxDone_ManualTask").Checked = true;
+            NDBRecord_ManualCheckMain main = null;
+            int details = 0, samples = 0;
+            ModalDialogs.Answer(f =>
+            {
+                main = Get<NDBRecord_ManualCheckMain>("m_result", f);
+                details = Get<System.Collections.IList>("m_list_details", f).Count;
+                samples = Get<System.Collections.IList>("m_list_samples", f).Count;
+                f.Close();
+            });
+            Call("dataGridViewManualTask_RowHeaderMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            Assert.Equal("18", main.cScore);
+            Assert.Equal(2, details);
+            Assert.Equal(2, samples);
+
+            grid.Rows[0].Cells[1].Selected = true;
+            ModalDialogs.Answer(ModalDialogs.OK);
+            Get<Button>("btn_rengongCheckBatchConfirm").PerformClick();
+            Assert.Equal("已确认", TestDb.Scalar("SELECT Status FROM manualchecktask"));
+            Assert.Equal("已确认", grid.Rows[0].Cells[8].Value);
+        }
+
+        [Fact]
+        public void ManualReport_OpensForTheExaminee()
+        {
+            Employee("E1", "张三", "一站");
+            TestDb.Execute("INSERT INTO manualcheckmain(WorkID,WorkName,cYear,cMonth,cCode,cCount,cCheckman,cScore) VALUES('E1','张三','2026','3','E1_202603',2,'C1','8.5')");
+            Open();
+            Select(Get<ComboBox>("comboBoxManualCheckYear"), "2026");
+            Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
+            ModalDialogs.Answer(ModalDialogs.OK);
+            Get<Button>("btManualCheckReport").PerformClick();         //未选被考核人
+            Assert.EndsWith(":操作提示", ModalDialogs.Seen.Single());
+
+            Select(Get<ComboBox>("comboBoxChecker_ManualTask"), "E1");
+            string id = null, month = null;
+            int checkers = 0;
+            ModalDialogs.Answer(WhenIdle(f =>
+            {
+                id = Get<Label>("labelEMID", f).Text;
+                month = Get<Label>("labelMonth", f).Text;
+                checkers = Get<ListView>("listViewCheckerInfo", f).Items.Count;
+                f.Close();
+            }));
+            Get<Button>("btManualCheckReport").PerformClick();
+            Assert.Equal("HARFSManualCheckReportForm_MELNORIO", ModalDialogs.Seen.Single().Split(':')[0]);
+            Assert.Equal("E1", id);
+            Assert.Equal("3", month);
+            Assert.Equal(1, checkers);
+        }
+
+        [Fact]
+        public void ComprehensiveReport_WeightsSmileAndManualScores()
+        {
+            Employee("E1", "张三", "一站");
+            Employee("E2", "李四", "一站");
+            Employee("E3", "王五", "二站");
+            Records("E1", "2026-03-02 09:00:00=80", "2026-03-20 19:00:00=90", "2026-03-05 07:00:00=10", "2026-04-01 09:00:00=10");
+            Records("E3", "2026-03-02 09:00:00=99");
+            TestDb.Execute("INSERT INTO manualcheckmain(WorkID,cYear,cMonth,cCode,cScore) VALUES('E1','2026','3','E1_202603','9'),('E1','2026','0301','E1_20260301','7'),"
+                + "('E1','2026','2','E1_202602','1')");
+            Open();
+            Select(Get<ComboBox>("comboBoxStation_Multi"), "一站");
+            Select(Get<ComboBox>("comboBoxReportYear_Multi"), "2026");
+            Select(Get<ComboBox>("comboBoxReportMonth_Multi"), "3");
+            Get<TextBox>("textBoxSmileScorePer").Text = "40";
+            Get<TextBox>("textBoxManualScorePer").Text = "100";
+            string[][] rows = null;
+            ModalDialogs.Answer(f =>
+            {
+                rows = Get<ListView>("listViewReport", f).Items.Cast<ListViewItem>().Select(x => x.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text).ToArray()).ToArray();
+                f.Close();
+            });
+            Get<Button>("btReport_Multi").PerformClick();
+            Assert.Equal(new[] { "C1", "稽查员", "0", "0", "0" }, rows[0]);
+            Assert.Equal(new[] { "E1", "张三", "85", "8", "30" }, rows[1]);       //(85×40+8×100)/140
+            Assert.Equal(new[] { "E2", "李四", "0", "0", "0" }, rows[2]);
+            Assert.Equal(3, rows.Length);
+
+            Get<TextBox>("textBoxManualScorePer").Text = "";
+            ModalDialogs.Answer(ModalDialogs.OK);
+            Get<Button>("btReport_Multi").PerformClick();
+            Assert.EndsWith(":操作提示", ModalDialogs.Seen.Single());
+        }
+    }
+}
