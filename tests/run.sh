@@ -4,11 +4,12 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/BraraVia.Tests/BraraVia.Tests.csproj -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')
+log=$(mktemp)
 set +e
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-  tests/BraraVia.Tests/bin/Debug/net48/BraraVia.Tests.dll -noshadow -parallel none "$@" | tee /tmp/braravia-tests.log
+  tests/BraraVia.Tests/bin/Debug/net48/BraraVia.Tests.dll -noshadow -parallel none "$@" | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/braravia-tests.log |
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" |
   awk '{ printf "%d passed, %d failed, %d skipped\n", $1-$2-$3-$4, $2+$3, $4 }'
 exit $rc

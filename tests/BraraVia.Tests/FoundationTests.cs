@@ -69,7 +69,7 @@ namespace BraraVia.Tests
             //解绑与重新绑定作为一批语句执行（所站库补执行时的写法）
             TestDb.Execute(ConnectionString.RemoveIDBindingSql(ed.WorkID) + ";" + ConnectionString.InsertIDBindingSql("CARD3", ed.WorkID, "二站"));
             Assert.Equal("CARD3", TestDb.Scalar("SELECT GROUP_CONCAT(CodeID) FROM idbinding"));
-            Assert.Equal("bims_test", ConnectionString.DBName);
+            Assert.Equal(TestDb.DBName, ConnectionString.DBName);
         }
 
         [Fact]
