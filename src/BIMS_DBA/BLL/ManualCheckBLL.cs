@@ -97,20 +97,24 @@ namespace BIMS_DBA.BLL
         }
 
         /// <summary>
-        /// 按工号、年、月、考核编码（空值不限）查询主记录
+        /// 按工号、年、月、考核编码（空值不限）查询主记录；
+        /// 任务的 cMonth 可带批次（如 "0301"），按其前两位的月份比较
         /// </summary>
         public static List<NDBRecord_Model> SelectMain(NDBQuery_ManualCheckMain q)
         {
             string sql = "SELECT * FROM manualcheckmain WHERE 1=1";
             foreach (string name in new[] { "WorkID", "cYear", "cMonth", "cCode" })
                 if (!string.IsNullOrEmpty((string)q.GetType().GetProperty(name).GetValue(q, null)))
-                    sql += string.Format(" AND {0}=@{0}", name);
+                    sql += name == "cMonth" ? " AND CAST(LEFT(LPAD(cMonth,2,'0'),2) AS UNSIGNED)=CAST(@cMonth AS UNSIGNED)" : string.Format(" AND {0}=@{0}", name);
             return DBAccess.Run(t => Models<NDBRecord_ManualCheckMain>(DBAccess.Table(t, sql + " ORDER BY OnlyKey", q)), new List<NDBRecord_Model>());
         }
 
+        /// <summary>
+        /// 按考核编码前缀查询抽样记录（月份编码也取到该月各批次的抽样）
+        /// </summary>
         public static List<NDBRecord_Model> SelectSample(NDBQuery_ManualCheckSample q)
         {
-            return DBAccess.Run(t => Models<NDBRecord_ManualCheckSample>(DBAccess.Table(t, "SELECT * FROM manualchecksample WHERE cCode=@cCode ORDER BY cIndex", q)),
+            return DBAccess.Run(t => Models<NDBRecord_ManualCheckSample>(DBAccess.Table(t, "SELECT * FROM manualchecksample WHERE LEFT(cCode,CHAR_LENGTH(@cCode))=@cCode ORDER BY cCode,cIndex", q)),
                 new List<NDBRecord_Model>());
         }
 
