@@ -936,14 +936,13 @@ namespace BraraVia.ApplicationForms
                     }
                 }
                 int checks = 0;
-                for (int year = start.Year; year <= end.Year; year++)
+                for (DateTime month = new DateTime(start.Year, start.Month, 1); month <= end; month = month.AddMonths(1))
                 {
-                    foreach (NDBRecord_ManualCheckMain main in ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain { WorkID = employee.WorkID, cYear = year.ToString() }))
+                    foreach (NDBRecord_ManualCheckMain main in ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain
+                        { WorkID = employee.WorkID, cYear = month.Year.ToString(), cMonth = month.Month.ToString() }))
                     {
-                        //按任务考核时 cMonth 为两位月份加两位批次
-                        DateTime month = new DateTime(year, Convert.ToInt32(main.cMonth.Length > 2 ? main.cMonth.Substring(0, 2) : main.cMonth), 1);
                         double score;
-                        if (month <= end && month.AddMonths(1) > start && double.TryParse(main.cScore, out score))
+                        if (double.TryParse(main.cScore, out score))
                         {
                             manual += score;
                             checks++;
