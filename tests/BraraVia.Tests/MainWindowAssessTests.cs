@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Xunit;
 using BIMS_DBA.DAL;
 using BIMS_DBA.Model;
-using BIMS_GlobalHelper.GHelper_WinBase;
 using BIMS_RuntimeObject;
 using BraraVia.ApplicationForms;
 
@@ -191,8 +190,8 @@ namespace BraraVia.Tests
             Get<Button>("btnReportRank").PerformClick();
             Get<ContextMenuStrip>("m_rankMenu").Items[0].PerformClick();
             Assert.Equal("一站", station);
-            Assert.Equal(new DateTime(2026, 2, 11).GetMonthWeekFirstDay().Date, start);
-            Assert.Equal(new DateTime(2026, 2, 11).GetMonthWeekLastDay().Date.AddDays(1).AddSeconds(-1), end);
+            Assert.Equal(new DateTime(2026, 2, 9), start);                     //周一至周日
+            Assert.Equal(new DateTime(2026, 2, 15, 23, 59, 59), end);
             Assert.Equal("PersonalRankForm", ModalDialogs.Seen.Single().Split(':')[0]);
 
             Get<ComboBox>("comboBoxReportType").SelectedIndex = 3;
