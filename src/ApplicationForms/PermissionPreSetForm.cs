@@ -168,5 +168,45 @@ namespace BraraVia.ApplicationForms
         private void ck_delperson_CheckedChanged(object sender, EventArgs e)
         {
         }
+
+        #region 单个员工的权限设置
+
+        /// <summary>
+        /// 单个员工权限设置时编辑后的权限（提交后由调用者保存）
+        /// </summary>
+        public NDBRecord_PermissionDistribution EmployeePermission { get; private set; }
+
+        /// <summary>
+        /// 以本窗体的权限布局编辑一名员工的权限
+        /// </summary>
+        public void SetEmployeePermission(NDBRecord_PermissionDistribution permission, string workName)
+        {
+            EmployeePermission = permission;
+            Text = "权限设置";
+            label1.Text = string.Format("员工：{0}（{1}）", workName, permission.WorkID);
+            cb_Duty.Visible = false;
+            foreach (var x in permissionBoxes())
+                x.Value.Checked = (permission.GetPermission(x.Key) == 1);
+            btn_submit.Click -= btn_submit_Click;
+            btn_submit.Click += (s, e) =>
+            {
+                foreach (var x in permissionBoxes())
+                    typeof(NDBRecord_PermissionDistribution).GetProperty(x.Key).SetValue(EmployeePermission, x.Value.Checked ? 1 : 0, null);
+                DialogResult = DialogResult.OK;
+            };
+        }
+
+        private System.Collections.Generic.Dictionary<string, CheckBox> permissionBoxes()
+        {
+            return new System.Collections.Generic.Dictionary<string, CheckBox>
+            {
+                { "P1001", ck_login }, { "P1002", ck_companyadmin }, { "P1003", ck_stationadmin }, { "P1004", ck_manualchecktake }, { "P1005", ck_manualcheckscore },
+                { "P2001", ck_addperson }, { "P2002", ck_delperson }, { "P2003", ck_modifyperson }, { "P2004", ck_query }, { "P2005", ck_queryreport }, { "P2006", ck_querymanualcheck },
+                { "P3001", ck_modifyrule }, { "P3002", ck_delradio }, { "P3003", ck_addradio }, { "P3004", ck_communication }, { "P3005", ck_alarm }, { "P3006", ck_close }, { "P3007", ck_realdisplay },
+                { "PS001", ck_standardset }, { "PS002", ck_manageadmin }, { "PS003", ckx_cardBinding }
+            };
+        }
+
+        #endregion
     }
 }

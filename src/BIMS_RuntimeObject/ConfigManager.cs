@@ -71,6 +71,18 @@ namespace BIMS_RuntimeObject
             return string.IsNullOrEmpty(value) ? defaultValue : value;
         }
 
+        /// <summary>
+        /// 写入 appSettings 并保存到程序的配置文件
+        /// </summary>
+        public static void Write(string key, string value)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove(key);
+            config.AppSettings.Settings.Add(key, value);
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
         private static int ReadInt(string key, int defaultValue)
         {
             int value;

@@ -98,6 +98,19 @@ namespace BIMS_DBA.BLL
             return Fill(null, "SELECT WorkID,WorkName FROM employeedetails WHERE WorkID=@workID AND Password=@password", new { workID, password });
         }
 
+        public static bool UpdateEmployeeDetails(NDBRecord_EmployeeDetails m, string conn)
+        {
+            return Execute(conn, ConnectionString.UpdateEmployeeDetailsSql(m));
+        }
+
+        /// <summary>
+        /// 删除员工及其权限、照片与卡号绑定
+        /// </summary>
+        public static bool DeleteEmployee(string workID, string conn)
+        {
+            return Execute(conn, ConnectionString.DeleteEmployeeSql(workID));
+        }
+
         #endregion
 
         #region 权限
@@ -121,6 +134,17 @@ namespace BIMS_DBA.BLL
             {
                 return handler.FillModel(Fill(null, "SELECT * FROM permissionpreset WHERE Duty=@duty", new { duty })).FirstOrDefault()
                     ?? new NDBRecord_PermissionPreSet { Duty = duty };
+            }
+        }
+
+        /// <summary>
+        /// 中心库中员工的权限，未分配时为 null
+        /// </summary>
+        public static NDBRecord_PermissionDistribution SelectPermission(string workID)
+        {
+            using (ModelHandler<NDBRecord_PermissionDistribution> handler = new ModelHandler<NDBRecord_PermissionDistribution>())
+            {
+                return handler.FillModel(Fill(null, "SELECT * FROM permissiondistribution WHERE WorkID=@workID", new { workID })).FirstOrDefault();
             }
         }
 
@@ -221,6 +245,16 @@ namespace BIMS_DBA.BLL
         {
             return Fill(null, "SELECT ManageName,StationList FROM management" + (string.IsNullOrEmpty(manageName) ? "" : " WHERE ManageName=@manageName")
                 + " ORDER BY ManageName", new { manageName });
+        }
+
+        public static bool InsertManagement(string manageName, string stationList)
+        {
+            return Insert(null, "REPLACE", "management", "ManageName,StationList", new { ManageName = manageName, StationList = stationList });
+        }
+
+        public static bool InsertStation(string stationName, string stationIP)
+        {
+            return Insert(null, "REPLACE", "stationinfo", "StationName,StationIP", new { StationName = stationName, StationIP = stationIP });
         }
 
         public static bool InsertFailedSql(NDBRecord_FAILEDSQL m, string conn)

@@ -77,6 +77,21 @@ namespace BIMS_DBA.DAL
                 string.Join(",", NDBRecord_PermissionDistribution.PermissionNames.Select(n => pd.GetPermission(n))));
         }
 
+        public static string UpdateEmployeeDetailsSql(NDBRecord_EmployeeDetails ed)
+        {
+            return string.Format("UPDATE employeedetails SET WorkName='{1}',Gender='{2}',Email='{3}',Management='{4}',Station='{5}',Duty='{6}',Class='{7}',PermitRange={8} WHERE WorkID='{0}'",
+                Esc(ed.WorkID), Esc(ed.WorkName), Esc(ed.Gender), Esc(ed.Email), Esc(ed.Management), Esc(ed.Station), Esc(ed.Duty), Esc(ed.Class), ed.PermitRange);
+        }
+
+        /// <summary>
+        /// 删除员工及其权限、照片与卡号绑定
+        /// </summary>
+        public static string DeleteEmployeeSql(string workID)
+        {
+            return string.Format("DELETE FROM employeedetails WHERE WorkID='{0}';DELETE FROM permissiondistribution WHERE WorkID='{0}';"
+                + "DELETE FROM employeephoto WHERE WorkID='{0}';DELETE FROM {1} WHERE WorkID='{0}'", Esc(workID), TABIDBinding);
+        }
+
         public static string CreateEmployeeAssessTableSql(string workID)
         {
             if (workID == null || workID.Contains("`"))
