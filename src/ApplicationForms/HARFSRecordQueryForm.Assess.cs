@@ -31,45 +31,50 @@ namespace BraraVia.ApplicationForms
         #region 初始化
 
         /// <summary>
-        /// 初始化考核各页：记录列表列、分页、管理处与所站、统计时间
+        /// 窗体载入时初始化考核各页：记录列表列、分页、排名菜单（仅一次），管理处与所站、统计时间
         /// </summary>
-        private void InitAssessTabs()
+        partial void initAssessPages()
         {
-            listViewHARFSRecord.Columns.Add("", 0);
-            foreach (string text in new string[] { "序号", "时间", "姓名", "工号", "微笑得分", "录像" })
+            if (m_rankMenu == null)
             {
-                listViewHARFSRecord.Columns.Add(text, 100);
+                listViewHARFSRecord.Columns.Add("", 0);
+                foreach (string text in new string[] { "序号", "时间", "姓名", "工号", "微笑得分", "录像" })
+                {
+                    listViewHARFSRecord.Columns.Add(text, 100);
+                }
+                listViewRecord_Resize(null, null);
+                paginationbtn_checkRecord.PageIndexChanged += delegate { showAssessPage(); };
+                m_rankMenu = new ContextMenuStrip(components);
+                m_rankMenu.Items.Add("个人考核排名", null, delegate
+                {
+                    using (PersonalRankForm rankForm = new PersonalRankForm())
+                    {
+                        rankForm.SetReportParam(m_rankStart, m_rankEnd, btn_selectstation2.Text, m_rankMode);
+                        rankForm.ShowDialog();
+                    }
+                });
+                m_rankMenu.Items.Add("窗口考核排名", null, delegate
+                {
+                    using (ClassPlacingForm rankForm = new ClassPlacingForm())
+                    {
+                        rankForm.SetReportParam(m_rankStart, m_rankEnd, btn_selectstation2.Text, m_rankMode);
+                        rankForm.ShowDialog();
+                    }
+                });
+                btn_selectstation2.SelectedIndexChanged += delegate { loadAssessEmployees(); };
+                btn_selectmanagement2.SelectedIndexChanged += delegate { fillStationOfManagement(btn_selectmanagement2.Text, btn_selectstation2); };
+                comboBoxManager_ManualTask.SelectedIndexChanged += delegate { fillStationOfManagement(comboBoxManager_ManualTask.Text, comboBoxStation_ManualTask); };
+                comboBoxManager_Multi.SelectedIndexChanged += delegate { fillStationOfManagement(comboBoxManager_Multi.Text, comboBoxStation_Multi); };
             }
-            listViewRecord_Resize(null, null);
-            paginationbtn_checkRecord.PageIndexChanged += delegate { showAssessPage(); };
-
-            m_rankMenu = new ContextMenuStrip(components);
-            m_rankMenu.Items.Add("个人考核排名", null, delegate
-            {
-                using (PersonalRankForm rankForm = new PersonalRankForm())
-                {
-                    rankForm.SetReportParam(m_rankStart, m_rankEnd, btn_selectstation2.Text, m_rankMode);
-                    rankForm.ShowDialog();
-                }
-            });
-            m_rankMenu.Items.Add("窗口考核排名", null, delegate
-            {
-                using (ClassPlacingForm rankForm = new ClassPlacingForm())
-                {
-                    rankForm.SetReportParam(m_rankStart, m_rankEnd, btn_selectstation2.Text, m_rankMode);
-                    rankForm.ShowDialog();
-                }
-            });
-
-            btn_selectstation2.SelectedIndexChanged += delegate { loadAssessEmployees(); };
-            fillManagementCombo(btn_selectmanagement2, btn_selectstation2);
-            fillManagementCombo(comboBoxManager_ManualTask, comboBoxStation_ManualTask);
-            fillManagementCombo(comboBoxManager_Multi, comboBoxStation_Multi);
+            fillManagementAndStation(btn_selectmanagement2, btn_selectstation2);
+            fillManagementAndStation(comboBoxManager_ManualTask, comboBoxStation_ManualTask);
+            fillManagementAndStation(comboBoxManager_Multi, comboBoxStation_Multi);
             radioButtonQueryAssessByEmployeeID_CheckedChanged(null, null);
 
             DateTime today = DateTime.Today;
             foreach (ComboBox year in new ComboBox[] { comboBoxReportYear, comboBoxManualCheckYear, comboBoxReportYear_Multi })
             {
+                year.Items.Clear();
                 for (int y = today.Year - 5; y <= today.Year; y++)
                 {
                     year.Items.Add(y.ToString());
@@ -90,44 +95,18 @@ namespace BraraVia.ApplicationForms
         }
 
         /// <summary>
-        /// 按登录者权限填充管理处下拉框（不限=全部），并联动所站下拉框
+        /// 页签显示时载入：微笑考核页的员工，人工考核页的任务
         /// </summary>
-        private void fillManagementCombo(ComboBox management, ComboBox station)
+        partial void loadAssessPage(TabPage page)
         {
-            management.Items.Clear();
-            if (ConfigManager.PermitRange == ConfigManager.PermitRangeClass.全线)
+            if (page == tabPageHARFSRecordQuery)
             {
-                foreach (DataRow row in PermissionBLL.SelectManagement("").Rows)
-                {
-                    management.Items.Add(row["ManageName"].ToString());
-                }
-                management.Items.Add("不限");
+                loadAssessEmployees();
             }
-            else
+            else if (page == tabPageManualAssess)
             {
-                management.Items.Add(ConfigManager.Management ?? "");
+                btQueryManualTask_Click(null, null);
             }
-            management.SelectedIndexChanged += delegate
-            {
-                station.Items.Clear();
-                if (ConfigManager.PermitRange != ConfigManager.PermitRangeClass.全线 && ConfigManager.PermitRange != ConfigManager.PermitRangeClass.Management)
-                {
-                    station.Items.Add(ConfigManager.Station ?? "");
-                }
-                else
-                {
-                    List<string> stations = PermissionBLL.SelectStation(ConnectionString.connectionString);
-                    DataTable dt = management.Text == "不限" ? null : PermissionBLL.SelectManagement(management.Text);
-                    if (dt != null && dt.Rows.Count > 0)
-                    {
-                        stations = new List<string>(dt.Rows[0]["StationList"].ToString().Split(';'));
-                    }
-                    stations.ForEach(x => { if (!string.IsNullOrEmpty(x)) station.Items.Add(x); });
-                    station.Items.Add("不限");
-                }
-                station.SelectedIndex = station.Items.Count - 1;
-            };
-            management.SelectedIndex = management.Items.Count - 1;
         }
 
         /// <summary>
@@ -621,7 +600,6 @@ namespace BraraVia.ApplicationForms
                     task.CheckManID, task.CheckMan, task.HandoutManID, task.HandoutMan, task.Status, "考核明细", "考核", task.Memo);
                 dataGridViewManualTask.Rows[index].Tag = task;
             }
-            dataGridViewManualTask.Enabled = true;
         }
 
         private void dataGridViewManualTask_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
