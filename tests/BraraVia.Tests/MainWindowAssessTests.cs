@@ -28,6 +28,7 @@ namespace BraraVia.Tests
             ConfigManager.WorkName = "稽查员";
             ConfigManager.PermitRange = ConfigManager.PermitRangeClass.全线;
             ConfigManager.ManualCheckVariant = "MELNORIO";
+            ConfigManager.Login_Status = false;
         }
 
         public void Dispose()
@@ -64,10 +65,11 @@ namespace BraraVia.Tests
             form.GetType().GetMethod(name, Any).Invoke(form, args);
         }
 
-        private void Open()
+        private void Open(string tabPage)
         {
             form = new HARFSRecordQueryForm();
             form.Show();
+            Get<TabControl>("tabControlMain").SelectedTab = Get<TabPage>(tabPage);
             Application.DoEvents();
         }
 
@@ -101,7 +103,7 @@ namespace BraraVia.Tests
             Employee("E1", "张三", "一站");
             Records("E1", Enumerable.Range(0, 25).Select(i => string.Format("2026-03-10 {0:00}:{1:00}:00={2}", 8 + i / 6, i % 6 * 10, 70 + i)).Concat(
                 new[] { "2026-03-10 07:59:59=50", "2026-03-10 18:00:01=50", "2026-03-09 12:00:00=50" }).ToArray());
-            Open();
+            Open("tabPageHARFSRecordQuery");
             Select(Get<ComboBox>("cbBoxHARFSRecordObjectID"), "E1");
             Get<DateTimePicker>("datePickerStart").Value = Get<DateTimePicker>("datePickerEnd").Value = new DateTime(2026, 3, 10);
             Get<DateTimePicker>("timePickerStart").Value = new DateTime(2026, 3, 10, 8, 0, 0);
@@ -113,7 +115,7 @@ namespace BraraVia.Tests
             Assert.Equal(20, list.Items.Count);
             Assert.Equal(1, pages.MaxPageIndex);
             Assert.Equal("70", list.Items[0].SubItems[5].Text);
-            pages.CurrentPageIndex = 1;
+            Get<Button>("btNext", pages).PerformClick();
             var records = list.Items.Cast<ListViewItem>().Select(x => (NDBRecord_HARFSObjectAssessment)x.Tag).ToList();
             Assert.Equal(new[] { 90, 91, 92, 93, 94 }, records.Select(x => x.TotalScore));
             Assert.All(records, x => Assert.Equal("E1", x.WorkID));
@@ -132,7 +134,7 @@ namespace BraraVia.Tests
             Employee("E9", "王五", "二站");
             Records("E1", "2026-03-10 09:00:00=77");
             Records("E2", "2026-03-10 09:00:00=88");
-            Open();
+            Open("tabPageHARFSRecordQuery");
             Select(Get<ComboBox>("btn_selectstation2"), "一站");
             var ids = Get<ComboBox>("cbBoxHARFSRecordObjectID");
             Assert.Equal(new[] { "C1", "E1", "E2", "E3" }, ids.Items.Cast<string>());
@@ -165,7 +167,7 @@ namespace BraraVia.Tests
         [Fact]
         public void FullStatisticsAndStationRanking_OpenForThePeriod()
         {
-            Open();
+            Open("tabPageHARFSRecordQuery");
             Select(Get<ComboBox>("comboBoxReportYear"), "2026");
             Select(Get<ComboBox>("comboBoxReportMonth"), "2");
             Select(Get<ComboBox>("comboBoxReportDate"), "11");
@@ -211,7 +213,7 @@ namespace BraraVia.Tests
         {
             Employee("E1", "张三", "一站");
             Records("E1", "2026-03-02 09:00:00=81", "2026-03-03 10:00:00=82", "2026-03-04 11:00:00=83", "2026-03-04 22:00:00=10");
-            Open();
+            Open("tabPageManualAssess");
             Select(Get<ComboBox>("comboBoxManualCheckYear"), "2026");
             Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
             Get<TextBox>("textBoxManualCheckCount").Text = "2";
@@ -243,7 +245,7 @@ namespace BraraVia.Tests
                     scores.Rows[11].Cells[3 + n].Value = "9";
                 }
                 scores.Rows[11].Cells[13].Value = "18";
-                f.GetType().GetMethod("button1_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                f.BeginInvoke(new Action(() => f.GetType().GetMethod("button1_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty })));
             }, ModalDialogs.OK);
             Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
             Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask"));
@@ -277,7 +279,7 @@ namespace BraraVia.Tests
         {
             Employee("E1", "张三", "一站");
             TestDb.Execute("INSERT INTO manualcheckmain(WorkID,WorkName,cYear,cMonth,cCode,cCount,cCheckman,cScore) VALUES('E1','张三','2026','3','E1_202603',2,'C1','8.5')");
-            Open();
+            Open("tabPageManualAssess");
             Select(Get<ComboBox>("comboBoxManualCheckYear"), "2026");
             Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
             ModalDialogs.Answer(ModalDialogs.OK);
@@ -311,7 +313,7 @@ namespace BraraVia.Tests
             Records("E3", "2026-03-02 09:00:00=99");
             TestDb.Execute("INSERT INTO manualcheckmain(WorkID,cYear,cMonth,cCode,cScore) VALUES('E1','2026','3','E1_202603','9'),('E1','2026','0301','E1_20260301','7'),"
                 + "('E1','2026','2','E1_202602','1')");
-            Open();
+            Open("tabPageMultiAssess");
             Select(Get<ComboBox>("comboBoxStation_Multi"), "一站");
             Select(Get<ComboBox>("comboBoxReportYear_Multi"), "2026");
             Select(Get<ComboBox>("comboBoxReportMonth_Multi"), "3");
