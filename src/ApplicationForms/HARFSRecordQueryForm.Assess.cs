@@ -680,6 +680,7 @@ namespace BraraVia.ApplicationForms
             List<NDBRecord_Model> samples = ManualCheckBLL.SelectSample(new NDBQuery_ManualCheckSample { cCode = task.cCode });
             DateTime start = dateTimePickerManualCheck1.Value, end = dateTimePickerManualCheck2.Value;
             ListView sampleView = new ListView();
+            sampleView.CreateControl();
             foreach (NDBRecord_ManualCheckSample sample in samples)
             {
                 ListViewItem item = sampleView.Items.Add("");

@@ -303,6 +303,37 @@ namespace BraraVia.Tests
             Assert.Equal(1, checkers);
         }
 
+        [Theory]
+        [InlineData("ELSALOR", "HARFSManualCheckReportForm_ELSALOR")]
+        [InlineData("MIRIVEX", "HARFSManualCheckReportForm_MIRIVEX")]
+        [InlineData("LANRERIX", "HARFSManualCheckReportForm_MELNORIO")]
+        public void OtherVariants_CheckTheTaskSamplesAndReport(string variant, string report)
+        {
+            Employee("E1", "张三", "一站");
+            TestDb.Execute("INSERT INTO manualchecktask(WorkID,WorkName,Station,cCode,cTurn,cYear,cMonth,CheckManID,HandoutManID,Status) VALUES"
+                + "('E1','张三','一站','E1_20260301','1','2026','3','C1','C1','未考核'),('E1','张三','一站','E1_20260302','2','2026','3','X','C1','未考核');"
+                + "INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'/r/a.avi','2026-03-02 09:00:00','81','127.0.0.1'),"
+                + "('E1_20260301',1,2,'/r/b.avi','2026-03-03 09:00:00','82','127.0.0.1')");
+            ConfigManager.ManualCheckVariant = variant;
+            Open("tabPageManualAssess");
+            Get<CheckBox>("ckx_pici").Checked = true;
+            Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
+            Get<Button>("btQueryManualTask").PerformClick();
+            var grid = Get<DataGridView>("dataGridViewManualTask");
+            int samples = 0;
+            ModalDialogs.Answer(f => { samples = Get<ListView>("listViewSelectItem", f).Items.Count; f.Close(); }, ModalDialogs.OK);
+            Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
+            Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 1));   //不是分配给我的任务
+            Assert.Equal("HARFSRecordManualCheckForm_" + variant, ModalDialogs.Seen[0].Split(':')[0]);
+            Assert.Equal(2, samples);
+            Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen[1]);
+
+            Select(Get<ComboBox>("comboBoxChecker_ManualTask"), "E1");
+            ModalDialogs.Answer(WhenIdle(f => f.Close()));
+            Get<Button>("btManualCheckReport").PerformClick();
+            Assert.Equal(report, ModalDialogs.Seen.Single().Split(':')[0]);
+        }
+
         [Fact]
         public void ComprehensiveReport_WeightsSmileAndManualScores()
         {
