@@ -37,7 +37,7 @@ namespace BraraVia.ApplicationForms
         {
             if (m_rankMenu == null)
             {
-                listViewHARFSRecord.Columns.Add("", 0);
+                listViewHARFSRecord.Columns.Add("", 24);
                 foreach (string text in new string[] { "序号", "时间", "姓名", "工号", "微笑得分", "录像" })
                 {
                     listViewHARFSRecord.Columns.Add(text, 100);
@@ -438,7 +438,7 @@ namespace BraraVia.ApplicationForms
             {
                 return;
             }
-            int width = (listViewHARFSRecord.ClientSize.Width - 60) / 5;
+            int width = (listViewHARFSRecord.ClientSize.Width - 84) / 5;
             listViewHARFSRecord.Columns[1].Width = 60;
             for (int i = 2; i < 7; i++)
             {
@@ -905,16 +905,16 @@ namespace BraraVia.ApplicationForms
             List<string[]> rows = new List<string[]>();
             foreach (NDBRecord_EmployeeDetails employee in selectStationEmployees(comboBoxManager_Multi, comboBoxStation_Multi))
             {
-                double smile = 0, manual = 0;
+                double smile = 0, manual = 0, sum = 0, weight = 0;
+                int records = 0, checks = 0;
                 if (PermissionBLL.TableIsExistByTableName(ConnectionString.check_prefix + employee.WorkID, ConnectionString.connectionString))
                 {
-                    DataTable dt = PermissionBLL.SelectEmployeeAssess(query, employee.WorkID, ConnectionString.connectionString);
-                    foreach (DataRow row in dt.Rows)
+                    foreach (DataRow row in PermissionBLL.SelectEmployeeAssess(query, employee.WorkID, ConnectionString.connectionString).Rows)
                     {
-                        smile += Convert.ToDouble(row["TotalScore"]) / dt.Rows.Count;
+                        smile += Convert.ToDouble(row["TotalScore"]);
+                        records++;
                     }
                 }
-                int checks = 0;
                 for (DateTime month = new DateTime(start.Year, start.Month, 1); month <= end; month = month.AddMonths(1))
                 {
                     foreach (NDBRecord_ManualCheckMain main in ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain
@@ -928,9 +928,21 @@ namespace BraraVia.ApplicationForms
                         }
                     }
                 }
-                manual = checks == 0 ? 0 : manual / checks;
-                rows.Add(new string[] { employee.WorkID, employee.WorkName, Math.Round(smile, 2).ToString(), Math.Round(manual, 2).ToString(),
-                    Math.Round((smile * smileWeight + manual * manualWeight) / (smileWeight + manualWeight), 2).ToString() });
+                //没有记录的一项显示“无”，不参与加权
+                if (records > 0)
+                {
+                    smile /= records;
+                    sum += smile * smileWeight;
+                    weight += smileWeight;
+                }
+                if (checks > 0)
+                {
+                    manual /= checks;
+                    sum += manual * manualWeight;
+                    weight += manualWeight;
+                }
+                rows.Add(new string[] { employee.WorkID, employee.WorkName, records > 0 ? Math.Round(smile, 2).ToString() : "无",
+                    checks > 0 ? Math.Round(manual, 2).ToString() : "无", weight > 0 ? Math.Round(sum / weight, 2).ToString() : "无" });
             }
             using (MultiAssessReportForm reportForm = new MultiAssessReportForm())
             {

@@ -341,6 +341,7 @@ namespace BraraVia.Tests
             Employee("E2", "李四", "一站");
             Employee("E3", "王五", "二站");
             Records("E1", "2026-03-02 09:00:00=80", "2026-03-20 19:00:00=90", "2026-03-05 07:00:00=10", "2026-04-01 09:00:00=10");
+            Records("E2", "2026-03-02 10:00:00=70", "2026-02-27 10:00:00=10");
             Records("E3", "2026-03-02 09:00:00=99");
             TestDb.Execute("INSERT INTO manualcheckmain(WorkID,cYear,cMonth,cCode,cScore) VALUES('E1','2026','3','E1_202603','9'),('E1','2026','0301','E1_20260301','7'),"
                 + "('E1','2026','2','E1_202602','1')");
@@ -357,9 +358,9 @@ namespace BraraVia.Tests
                 f.Close();
             });
             Get<Button>("btReport_Multi").PerformClick();
-            Assert.Equal(new[] { "C1", "稽查员", "0", "0", "0" }, rows[0]);
+            Assert.Equal(new[] { "C1", "稽查员", "无", "无", "无" }, rows[0]);
             Assert.Equal(new[] { "E1", "张三", "85", "8", "30" }, rows[1]);       //(85×40+8×100)/140
-            Assert.Equal(new[] { "E2", "李四", "0", "0", "0" }, rows[2]);
+            Assert.Equal(new[] { "E2", "李四", "70", "无", "70" }, rows[2]);      //没有人工考核时只计微笑得分
             Assert.Equal(3, rows.Length);
 
             Get<TextBox>("textBoxManualScorePer").Text = "";
