@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using BIMS_DBA.DAL;
+using BIMS_DBA.Model;
 using BIMS_FormControlLibrary.CustomControls;
 using BraraVia.ApplicationForms;
+using BraraVia.CartogramControls;
 
 namespace BraraVia.Tests
 {
@@ -21,19 +26,26 @@ namespace BraraVia.Tests
             Find<Button>(root, name).PerformClick();
         }
 
-        // 在下一个模态窗口（T 类型）的消息循环中执行 action
+        // 等 formTypeName 类型的窗口出现后，在它所在的界面线程中执行一次 action
         static void OnModal(string formTypeName, Action<Form> action)
         {
-            EventHandler h = null;
-            h = (s, e) =>
+            int done = 0;
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(_ =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == formTypeName && x.Visible);
-                if (f == null)
-                    return;
-                Application.Idle -= h;
-                action(f);
-            };
-            Application.Idle += h;
+                try
+                {
+                    Form f = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(x => x.GetType().Name == formTypeName && x.Visible && x.IsHandleCreated);
+                    if (f != null && Interlocked.Exchange(ref done, 1) == 0)
+                    {
+                        timer.Dispose();
+                        f.BeginInvoke(new Action(() => action(f)));
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }, null, 100, 100);
         }
 
         // 在 Mono 的打开文件对话框中输入文件并确认
@@ -44,6 +56,18 @@ namespace BraraVia.Tests
                 f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = string.Join(" ", paths.Select(p => "\"" + p + "\""));
                 f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
+        }
+
+        // 处理界面消息，直到 done 成立（最多 20 秒）
+        static void PumpUntil(Func<bool> done)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
         }
 
         [Fact]
@@ -106,6 +130,63 @@ namespace BraraVia.Tests
 
                 Assert.Equal(new[] { "10.0.0.2;15;" + a, "10.0.0.2;15;" + b }, form.TaskList);
                 Assert.Equal(new[] { "10.0.0.1;7;" + a }, callerList);
+            }
+        }
+    
+        [Fact]
+        public void SampleReview_ReplacesADroppedSampleInTheListTheTaskPublisherUploads()
+        {
+            TestDb.Reset();
+            TestDb.Execute(ConnectionString.CreateEmployeeAssessTableSql("7001"));
+            DateTime now = DateTime.Now;
+            for (int i = 0; i < 4; i++)
+                TestDb.Execute(string.Format("INSERT INTO check_7001(WorkID,RecordTime,TotalScore,RecordPath) VALUES('7001','{0:yyyy-MM-dd HH:mm:ss}',{1},'r{1}.avi')", now.AddSeconds(-i), 90 + i));
+            int dropped = 0;
+            bool finished = false;
+            OnModal("ManualTaskForm_SampleReview", f =>
+            {
+                ListView list = Find<ListView>(f, "listViewSample");
+                dropped = ((NDBRecord_HARFSObjectAssessment)list.Items[0].Tag).OnlyKey;
+                list.Items[0].Selected = true;
+                Click(f, "btReplace");
+                Click(f, "btOK");
+            });
+            OnModal("MessageBoxForm", m => { finished = true; m.Close(); });
+
+            using (MultiSetCheckTaskForm form = new MultiSetCheckTaskForm())
+            {
+                form._ListChecked = new List<NDBRecord_Model> { new NDBRecord_EmployeeDetails { WorkID = "7001", WorkName = "张三" } };
+                form._ListCheck = new List<NDBRecord_Model> { new NDBRecord_EmployeeDetails { WorkID = "7002", WorkName = "李四" } };
+                form.bReviewSample = true;
+                form.strSampleConfig.nCount = 3;
+                form.Show();
+                PumpUntil(() => finished);
+            }
+            string keys = (string)TestDb.Scalar("SELECT GROUP_CONCAT(SmileOnlyKey ORDER BY SmileOnlyKey) FROM manualchecksample");
+            Assert.Equal(string.Join(",", new[] { 1, 2, 3, 4 }.Where(k => k != dropped)), keys);
+        }
+    
+        class WeekChart : CartogramWeekSingle
+        {
+            public float[] ThisWeek { get { return mWeekData1; } }
+            public float[] LastWeek { get { return mWeekData2; } }
+            public Bitmap Map { get { return mDrawMonthMap; } }
+        }
+
+        [Fact]
+        public void WeekChart_ComparesDailyAveragesOfThisWeekAndLastWeekAcrossAMonthEnd()
+        {
+            TestDb.Reset();
+            TestDb.Execute(ConnectionString.CreateEmployeeAssessTableSql("7001"));
+            TestDb.Execute("INSERT INTO check_7001(RecordTime,TotalScore) VALUES('2026-03-02 10:00',80),('2026-03-02 11:00',90),('2026-03-08 09:00',50),"
+                + "('2026-03-09 09:00',99),('2026-03-01 09:00',70),('2026-02-27 09:00',75),('2026-02-22 09:00',99)");
+            using (WeekChart chart = new WeekChart())
+            {
+                chart.FillData(new DateTime(2026, 3, 4, 15, 0, 0), "7001");
+                Assert.Equal(new float[] { 85, 60, 60, 60, 60, 60, 50 }, chart.ThisWeek);
+                Assert.Equal(new float[] { 60, 60, 60, 60, 75, 60, 70 }, chart.LastWeek);
+                chart.UpdateMonthCartogram();
+                Assert.Equal(Color.Green.ToArgb(), chart.Map.GetPixel(67, 178).ToArgb());   //本周一 85 分的数据点
             }
         }
     }

@@ -275,10 +275,13 @@ namespace BIMS_DBA.BLL
                 "servermonitor_station" + (all ? "" : " WHERE StationName=@StationName"), " ORDER BY StationName", q, out totalCount);
         }
 
+        /// <summary>
+        /// 分页查询场景状态，UniqueID 为空时查询该库的全部场景
+        /// </summary>
         public static DataTable SelectServerMonitorData_Station_Scene(NDBQuery_ServerMonitor_Station_Scene q, string conn, out int totalCount)
         {
             return Page(conn, "UniqueID,SerialPortStatus,SerialPortStatusDescb,SerialPortCreatedTime,PipadCardReaderStatus,PipadCardReaderStatusDescb,PipadCardReaderStatusCreatedTime",
-                "servermonitor_station_scene WHERE UniqueID=@UniqueID", " ORDER BY UniqueID", q, out totalCount);
+                "servermonitor_station_scene" + (string.IsNullOrEmpty(q.UniqueID) ? "" : " WHERE UniqueID=@UniqueID"), " ORDER BY UniqueID", q, out totalCount);
         }
 
         public static DataTable SelectServerMonitorData_Station_SceneViewCaptureJPG(NDBQuery_ServerMonitor_Station_Scene_SceneView q, string conn)
