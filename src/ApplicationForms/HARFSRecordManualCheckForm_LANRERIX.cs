@@ -268,9 +268,9 @@ namespace BraraVia.ApplicationForms
         
         private void btn_submit_Click(object sender, EventArgs e)
         {
-            SqlConnection myConn = new SqlConnection(BIMS_DBA.DAL.ConnectionString.connectionString);
+            DbConnection myConn = ConfigManager.DBSqlType == 0 ? (DbConnection)new SqlConnection(BIMS_DBA.DAL.ConnectionString.connectionString) : new MySql.Data.MySqlClient.MySqlConnection(BIMS_DBA.DAL.ConnectionString.connectionString);
             myConn.Open();
-            SqlTransaction myTrans = myConn.BeginTransaction();
+            DbTransaction myTrans = myConn.BeginTransaction();
             try
             {
                 //插入NDBRecord_ManualCheckMain及明细

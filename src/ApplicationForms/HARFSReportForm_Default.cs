@@ -462,12 +462,37 @@ namespace BraraVia.ApplicationForms
         // 记录明细
         private void tsMenuItemRecordDetail_Click( object sender, EventArgs e )
         {
-            MessageBox.Show( "对不起，默认版本不支持该功能", "操作提示" );
+            ShowRecordDetail();
         }
         // 双击显示记录明细
         private void listViewReport_MouseDoubleClick( object sender, MouseEventArgs e )
         {
-            MessageBox.Show( "对不起，默认版本不支持该功能", "操作提示" );
+            ShowRecordDetail();
+        }
+        // 打开所选员工本统计时段的记录明细
+        private void ShowRecordDetail()
+        {
+            if ( listViewReport.FocusedItem == null )
+            {
+                return;
+            }
+            string workID = listViewReport.FocusedItem.SubItems[1].Text;
+            if ( BIMS_RuntimeObject.ConfigManager.ManualCheckVariant == "ELSALOR" )
+            {
+                using ( HARFSRecordDetailForm_ELSALOR detailForm = new HARFSRecordDetailForm_ELSALOR() )
+                {
+                    detailForm.SetReportParam( workID, mQueryParam, true );
+                    detailForm.ShowDialog();
+                }
+            }
+            else
+            {
+                using ( ReportDetailForm_SmileAssess detailForm = new ReportDetailForm_SmileAssess() )
+                {
+                    detailForm.SetReportParam( workID, listViewReport.FocusedItem.SubItems[2].Text, mQueryParam, true );
+                    detailForm.ShowDialog();
+                }
+            }
         }
 
         // 重置调整列表各列宽度
