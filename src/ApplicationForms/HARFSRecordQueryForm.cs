@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using BIMS_RuntimeObject;
 using BIMS_GlobalSTR;
 using BIMS_GlobalHelper;
+using GHelper_NetBase = BIMS_GlobalHelper.GHelper_NetBase;
 using BIMS_GlobalHelper.GHelper_IO;
 using BIMS_GlobalHelper.GHelper_Image;
 using BIMS_DBA.Model;

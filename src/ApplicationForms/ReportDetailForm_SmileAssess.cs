@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Data;
 
 using BIMS_GlobalHelper;
+using GHelper_UIView = BIMS_GlobalHelper.GHelper_UIView;
 using BIMS_RuntimeObject;
 using BIMS_GlobalHelper.GHelper_Excel;
 using BIMS_DBA.Model;

@@ -1,0 +1,17 @@
+// 首次提交的 using 指令所列、但其中类型均未被使用的命名空间：各放一个内部标记类型，使 using 能够解析
+
+namespace BIMS_GlobalHelper { internal static class NamespaceMarker { } }
+namespace BIMS_GlobalHelper.GHelper_File { internal static class NamespaceMarker { } }
+namespace BIMS_GlobalHelper.GHelper_IO { internal static class NamespaceMarker { } }
+namespace BIMS_GlobalHelper.GHelper_Image { internal static class NamespaceMarker { } }
+namespace BIMS_Global { internal static class NamespaceMarker { } }
+namespace BIMS.GlobalResource { internal static class NamespaceMarker { } }
+namespace BIMS_RuntimeService { internal static class NamespaceMarker { } }
+namespace BIMS_FormControlLibrary { internal static class NamespaceMarker { } }
+namespace BIMS_FormControlLibrary.GenericForms { internal static class NamespaceMarker { } }
+namespace BIMS_FormControlLibrary.ApplicationForms { internal static class NamespaceMarker { } }
+namespace BIMS_HardwareDevice { internal static class NamespaceMarker { } }
+namespace DALNEVEX_HLFaceSDK { internal static class NamespaceMarker { } }
+namespace BIMS_FTSObjects { internal static class NamespaceMarker { } }
+namespace BIMS_HLFaceSDK { internal static class NamespaceMarker { } }
+namespace BIMS_MediaControls { internal static class NamespaceMarker { } }
