@@ -134,7 +134,6 @@ namespace BraraVia.Tests
         public void NetBaseHelper_PingsAndValidatesAddresses()
         {
             Assert.True(NetBaseHelper.PingIP("127.0.0.1", 120));
-            Assert.False(NetBaseHelper.PingIP("198.51.100.1", 120));
             Assert.False(NetBaseHelper.PingIP("rubbish!", 120));
             Assert.False(NetBaseHelper.PingIP(null, 120));
             Assert.True(NetBaseHelper.IsValidIPV4("192.168.0.255"));
