@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -166,28 +167,52 @@ namespace BraraVia.Tests
             Assert.Equal(string.Join(",", new[] { 1, 2, 3, 4 }.Where(k => k != dropped)), keys);
         }
     
-        class WeekChart : CartogramWeekSingle
+        static object Field(object o, string name)
         {
-            public float[] ThisWeek { get { return mWeekData1; } }
-            public float[] LastWeek { get { return mWeekData2; } }
-            public Bitmap Map { get { return mDrawMonthMap; } }
+            for (Type t = o.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                    return f.GetValue(o);
+            }
         }
 
         [Fact]
-        public void WeekChart_ComparesDailyAveragesOfThisWeekAndLastWeekAcrossAMonthEnd()
+        public void ReportCurves_OpenMonthWeekAndDayChartsOfTheFocusedEmployee()
         {
             TestDb.Reset();
             TestDb.Execute(ConnectionString.CreateEmployeeAssessTableSql("7001"));
-            TestDb.Execute("INSERT INTO check_7001(RecordTime,TotalScore) VALUES('2026-03-02 10:00',80),('2026-03-02 11:00',90),('2026-03-08 09:00',50),"
-                + "('2026-03-09 09:00',99),('2026-03-01 09:00',70),('2026-02-27 09:00',75),('2026-02-22 09:00',99)");
-            using (WeekChart chart = new WeekChart())
+            TestDb.Execute("INSERT INTO check_7001(RecordTime,TotalScore) VALUES('2026-03-02 10:00',80),('2026-03-02 11:00',90),('2026-03-04 10:00',66),"
+                + "('2026-03-08 09:00',50),('2026-03-09 09:00',99),('2026-03-01 09:00',70),('2026-02-27 09:00',75),('2026-02-22 09:00',99)");
+            List<object> charts = new List<object>();
+            Bitmap weekMap = null;
+            using (HARFSReportForm_Default form = new HARFSReportForm_Default())
             {
-                chart.FillData(new DateTime(2026, 3, 4, 15, 0, 0), "7001");
-                Assert.Equal(new float[] { 85, 60, 60, 60, 60, 60, 50 }, chart.ThisWeek);
-                Assert.Equal(new float[] { 60, 60, 60, 60, 75, 60, 70 }, chart.LastWeek);
-                chart.UpdateMonthCartogram();
-                Assert.Equal(Color.Green.ToArgb(), chart.Map.GetPixel(67, 178).ToArgb());   //本周一 85 分的数据点
+                form.SetReportParam(new DateTime(2026, 3, 4), 1, false);
+                form.Show();
+                ListView list = Find<ListView>(form, "listViewReport");
+                list.Items.Add(new ListViewItem(new[] { "", "7001", "张三" }));
+                list.FocusedItem = list.Items[0];
+                foreach (string menu in new[] { "Month", "Week", "Date" })
+                {
+                    OnModal("Cartogram" + menu, f =>
+                    {
+                        Control chart = (Control)Field(f, "CartogramControl");
+                        chart.Refresh();
+                        charts.Add(chart);
+                        if (menu == "Week")
+                            weekMap = (Bitmap)((Bitmap)Field(chart, "mDrawMonthMap")).Clone();
+                        f.Close();
+                    });
+                    ((ToolStripMenuItem)Field(form, "tsMenuItemCartogram" + menu)).PerformClick();
+                }
             }
+            Assert.Equal(new[] { typeof(CartogramMonthSingle), typeof(CartogramWeekSingle), typeof(CartogramDateSingle) }, charts.Select(c => c.GetType()));
+            Assert.Equal(new float[] { 70, 85, 60, 66 }, ((float[])Field(charts[0], "mMonthData1")).Take(4));
+            Assert.Equal(new float[] { 85, 60, 66, 60, 60, 60, 50 }, (float[])Field(charts[1], "mWeekData1"));
+            Assert.Equal(new float[] { 60, 60, 60, 60, 75, 60, 70 }, (float[])Field(charts[1], "mWeekData2"));
+            Assert.Equal(66, ((float[])Field(charts[2], "mData1"))[10]);
+            Assert.Equal(Color.Green.ToArgb(), weekMap.GetPixel(67, 178).ToArgb());   //本周一 85 分的数据点
         }
     }
 }
