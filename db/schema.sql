@@ -48,6 +48,9 @@ CREATE TABLE manualchecktask (OnlyKey INT AUTO_INCREMENT PRIMARY KEY, WorkID VAR
   cCode VARCHAR(64), cTurn VARCHAR(8), cYear VARCHAR(8), cMonth VARCHAR(4), CheckManID VARCHAR(32), CheckMan VARCHAR(64),
   HandoutManID VARCHAR(32), HandoutMan VARCHAR(64), Memo VARCHAR(255), HandoutTime DATETIME, CheckTime DATETIME, Status VARCHAR(16),
   KEY(cCode));
+CREATE TABLE facerecord (OnlyKey INT AUTO_INCREMENT PRIMARY KEY, StationName VARCHAR(64), EmployeeId VARCHAR(32) NOT NULL,
+  EmployeeName VARCHAR(64), Feature BLOB, SmallImage MEDIUMBLOB, Image MEDIUMBLOB, CreateTime DATETIME, UpdateTime DATETIME,
+  ContextReserve VARCHAR(255), KEY(EmployeeId), KEY(CreateTime));                                                   -- 人脸底库
 -- 考核记录表模板（每名员工一张，表名 check_ + 工号），由 ConnectionString.CreateEmployeeAssessTableSql 生成：
 -- CREATE TABLE IF NOT EXISTS `check_{WorkID}` (OnlyKey INT AUTO_INCREMENT PRIMARY KEY, WorkID VARCHAR(32), Name VARCHAR(64),
 --   RecordTime DATETIME NOT NULL, TotalScore INT NOT NULL DEFAULT 0, ServerIP VARCHAR(64), DeviceIP VARCHAR(64), ChannelID INT,

@@ -55,7 +55,7 @@ namespace BraraVia.ApplicationForms
         private DataGridViewTextBoxColumn col_9;
         private DataGridViewTextBoxColumn col_10;
         private DataGridViewTextBoxColumn col_Sum;
-        private DALNEVEX_MediaControls.MediaCTL_Player mMediaPlayer;
+        private BIMS_MediaControls.MediaCTL_Player mMediaPlayer;
         public void SetEMInfo(string _name, string _id, string _cYear, string _cMonth, int _cCount, DateTime _cStartTime, DateTime _cEndTime)
         {
             labelEMName.Text = _name;
@@ -697,7 +697,7 @@ namespace BraraVia.ApplicationForms
             this.textBox2 = new TextBox();
             this.button1 = new Button();
             this.btEmport = new Button();
-            this.mMediaPlayer = new DALNEVEX_MediaControls.MediaCTL_Player();
+            this.mMediaPlayer = new BIMS_MediaControls.MediaCTL_Player();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
