@@ -27,6 +27,9 @@ namespace BraraVia.Tests
             Find<Button>(root, name).PerformClick();
         }
 
+        // 等待中的定时器（保持引用，免被回收）
+        static readonly List<System.Threading.Timer> timers = new List<System.Threading.Timer>();
+
         // 等 formTypeName 类型的窗口出现后，在它所在的界面线程中执行一次 action
         static void OnModal(string formTypeName, Action<Form> action)
         {
@@ -47,6 +50,8 @@ namespace BraraVia.Tests
                 {
                 }
             }, null, 100, 100);
+            lock (timers)
+                timers.Add(timer);
         }
 
         // 在 Mono 的打开文件对话框中输入文件并确认
@@ -106,34 +111,92 @@ namespace BraraVia.Tests
             }
         }
 
-        [Fact]
-        public void FileUploadTaskEdit_AddsAndRemovesTasksWithoutTouchingTheCallersList()
+        static string TempFile(string name)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "bims_uploadedit");
+            string dir = Path.Combine(Path.GetTempPath(), "bims_controls");
             Directory.CreateDirectory(dir);
-            string a = Path.Combine(dir, "a.avi"), b = Path.Combine(dir, "b.avi");
-            File.WriteAllText(a, "a");
-            File.WriteAllText(b, "b");
-            List<string> callerList = new List<string> { "10.0.0.1;7;" + a };
+            File.WriteAllText(Path.Combine(dir, name), name);
+            return Path.Combine(dir, name);
+        }
 
-            using (FileUploadTaskEditForm form = new FileUploadTaskEditForm())
+        [Fact]
+        public void FileUploadTaskEdit_AddsAndRemovesTheUploadFormsTasks()
+        {
+            string a = TempFile("a.avi"), b = TempFile("b.avi");
+            using (FileUploadForm form = new FileUploadForm())
             {
-                form.SetUploadTask(callerList);
+                form.bAutoExecuteTask = false;
+                form.SetUploadTask(new List<string> { "10.0.0.1;7;" + a });
                 form.Show();
-                Find<ListView>(form, "listViewTask").Items[0].Selected = true;
-                Click(form, "btRemove");
-                Find<TextBox>(form, "textBoxFTS").Text = "10.0.0.2";
-                Find<NumericUpDown>(form, "numericUpDownKeepDays").Value = 15;
-                PickFiles(a, b);
-                Click(form, "btAddFile");
-                PickFiles(a);
-                Click(form, "btAddFile");
-
-                Assert.Equal(new[] { "10.0.0.2;15;" + a, "10.0.0.2;15;" + b }, form.TaskList);
-                Assert.Equal(new[] { "10.0.0.1;7;" + a }, callerList);
+                OnModal("FileUploadTaskEditForm", f =>
+                {
+                    Find<ListView>(f, "listViewTask").Items[0].Selected = true;
+                    Click(f, "btRemove");
+                    Find<TextBox>(f, "textBoxFTS").Text = "10.0.0.2";
+                    Find<NumericUpDown>(f, "numericUpDownKeepDays").Value = 15;
+                    PickFiles(a, b);
+                    Click(f, "btAddFile");
+                    PickFiles(a);
+                    Click(f, "btAddFile");
+                    Click(f, "btOK");
+                });
+                ((ToolStripButton)Field(form, "tsButtonTaskEdit")).PerformClick();
+                Assert.Equal(new[] { "10.0.0.2;15;" + a, "10.0.0.2;15;" + b }, form.Dic_TaskInfo.Keys);
             }
         }
-    
+
+        [Fact]
+        public void FileDownAndCopyTaskConfig_GivesTheDownloadFormItsUriAndSavePath()
+        {
+            string src = TempFile("src.avi"), dir = Path.GetDirectoryName(src);
+            using (FileDownAndCopyForm form = new FileDownAndCopyForm())
+            {
+                form.Show();
+                OnModal("FileDownAndCopyTaskConfigForm", f =>
+                {
+                    Find<RadioButton>(f, "radioButtonLocalURI").Checked = true;
+                    Find<TextBox>(f, "textBoxFileName").Text = src;
+                    Find<TextBox>(f, "textBoxSavePath").Text = dir;
+                    Click(f, "btMake");
+                });
+                Click(form, "btAddTask");
+                OnModal("FileDownAndCopyTaskConfigForm", f => Click(f, "btCancel"));
+                Click(form, "btAddTask");
+
+                ListView list = Find<ListView>(form, "listViewTaskInfo");
+                Assert.Single(list.Items);
+                Assert.Equal(new[] { "src.avi", dir, dir, "等待" }, list.Items[src].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
+            }
+        }
+
+        [Fact]
+        public void ServerMonitorScene_PagesTheStationsScenesAndOpensTheirCaptures()
+        {
+            TestDb.Reset();
+            TestDb.Execute("INSERT INTO servermonitor_station_scene VALUES " + string.Join(",",
+                Enumerable.Range(0, 21).Select(i => string.Format("('S{0:00}',{1},'串口',NOW(),0,'读卡器',NOW())", i, i == 0 ? 1 : 0))));
+            TestDb.Execute("INSERT INTO servermonitor_station_scene_sceneview VALUES('S20',1,NULL,NOW()),('S20',2,NULL,NOW())");
+            string[] seen = null;
+            using (ServerMonitorSceneForm form = new ServerMonitorSceneForm())
+            {
+                form.setStationIP("127.0.0.1", "一站");
+                form.Show();
+                DataGridView grid = Find<DataGridView>(form, "dataGridViewScene");
+                Assert.Equal(20, grid.Rows.Count);
+                Assert.Equal(new[] { Color.Red, Color.Green }, new[] { grid.Rows[0].Cells[1].Style.BackColor, grid.Rows[0].Cells[3].Style.BackColor });
+                Click(Find<PaginationButton>(form, "paginationBtnScene"), "btNext");
+                Assert.Equal(1, grid.Rows.Count);
+
+                OnModal("SceneViewCaptureSeeForm", f =>
+                {
+                    seen = new[] { "tbx_Station", "tbx_Scene", "tbx_viewCount" }.Select(n => Find<Control>(f, n).Text).ToArray();
+                    f.Close();
+                });
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(5, 0) });
+            }
+            Assert.Equal(new[] { "一站", "S20", "2" }, seen);
+        }
+
         [Fact]
         public void SampleReview_ReplacesADroppedSampleInTheListTheTaskPublisherUploads()
         {
