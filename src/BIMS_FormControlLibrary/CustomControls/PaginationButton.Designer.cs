@@ -86,8 +86,7 @@ namespace BIMS_FormControlLibrary.CustomControls
             // 
             // PaginationButton
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.btLast);
             this.Controls.Add(this.btNext);
             this.Controls.Add(this.labelPage);
