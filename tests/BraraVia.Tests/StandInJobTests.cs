@@ -102,6 +102,56 @@ namespace BraraVia.Tests
             return path;
         }
 
+        [Fact]
+        public void FileDownAndCopyForm_DownloadsServerAndLocalFiles_MissingSourceFails()
+        {
+            string server = WriteFile(Path.Combine(ConfigManager.FTSRootPath, "127.0.0.1", "rec", "a.avi"), 300000);
+            string local = WriteFile(Path.Combine(mDir, "local", "b.avi"), 5000);
+            string netUri = "net.tcp;127.0.0.1;38889;D:\\rec\\a.avi;";
+            string missingUri = "net.tcp;127.0.0.1;38889;D:\\rec\\none.avi;";
+            string target = Path.Combine(mDir, "save");
+            Directory.CreateDirectory(target);
+            using (FileDownAndCopyForm form = new FileDownAndCopyForm())
+            {
+                form.SetDownAndCopyTasks(new List<string> { netUri, local, missingUri }, target);
+                form.Show();
+                Call(form, "btStartTask_Click", null, EventArgs.Empty);
+                Button start = (Button)Get(form, "btStartTask");
+                WaitFor(() => start.Enabled);
+
+                ListView list = (ListView)Get(form, "listViewTaskInfo");
+                Assert.Equal("完成", list.Items[netUri].SubItems[4].Text);
+                Assert.Equal("完成", list.Items[local].SubItems[4].Text);
+                Assert.Equal("失败", list.Items[missingUri].SubItems[4].Text);
+            }
+            Assert.Equal(File.ReadAllBytes(server), File.ReadAllBytes(Path.Combine(target, "a.avi")));
+            Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(target, "b.avi")));
+            Assert.False(File.Exists(Path.Combine(target, "none.avi")));
+        }
+
+        [Fact]
+        public void FileUploadForm_UploadsTwoFiles_AndReportsTheirServerPaths()
+        {
+            List<string> tasks = new List<string>
+            {
+                "127.0.0.1;7;" + WriteFile(Path.Combine(mDir, "up", "a.jpg"), 200000),
+                "127.0.0.1;7;" + WriteFile(Path.Combine(mDir, "up", "b.jpg"), 3000)
+            };
+            using (FileUploadForm form = new FileUploadForm())
+            {
+                form.SetUploadTask(tasks);
+                form.Show();
+                WaitFor(() => form.Dic_TaskInfo.Count == 2 && form.Dic_TaskInfo.Values.All(v => v != null));
+                foreach (string task in tasks)
+                {
+                    string name = Path.GetFileName(task);
+                    Assert.Equal(string.Format("net.tcp;127.0.0.1;38889;/{0:yyyyMMdd}/{1};", DateTime.Now, name), form.Dic_TaskInfo[task]);
+                    string stored = Path.Combine(ConfigManager.FTSRootPath, "127.0.0.1", DateTime.Now.ToString("yyyyMMdd"), name);
+                    Assert.Equal(File.ReadAllBytes(task.Split(';')[2]), File.ReadAllBytes(stored));
+                }
+            }
+        }
+
         private static Bitmap Face(int eyeY, int mouthWidth, int shade, int shift)
         {
             Bitmap bmp = new Bitmap(240, 240);
