@@ -198,6 +198,7 @@ namespace BraraVia.ApplicationForms
 
         private void loadAssessEmployees()
         {
+            string workID = cbBoxHARFSRecordObjectID.Text;
             m_assessEmployees = selectStationEmployees(btn_selectmanagement2, btn_selectstation2);
             cbBoxHARFSRecordObjectID.Items.Clear();
             cbBoxHARFSRecordObjectName.Items.Clear();
@@ -210,6 +211,7 @@ namespace BraraVia.ApplicationForms
                     cbBoxHARFSRecordObjectName.Items.Add(employee.WorkName ?? "");
                 }
             }
+            cbBoxHARFSRecordObjectID.SelectedIndex = cbBoxHARFSRecordObjectID.Items.IndexOf(workID);
         }
 
         /// <summary>
