@@ -47,6 +47,7 @@ namespace BraraVia.ApplicationForms
         {
             InitializeComponent();
             InitAdminServiceHall();
+            ComboBoxTextChanged.OnSelect(cbxManageList, cbxManageList_TextChanged);
             LoadInitData();
         }
 

@@ -18,6 +18,7 @@ namespace BraraVia.ApplicationForms
         {
             InitializeComponent();
             InitAdminServiceHall();
+            ComboBoxTextChanged.OnSelect(cb_Duty, cb_Duty_TextChanged);
         }
 
         #endregion

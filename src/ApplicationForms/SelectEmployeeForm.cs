@@ -99,6 +99,8 @@ namespace BraraVia.ApplicationForms
             fillData();
             btn_selectstation.TextChanged += new System.EventHandler(btn_selectstation_TextChanged);
             btn_selectmanagement.TextChanged += new System.EventHandler(btn_selectmanagement_TextChanged);
+            ComboBoxTextChanged.OnSelect(btn_selectstation, btn_selectstation_TextChanged);
+            ComboBoxTextChanged.OnSelect(btn_selectmanagement, btn_selectmanagement_TextChanged);
         }
 
         /// <summary>

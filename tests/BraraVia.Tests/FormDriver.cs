@@ -1,0 +1,70 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace BraraVia.Tests
+{
+    /// <summary>
+    /// 像用户一样操作窗体：读写私有控件、调用按钮处理函数、在文件对话框中输入文件名、等后台线程结束
+    /// </summary>
+    public static class FormDriver
+    {
+        public const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        public static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
+
+        /// <summary>
+        /// 在打开/保存文件对话框中输入文件名并按确定
+        /// </summary>
+        public static Action<Form> FileName(string path)
+        {
+            return f =>
+            {
+                object dialog = f.GetType().GetField("owner", Any).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// 显示窗体并等它加载时启动的后台线程结束
+        /// </summary>
+        public static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            WaitIdle(form);
+            return form;
+        }
+
+        public static void WaitIdle(Form form)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            while (DateTime.Now < end && form.GetType().GetFields(Any).Any(x => x.FieldType == typeof(BackgroundWorker) && ((BackgroundWorker)x.GetValue(form)).IsBusy));
+            Application.DoEvents();
+        }
+
+        public static string TempFile(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "bims_forms_" + Guid.NewGuid().ToString("N") + ext);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace BraraVia.Tests
+{
+    /// <summary>
+    /// MessageBox 与 ShowDialog 会阻塞测试：由界面线程上的计时器依次处理接下来出现的模态窗体
+    /// </summary>
+    public static class ModalDialogs
+    {
+        public static readonly Action<Form> OK = f => f.DialogResult = DialogResult.OK;
+        public static readonly Action<Form> Cancel = f => f.DialogResult = DialogResult.Cancel;
+
+        /// <summary>
+        /// 本次 Answer 以来出现过的模态窗体（标题与类型名）
+        /// </summary>
+        public static readonly List<string> Seen = new List<string>();
+
+        /// <summary>
+        /// 接下来出现的模态窗体依次交给 answers 处理
+        /// </summary>
+        public static void Answer(params Action<Form>[] answers)
+        {
+            var queue = new Queue<Action<Form>>(answers);
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            Seen.Clear();
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !handled.Contains(f));
+                if (form == null)
+                    return;
+                handled.Add(form);
+                Seen.Add(form.GetType().Name + ":" + form.Text);
+                if (queue.Count == 1)
+                    timer.Stop();
+                queue.Dequeue()(form);
+            };
+            timer.Start();
+        }
+    }
+}
