@@ -1,4 +1,4 @@
-using DALNEVEX_HLFaceSDK;
+using BIMS_HLFaceSDK;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -55,7 +55,7 @@ namespace BraraVia.ApplicationForms
         private DataGridViewTextBoxColumn col_9;
         private DataGridViewTextBoxColumn col_10;
         private DataGridViewTextBoxColumn col_Sum;
-        private DALNEVEX_MediaControls.MediaCTL_Player mMediaPlayer;
+        private BIMS_MediaControls.MediaCTL_Player mMediaPlayer;
         public void SetEMInfo(string _name, string _id, string _cYear, string _cMonth, int _cCount, DateTime _cStartTime, DateTime _cEndTime)
         {
             labelEMName.Text = _name;
@@ -73,7 +73,7 @@ namespace BraraVia.ApplicationForms
             foreach (ListViewItem item in _selectItems)
             {
                 count++;
-                DALNEVEX_DBA.Model.NDBRecord_HARFSObjectAssessment _model = (DALNEVEX_DBA.Model.NDBRecord_HARFSObjectAssessment)item.Tag;
+                BIMS_DBA.Model.NDBRecord_HARFSObjectAssessment _model = (BIMS_DBA.Model.NDBRecord_HARFSObjectAssessment)item.Tag;
 
                 ListViewItem newItem = new ListViewItem();
                 newItem.Tag = _model;
@@ -88,7 +88,7 @@ namespace BraraVia.ApplicationForms
             labelSelectCount.Text = string.Format("抽取记录（共{0}条）", count);
         }
         //是否SQLSERVER
-        bool isSqlServer = (DALNEVEX_RuntimeObject.ConfigManager.DBSqlType == 0);
+        bool isSqlServer = (BIMS_RuntimeObject.ConfigManager.DBSqlType == 0);
         //conn 数据库 链接
         //trans 事物处理 查询 回滚
         DbConnection conn = null;
@@ -321,7 +321,7 @@ namespace BraraVia.ApplicationForms
             {
                 if (ifsampleexist)
                 {
-                    DALNEVEX_DBA.Model.NDBRecord_ManualCheckSample _model = (DALNEVEX_DBA.Model.NDBRecord_ManualCheckSample)mItem.Tag;
+                    BIMS_DBA.Model.NDBRecord_ManualCheckSample _model = (BIMS_DBA.Model.NDBRecord_ManualCheckSample)mItem.Tag;
 
                     if (string.Equals(Path.GetFileName(_model.RecordPath), _model.RecordPath))
                     {
@@ -345,7 +345,7 @@ namespace BraraVia.ApplicationForms
                 }
                 else
                 {
-                    DALNEVEX_DBA.Model.NDBRecord_HARFSObjectAssessment _model = (DALNEVEX_DBA.Model.NDBRecord_HARFSObjectAssessment)mItem.Tag;
+                    BIMS_DBA.Model.NDBRecord_HARFSObjectAssessment _model = (BIMS_DBA.Model.NDBRecord_HARFSObjectAssessment)mItem.Tag;
 
                     if (string.Equals(Path.GetFileName(_model.RecordPath), _model.RecordPath))
                     {
@@ -391,21 +391,21 @@ namespace BraraVia.ApplicationForms
             #region 数据提交
             if (isSqlServer)
             {
-                conn = new SqlConnection(DALNEVEX_DBA.DAL.ConnectionString.connectionString);
+                conn = new SqlConnection(BIMS_DBA.DAL.ConnectionString.connectionString);
                 conn.Open();
                 trans = conn.BeginTransaction();
             }
             else
             {
-                conn = new MySql.Data.MySqlClient.MySqlConnection(DALNEVEX_DBA.DAL.ConnectionString.connectionString);
+                conn = new MySql.Data.MySqlClient.MySqlConnection(BIMS_DBA.DAL.ConnectionString.connectionString);
                 conn.Open();
                 trans = conn.BeginTransaction();
             }
             try
             {
-                DALNEVEX_DBA.Model.NDBRecord_ManualCheckMain mMain = new DALNEVEX_DBA.Model.NDBRecord_ManualCheckMain();
-                DALNEVEX_DBA.Model.NDBRecord_ManualCheckSample mSample = new DALNEVEX_DBA.Model.NDBRecord_ManualCheckSample();
-                DALNEVEX_DBA.Model.NDBRecord_ManualCheckDetail mDetail = new DALNEVEX_DBA.Model.NDBRecord_ManualCheckDetail();
+                BIMS_DBA.Model.NDBRecord_ManualCheckMain mMain = new BIMS_DBA.Model.NDBRecord_ManualCheckMain();
+                BIMS_DBA.Model.NDBRecord_ManualCheckSample mSample = new BIMS_DBA.Model.NDBRecord_ManualCheckSample();
+                BIMS_DBA.Model.NDBRecord_ManualCheckDetail mDetail = new BIMS_DBA.Model.NDBRecord_ManualCheckDetail();
                 string cCode = labelEMID.Text + "_" + cYear + string.Format("{0:00}", Convert.ToInt32(cMonth));
 
                 mMain.WorkID = labelEMID.Text;
@@ -416,13 +416,13 @@ namespace BraraVia.ApplicationForms
                 mMain.cCount = cCount;
                 mMain.cStartTime = cStartTime;
                 mMain.cEndTime = cEndTime;
-                mMain.cCheckman = DALNEVEX_RuntimeObject.ConfigManager.WorkID;
+                mMain.cCheckman = BIMS_RuntimeObject.ConfigManager.WorkID;
                 mMain.cScore = dataGridView1.Rows[21].Cells[13].Value.ToString();
-                string mainKey = DALNEVEX_DBA.BLL.ManualCheckBLL.InsertMain(mMain, trans);
+                string mainKey = BIMS_DBA.BLL.ManualCheckBLL.InsertMain(mMain, trans);
 
                 for (int i = 0; i < cCount; i++)
                 {
-                    DALNEVEX_DBA.Model.NDBRecord_HARFSObjectAssessment _model = (DALNEVEX_DBA.Model.NDBRecord_HARFSObjectAssessment)listViewSelectItem.Items[i].Tag;
+                    BIMS_DBA.Model.NDBRecord_HARFSObjectAssessment _model = (BIMS_DBA.Model.NDBRecord_HARFSObjectAssessment)listViewSelectItem.Items[i].Tag;
 
                     mSample.cCode = cCode;
                     mSample.cIndex = i;
@@ -431,9 +431,9 @@ namespace BraraVia.ApplicationForms
                     mSample.RecordTime = _model.RecordTime;
                     mSample.TotalScore = _model.TotalScore.ToString();
                     mSample.ServerIP = _model.ServerIP;
-                    DALNEVEX_DBA.BLL.ManualCheckBLL.InsertSample(mSample, trans);
+                    BIMS_DBA.BLL.ManualCheckBLL.InsertSample(mSample, trans);
 
-                    mDetail.cCheckman = DALNEVEX_RuntimeObject.ConfigManager.WorkID;
+                    mDetail.cCheckman = BIMS_RuntimeObject.ConfigManager.WorkID;
                     mDetail.cMainKey = Convert.ToInt32(mainKey);
                     mDetail.cSampleIndex = i;
                     mDetail.cNumber = "0";
@@ -460,7 +460,7 @@ namespace BraraVia.ApplicationForms
                     {
                         mDetail.cSubScoreTotal = dataGridView1.Rows[21].Cells[3 + i].Value.ToString();
                     }
-                    DALNEVEX_DBA.BLL.ManualCheckBLL.InsertDetail(mDetail, trans);
+                    BIMS_DBA.BLL.ManualCheckBLL.InsertDetail(mDetail, trans);
                 }
                 trans.Commit();
                 MessageBox.Show("数据提交成功", "操作提示");
@@ -629,13 +629,13 @@ namespace BraraVia.ApplicationForms
                             }
                             _dataTable.Rows.Add(_dataRow);
                         }
-                        if (0 == DALNEVEX_GlobalHelper.GHelper_Excel.ExcelHelper.ExportToExcel(_outPutFile, autoExcelName(), autoExcelName(), _dataTable))
+                        if (0 == BIMS_GlobalHelper.GHelper_Excel.ExcelHelper.ExportToExcel(_outPutFile, autoExcelName(), autoExcelName(), _dataTable))
                         {
                             MessageBox.Show("导出成功!", "操作提示");
                         }
                         else
                         {
-                            MessageBox.Show(string.Format("导出失败[提示:{0}]", DALNEVEX_GlobalHelper.GHelper_Excel.ExcelHelper.GetLastError()), "操作提示");
+                            MessageBox.Show(string.Format("导出失败[提示:{0}]", BIMS_GlobalHelper.GHelper_Excel.ExcelHelper.GetLastError()), "操作提示");
                         }
                         this.Cursor = Cursors.Default;
                     }
@@ -697,7 +697,7 @@ namespace BraraVia.ApplicationForms
             this.textBox2 = new TextBox();
             this.button1 = new Button();
             this.btEmport = new Button();
-            this.mMediaPlayer = new DALNEVEX_MediaControls.MediaCTL_Player();
+            this.mMediaPlayer = new BIMS_MediaControls.MediaCTL_Player();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
