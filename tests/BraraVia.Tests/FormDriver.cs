@@ -62,6 +62,17 @@ namespace BraraVia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// 员工的考核记录（由所站软件写入），每项为 "yyyy-MM-dd HH:mm:ss=得分"
+        /// </summary>
+        public static void AssessRecords(string id, params string[] records)
+        {
+            TestDb.Execute(BIMS_DBA.DAL.ConnectionString.CreateEmployeeAssessTableSql(id));
+            foreach (string r in records)
+                TestDb.Execute(string.Format("INSERT INTO check_{0}(WorkID,Name,RecordTime,TotalScore,ServerIP,RecordPath) VALUES('{0}','{0}','{1}',{2},'127.0.0.1','D:/rec/{0}.avi')",
+                    id, r.Split('=')[0], r.Split('=')[1]));
+        }
+
         public static string TempFile(string ext)
         {
             return Path.Combine(Path.GetTempPath(), "bims_forms_" + Guid.NewGuid().ToString("N") + ext);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using BIMS_DBA.DAL;
 using BIMS_GlobalHelper.GHelper_Excel;
+using BIMS_RuntimeObject;
 using BraraVia.ApplicationForms;
 using static BraraVia.Tests.FormDriver;
 
@@ -19,21 +20,10 @@ namespace BraraVia.Tests
         {
             TestDb.Reset();
             TestDb.Execute("INSERT INTO employeedetails(WorkID,WorkName,Station,Class) VALUES('E1','甲','一站','一班'),('E2','乙','一站','二班'),('E3','丙','一站','二班'),('E9','丁','二站','一班')");
-            Records("E1", "2026-03-02 09:00:00=90", "2026-03-03 10:00:00=70");
-            Records("E2", "2026-03-02 09:00:00=95", "2026-04-01 09:00:00=10");
-            Records("E3", "2026-03-04 11:00:00=85");
-            Records("E9", "2026-03-02 09:00:00=99");
-        }
-
-        /// <summary>
-        /// 员工的考核记录，每项为 "yyyy-MM-dd HH:mm:ss=得分"（由所站软件写入）
-        /// </summary>
-        private static void Records(string id, params string[] records)
-        {
-            TestDb.Execute(ConnectionString.CreateEmployeeAssessTableSql(id));
-            foreach (string r in records)
-                TestDb.Execute(string.Format("INSERT INTO check_{0}(WorkID,Name,RecordTime,TotalScore,ServerIP,RecordPath) VALUES('{0}','{0}','{1}',{2},'127.0.0.1','D:\\\\rec\\\\{0}.avi')",
-                    id, r.Split('=')[0], r.Split('=')[1]));
+            AssessRecords("E1", "2026-03-02 09:00:00=90", "2026-03-03 10:00:00=70");
+            AssessRecords("E2", "2026-03-02 09:00:00=95", "2026-04-01 09:00:00=10");
+            AssessRecords("E3", "2026-03-04 11:00:00=85");
+            AssessRecords("E9", "2026-03-02 09:00:00=99");
         }
 
         private static string[][] Rows(ListView list)
@@ -51,6 +41,55 @@ namespace BraraVia.Tests
             Click(form, handler);
             Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Last());
             return ExcelHelper.ReadExcelToDataSet(file).Tables[0].Rows.Cast<DataRow>().Select(r => r.ItemArray.Cast<string>().ToArray()).ToArray();
+        }
+
+        /// <summary>
+        /// 以 2026-03-03 为统计日打开报表（0 月、1 周、2 日），等统计完成
+        /// </summary>
+        private static HARFSReportForm_Default Report(int mode)
+        {
+            var form = new HARFSReportForm_Default();
+            form.SetReportParam(new DateTime(2026, 3, 3), mode, true);
+            return Shown(form);
+        }
+
+        [Fact]
+        public void DefaultReport_MonthWeekDayStatisticsExportAndRecordDetail()
+        {
+            AssessRecords("E1", "2026-03-20 09:00:00=60");
+            using (var form = Report(0))
+            {
+                var list = Get<ListView>(form, "listViewReport");
+                string[][] rows = Rows(list);
+                Assert.Equal(new[] { "admin", "E1", "E2", "E3", "E9" }, rows.Select(r => r[0]));
+                Assert.Equal(new[] { "E1", "甲", "66.67%", "0.00%", "33.33%", "73.33", "3" }, rows[1]);
+                Assert.Equal(new[] { "0.00%", "100.00%", "0.00%", "85.00", "1" }, rows[3].Skip(2));
+                Assert.Equal("0", rows[0][6]);
+                Assert.Equal("2026年3月考核报表", Get<Label>(form, "labelReportTitle").Text);
+                Assert.Equal(rows, Export(form, "btEmportReport_Click"));
+
+                list.FocusedItem = list.Items[1];
+                int records = 0;
+                ModalDialogs.Answer(f => { WaitIdle(f); records = Get<ListView>(f, "listViewRecord").Items.Count; f.Close(); });
+                Click(form, "tsMenuItemRecordDetail_Click");
+                Assert.Equal("ReportDetailForm_SmileAssess", ModalDialogs.Seen.Single().Split(':')[0]);
+                Assert.Equal(3, records);
+                ConfigManager.ManualCheckVariant = "ELSALOR";
+                ModalDialogs.Answer(f => { WaitIdle(f); records = Get<ListView>(f, "listViewRecord").Items.Count; f.Close(); });
+                Click(form, "tsMenuItemRecordDetail_Click");
+                ConfigManager.ManualCheckVariant = "MELNORIO";
+                Assert.Equal("HARFSRecordDetailForm_ELSALOR", ModalDialogs.Seen.Single().Split(':')[0]);
+                Assert.Equal(3, records);
+            }
+            using (var form = Report(1))
+            {
+                Assert.Equal(new[] { "50.00%", "0.00%", "50.00%", "80.00", "2" }, Rows(Get<ListView>(form, "listViewReport"))[1].Skip(2));
+                Assert.Equal("2026年3月第2周考核报表", Get<Label>(form, "labelReportTitle").Text);
+            }
+            using (var form = Report(2))
+            {
+                Assert.Equal(new[] { "0.00", "70.00", "0.00", "0.00", "0.00" }, Rows(Get<ListView>(form, "listViewReport")).Select(r => r[5]));
+            }
         }
 
         [Fact]
@@ -113,6 +152,46 @@ namespace BraraVia.Tests
                 Assert.Equal("249", list.Items[49].SubItems[1].Text);
                 var rows = Export(form, "btEmportToExcel_Click");
                 Assert.Equal(new[] { "249", "甲", "E1", "68" }, new[] { rows[49][0], rows[49][2], rows[49][3], rows[49][4] });
+            }
+        }
+
+        [Fact]
+        public void SceneViewCapture_ShowsTheStoredCapturesAndGoesFullScreen()
+        {
+            byte[] jpg;
+            using (var bmp = new System.Drawing.Bitmap(64, 48))
+            using (var ms = new System.IO.MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                jpg = ms.ToArray();
+            }
+            TestDb.Execute("INSERT INTO servermonitor_station_scene VALUES('S1',0,'串口正常','2026-03-05 08:00:00',1,'读卡器离线','2026-03-05 08:01:00')");
+            using (var conn = new MySql.Data.MySqlClient.MySqlConnection(TestDb.ConnStr))
+            {
+                conn.Open();
+                var cmd = new MySql.Data.MySqlClient.MySqlCommand("INSERT INTO servermonitor_station_scene_sceneview VALUES('S1',1,@jpg,'2026-03-05 08:02:00'),('S1',2,@jpg,'2026-03-05 08:03:00')", conn);
+                cmd.Parameters.AddWithValue("@jpg", jpg);
+                cmd.ExecuteNonQuery();
+            }
+            using (var form = new SceneViewCaptureSeeForm())
+            {
+                form.SetInfo("一站", "1号车道", 2, "S1");
+                form.Show();
+                Assert.Equal(new[] { "2026-03-05 08:00:00", "读卡器离线", "2026-03-05 08:03:00" },
+                    new[] { Get<TextBox>(form, "tbx_SerialRecordTime").Text, Get<RichTextBox>(form, "rtbx_PipadStatusDesc").Text, Get<TextBox>(form, "tbx_Time2").Text });
+                Assert.Equal(new[] { System.Drawing.Color.Green, System.Drawing.Color.Red }, new[] { Get<PictureBox>(form, "pictureBox_SerialStatus").BackColor, Get<PictureBox>(form, "pictureBox_PIpadStatus").BackColor });
+                Assert.Equal("外视角", Get<GroupBox>(form, "groupBox1").Text);
+
+                var display = Get<ApplicationControls.PictureDisplay>(form, "pictureDisplay1");
+                var picture = Get<PictureBox>(display, "pictureBox1");
+                Assert.Equal(new System.Drawing.Size(64, 48), picture.Image.Size);
+                var doubleClick = new object[] { picture, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0) };
+                display.GetType().GetMethod("pictureBox1_MouseDoubleClick", Any).Invoke(display, doubleClick);
+                Assert.NotSame(form, display.FindForm());
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Width, display.Width);
+                display.GetType().GetMethod("pictureBox1_MouseDoubleClick", Any).Invoke(display, doubleClick);
+                Assert.Same(Get<GroupBox>(form, "groupBox1"), display.Parent);
+                Assert.Equal(new System.Drawing.Size(352, 288), display.Size);
             }
         }
     }

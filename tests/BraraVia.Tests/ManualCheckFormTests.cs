@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using BIMS_DBA.BLL;
+using BIMS_DBA.Helper;
+using BIMS_DBA.Model;
+using BIMS_RuntimeObject;
+using BraraVia.ApplicationForms;
+using static BraraVia.Tests.FormDriver;
+
+namespace BraraVia.Tests
+{
+    /// <summary>
+    /// 人工考核：发布任务、各版本的考核评分、任务查看与确认、各版本的人工考核报告（Xvfb 下操作窗体）
+    /// </summary>
+    public class ManualCheckFormTests
+    {
+        private static readonly DateTime Start = new DateTime(2026, 3, 1, 8, 0, 0), End = new DateTime(2026, 3, 31, 18, 0, 0);
+
+        public ManualCheckFormTests()
+        {
+            TestDb.Reset();
+            TestDb.Execute("INSERT INTO employeedetails(WorkID,WorkName,Station,IfCheck) VALUES('E1','甲','一站','1'),('E2','乙','一站','1'),('C1','稽查员','一站','0')");
+            AssessRecords("E1", "2026-03-02 09:00:00=81", "2026-03-03 10:00:00=82");
+            AssessRecords("E2", "2026-03-02 09:00:00=90", "2026-03-04 22:00:00=10");
+            ConfigManager.WorkID = "C1";
+            ConfigManager.DBSqlType = 1;
+        }
+
+        private static NDBRecord_EmployeeDetails Employee(string id)
+        {
+            return (NDBRecord_EmployeeDetails)PermissionBLL.SelectEmployeeDetails(id);
+        }
+
+        /// <summary>
+        /// 在主窗口的考核记录列表中选中的记录
+        /// </summary>
+        private static ListView.SelectedListViewItemCollection Selected(string id)
+        {
+            var list = new ListView();
+            new Form { Controls = { list } }.Show();
+            foreach (var r in new ModelHandler<NDBRecord_HARFSObjectAssessment>().FillModel(PermissionBLL.SelectEmployeeAssess(new NDBQuery_HARFSObjectAssessment(), id, "")))
+                list.Items.Add(new ListViewItem(r.RecordTime.ToString()) { Tag = r }).Selected = true;
+            return list.SelectedItems;
+        }
+
+        /// <summary>
+        /// 在评分表格中填一格：开始编辑、输入、结束编辑
+        /// </summary>
+        private static void Score(Form form, int col, int row, object value)
+        {
+            var grid = Get<DataGridView>(form, "dataGridView1");
+            var begin = form.GetType().GetMethod("dataGridView1_CellBeginEdit", Any);
+            if (begin != null)
+                begin.Invoke(form, new object[] { grid, new DataGridViewCellCancelEventArgs(col, row) });
+            grid.Rows[row].Cells[col].Value = value;
+            (form.GetType().GetMethod("dataGridView1_CellEndEdit", Any) ?? form.GetType().GetMethod("dataGridView1_CellValidated", Any))
+                .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(col, row) });
+        }
+
+        private static void Submit(Form form, string handler)
+        {
+            ModalDialogs.Answer(ModalDialogs.OK);
+            Click(form, handler);
+            Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
+        private static string Rows(string sql)
+        {
+            return Convert.ToString(TestDb.Scalar("SELECT GROUP_CONCAT(x ORDER BY x SEPARATOR ',') FROM (" + sql + ") t"));
+        }
+
+        /// <summary>
+        /// 打开 E1 在 2026 年 3 月的人工考核报告，双击第一名稽查员查看明细；返回稽查员与得分、样本及报告窗体
+        /// </summary>
+        private static string Report(Form report)
+        {
+            report.GetType().GetMethod("SetManualCheckInfo").Invoke(report, new object[] { 2026, 3, "甲", "E1" });
+            report.GetType().GetProperty("uiQueryContext").SetValue(report, (ushort)1, null);
+            Shown(report);
+            var checkers = Get<ListView>(report, "listViewCheckerInfo");
+            checkers.Items[0].Selected = true;
+            report.GetType().GetMethod("listViewCheckerInfo_MouseDoubleClick", Any).Invoke(report, new object[] { null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+            WaitIdle(report);
+            return string.Join(",", checkers.Items.Cast<ListViewItem>().Select(x => x.SubItems[1].Text + ":" + x.SubItems[3].Text)) + " 平均" + Get<Label>(report, "labelEMScore").Text
+                + " 样本" + string.Join(",", Get<ListView>(report, "listViewSampleDetail").Items.Cast<ListViewItem>().Select(x => x.SubItems[4].Text));
+        }
+
+        [Fact]
+        public void MultiSetCheckTask_PublishesTasksWithSamplesInTheTimeSlot()
+        {
+            ConfigManager.WorkID = "admin";
+            using (var form = new MultiSetCheckTaskForm { checkOrder = 1 })
+            {
+                form._ListChecked = new List<NDBRecord_Model> { Employee("E1"), Employee("E2") };
+                form._ListCheck = new List<NDBRecord_Model> { Employee("C1") };
+                form.strTimeConfig.nYear = 2026;
+                form.strTimeConfig.nMonth = 3;
+                form.strSampleConfig.nCount = 2;
+                form.strSampleConfig.strTimeSlot_Begin = Start;
+                form.strSampleConfig.strTimeSlot_End = End;
+                ModalDialogs.Answer(ModalDialogs.OK);
+                Shown(form);
+                Assert.Equal(new[] { "完成", "抽样失败" }, Get<ListView>(form, "listViewChecked").Items.Cast<ListViewItem>().Select(x => x.SubItems[6].Text));
+                Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
+            }
+            Assert.Equal("E1_20260301|E1|1|2026|3|C1|admin|未考核", Rows("SELECT CONCAT_WS('|',cCode,WorkID,cTurn,cYear,cMonth,CheckManID,HandoutManID,Status) x FROM manualchecktask"));
+            Assert.Equal("E1_20260301:81,E1_20260301:82", Rows("SELECT CONCAT(cCode,':',TotalScore) x FROM manualchecksample"));
+        }
+
+        [Fact]
+        public void Melnorio_ChecksThePublishedTask_QueryShowsAndConfirms_ReportShows()
+        {
+            TestDb.Execute("INSERT INTO manualchecktask(WorkID,WorkName,Station,cCode,cTurn,cYear,cMonth,CheckManID,CheckMan,HandoutManID,HandoutMan,CheckTime,Status) "
+                + "VALUES('E1','甲','一站','E1_20260301','1','2026','3','C1','稽查员','admin','管理员','2026-03-20','未考核');"
+                + "INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'D:/rec/1.avi','2026-03-02 09:00:00','81','127.0.0.1'),('E1_20260301',1,2,'D:/rec/2.avi','2026-03-03 10:00:00','82','127.0.0.1')");
+            using (var form = new HARFSRecordManualCheckForm_MELNORIO())
+            {
+                form.SetEMInfo("甲", "E1", "2026", "0301", 2, Start, End, null);
+                form.Show();
+                Assert.Equal(2, Get<ListView>(form, "listViewSelectItem").Items.Count);
+                Score(form, 3, 0, "0.5");
+                Score(form, 4, 10, "4");
+                Submit(form, "button1_Click");
+            }
+            Assert.Equal("E1_20260301|0301|C1|13.5", Rows("SELECT CONCAT_WS('|',cCode,cMonth,cCheckman,cScore) x FROM manualcheckmain"));
+            Assert.Equal("0|0.5|4.5,1|4|9", Rows("SELECT CONCAT_WS('|',cSampleIndex,IF(cSampleIndex=0,SUBSTRING_INDEX(cSubScore,';',1),SUBSTRING_INDEX(SUBSTRING_INDEX(cSubScore,';',11),';',-1)),cSubScoreTotal) x FROM manualcheckdetail"));
+
+            var main = (NDBRecord_ManualCheckMain)ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain { cCode = "E1_20260301" }).Single();
+            using (var form = new ManualTaskForm_Query())
+            {
+                form.SetManualDetailData(new ModelHandler<NDBRecord_ManualCheckTask>().FillModel(ManualCheckBLL.SelectCheckTaskdt(new NDBQuery_ManualCheckTask { cCode = "E1_20260301" })).Single(),
+                    main, ManualCheckBLL.SelectSample(new NDBQuery_ManualCheckSample { cCode = "E1_20260301" }), ManualCheckBLL.SelectDetail(new NDBQuery_ManualCheckDetail { cMainKey = main.OnlyKey }));
+                form.Show();
+                var grid = Get<DataGridView>(form, "dataGridViewCheckReport");
+                Assert.Equal("考核得分：13.5", Get<Label>(form, "labelScore").Text);
+                Assert.Equal(2, Get<ListView>(form, "listViewSamples").Items.Count);
+                Assert.Equal(new object[] { "0.5", "4.5", "9" }, new[] { grid.Rows[0].Cells[3].Value, grid.Rows[10].Cells[3].Value, grid.Rows[10].Cells[4].Value });
+                ModalDialogs.Answer(ModalDialogs.OK);
+                Click(form, "btnConfirm_Click");                          //稽查员不是分发人
+                ConfigManager.WorkID = "admin";
+                Submit(form, "btnConfirm_Click");
+            }
+            Assert.Equal("已确认", TestDb.Scalar("SELECT Status FROM manualchecktask"));
+
+            using (var report = new HARFSManualCheckReportForm_MELNORIO())
+            {
+                Assert.Equal("C1:13.5 平均13.5 样本81,82", Report(report));
+                Assert.Equal(new object[] { "0.5", "4.5" }, new[] { Get<DataGridView>(report, "dataGridViewCheckReport").Rows[0].Cells[3].Value, Get<DataGridView>(report, "dataGridViewCheckReport").Rows[11].Cells[3].Value });
+            }
+        }
+
+        [Fact]
+        public void Elsalor_ChecksSelectedRecords_ReportShows()
+        {
+            using (var form = new HARFSRecordManualCheckForm_ELSALOR())
+            {
+                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
+                form.SetRecordItem(Selected("E1"));
+                form.Show();
+                Score(form, 3, 0, "1");
+                Score(form, 4, 20, "2");
+                Submit(form, "button1_Click");
+            }
+            Assert.Equal("E1_202603|3|C1|101", Rows("SELECT CONCAT_WS('|',cCode,cMonth,cCheckman,cScore) x FROM manualcheckmain"));
+            Assert.Equal("0:81,1:82", Rows("SELECT CONCAT(cIndex,':',TotalScore) x FROM manualchecksample WHERE cCode='E1_202603'"));
+            using (var report = new HARFSManualCheckReportForm_ELSALOR())
+            {
+                Assert.Equal("C1:101 平均101 样本81,82", Report(report));
+                var grid = Get<DataGridView>(report, "dataGridViewCheckReport");
+                Assert.Equal(new object[] { "1", "9", "12", "101" }, new[] { grid.Rows[0].Cells[3].Value, grid.Rows[21].Cells[3].Value, grid.Rows[21].Cells[4].Value, grid.Rows[21].Cells[13].Value });
+            }
+        }
+
+        [Fact]
+        public void Mirivex_ChecksSelectedRecords_ReportShows()
+        {
+            using (var form = new HARFSRecordManualCheckForm_MIRIVEX())
+            {
+                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
+                form.SetRecordItem(Selected("E1"));
+                form.Show();
+                Score(form, 3, 2, true);                  //严重过失
+                Score(form, 4, 8, true);                  //着装不规范
+                Submit(form, "buttonSubmitData_Click");
+            }
+            Assert.Equal("E1_202603|C1|35", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
+            using (var report = new HARFSManualCheckReportForm_MIRIVEX())
+            {
+                Assert.Equal("C1:35 平均35 样本81,82", Report(report));
+                var grid = Get<DataGridView>(report, "dataGridViewCheckReport");
+                Assert.Equal(new object[] { true, false, true, "0", "70" }, new[] { grid.Rows[2].Cells[3].Value, grid.Rows[8].Cells[3].Value, grid.Rows[8].Cells[4].Value, grid.Rows[16].Cells[3].Value, grid.Rows[16].Cells[4].Value });
+            }
+        }
+
+        [Fact]
+        public void Lanrerix_ChecksSelectedRecords()
+        {
+            using (var form = new HARFSRecordManualCheckForm_LANRERIX())
+            {
+                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
+                form.SetRecordItem(Selected("E1"));
+                form.Show();
+                ModalDialogs.Answer(ModalDialogs.OK);
+                Score(form, 7, 0, "3");                   //微笑满分 2
+                Score(form, 4, 1, "0.24");
+                Assert.Equal("9.9", Get<Label>(form, "lb_AvgScore").Text);
+                Submit(form, "btn_submit_Click");
+            }
+            Assert.Equal("E1_202603|C1|9.9", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
+            Assert.Equal("0|1;0.5;1.5;1;2;1;2;1;10|10,1|1;0.2;1.5;1;2;1;2;1;9.7|9.7",
+                Rows("SELECT CONCAT_WS('|',cSampleIndex,SUBSTRING_INDEX(cSubScore,';',9),cSubScoreTotal) x FROM manualcheckdetail"));
+        }
+    }
+}
