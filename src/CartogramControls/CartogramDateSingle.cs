@@ -63,8 +63,8 @@ namespace BraraVia.CartogramControls
             
             for (int i = 0; i < 24;i++ )
             {
-                mData1[i] = 10.0f + 3.0f * i;
-                mData2[i] = 5.0f + 4.0f * i;
+                mData1[i] = 60;
+                mData2[i] = 60;
             }
         }
 

@@ -117,6 +117,7 @@ namespace BraraVia.CartogramControls
         {
             try
             {
+                mDataDate = _Time;
                 BIMS_DBA.BLL.EmployeeBLL.GetMonthScore(_Time, WorkID, ref mMonthData1);
                 BIMS_DBA.BLL.EmployeeBLL.GetMonthScore(_Time.AddMonths(-1), WorkID, ref mMonthData2);
 
