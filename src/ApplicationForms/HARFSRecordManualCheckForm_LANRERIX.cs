@@ -22,7 +22,7 @@ namespace BraraVia.ApplicationForms
         int colIndex_BeginScore=3;    //分值开始的列
 
         decimal total_Score=0;
-        decimal avg_Score=0;
+        decimal avg_Score=10;
 
         public HARFSRecordManualCheckForm_LANRERIX()
         {

@@ -197,22 +197,26 @@ namespace BraraVia.Tests
         }
 
         [Fact]
-        public void Lanrerix_ChecksSelectedRecords()
+        public void Lanrerix_ChecksSelectedRecords_FullMarksWhenNothingIsDeducted()
         {
-            using (var form = new HARFSRecordManualCheckForm_LANRERIX())
-            {
-                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
-                form.SetRecordItem(Selected("E1"));
-                form.Show();
-                ModalDialogs.Answer(ModalDialogs.OK);
-                Score(form, 7, 0, "3");                   //微笑满分 2
-                Score(form, 4, 1, "0.24");
-                Assert.Equal("9.9", Get<Label>(form, "lb_AvgScore").Text);
-                Submit(form, "btn_submit_Click");
-            }
-            Assert.Equal("E1_202603|C1|9.9", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
-            Assert.Equal("0|1;0.5;1.5;1;2;1;2;1;10|10,1|1;0.2;1.5;1;2;1;2;1;9.7|9.7",
-                Rows("SELECT CONCAT_WS('|',cSampleIndex,SUBSTRING_INDEX(cSubScore,';',9),cSubScoreTotal) x FROM manualcheckdetail"));
+            for (int n = 0; n < 2; n++)
+                using (var form = new HARFSRecordManualCheckForm_LANRERIX())
+                {
+                    form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
+                    form.SetRecordItem(Selected("E1"));
+                    form.Show();
+                    if (n == 1)
+                    {
+                        ModalDialogs.Answer(ModalDialogs.OK);
+                        Score(form, 7, 0, "3");                   //微笑满分 2
+                        Score(form, 4, 1, "0.24");
+                        Assert.Equal("9.9", Get<Label>(form, "lb_AvgScore").Text);
+                    }
+                    Submit(form, "btn_submit_Click");
+                }
+            Assert.Equal("E1_202603|C1|10,E1_202603|C1|9.9", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
+            Assert.Equal("0|1;0.5;1.5;1;2;1;2;1;10|10,1|1;0.2;1.5;1;2;1;2;1;9.7|9.7", Rows("SELECT CONCAT_WS('|',cSampleIndex,SUBSTRING_INDEX(cSubScore,';',9),cSubScoreTotal) x "
+                + "FROM manualcheckdetail WHERE cMainKey=(SELECT MAX(OnlyKey) FROM manualcheckmain)"));
         }
     }
 }
