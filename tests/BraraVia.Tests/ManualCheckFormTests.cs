@@ -74,7 +74,7 @@ namespace BraraVia.Tests
         }
 
         /// <summary>
-        /// 打开 E1 在 2026 年 3 月的人工考核报告，双击第一名稽查员查看明细；返回稽查员与得分、样本及报告窗体
+        /// 打开 E1 在 2026 年 3 月的人工考核报告，双击第一名稽查员查看明细；返回“稽查员:得分 平均 样本得分”
         /// </summary>
         private static string Report(Form report)
         {
