@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using BIMS_DBA.DAL;
 using BIMS_DBA.Model;
 using BIMS_RuntimeObject;
 using BraraVia.ApplicationForms;
+using static BraraVia.Tests.FormDriver;
 
 namespace BraraVia.Tests
 {
@@ -16,7 +16,6 @@ namespace BraraVia.Tests
     /// </summary>
     public class MainWindowAssessTests : IDisposable
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private HARFSRecordQueryForm form;
 
         public MainWindowAssessTests()
@@ -43,21 +42,9 @@ namespace BraraVia.Tests
                 + "INSERT INTO permissiondistribution(WorkID,P1005) VALUES('{0}',{4})", id, name, station, ifCheck, p1005));
         }
 
-        /// <summary>
-        /// 员工的考核记录，每项为 "yyyy-MM-dd HH:mm:ss=得分"
-        /// </summary>
-        private static void Records(string id, params string[] records)
+        private T W<T>(string name)
         {
-            TestDb.Execute(ConnectionString.CreateEmployeeAssessTableSql(id));
-            foreach (string r in records)
-                TestDb.Execute(string.Format("INSERT INTO check_{0}(WorkID,Name,RecordTime,TotalScore,ServerIP,RecordPath) VALUES('{0}','{0}','{1}',{2},'127.0.0.1','/rec/{0}.avi')",
-                    id, r.Split('=')[0], r.Split('=')[1]));
-        }
-
-        private T Get<T>(string name, object owner = null)
-        {
-            owner = owner ?? form;
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+            return Get<T>(form, name);
         }
 
         private void Call(string name, params object[] args)
@@ -69,7 +56,7 @@ namespace BraraVia.Tests
         {
             form = new HARFSRecordQueryForm();
             form.Show();
-            Get<TabControl>("tabControlMain").SelectedTab = Get<TabPage>(tabPage);
+            W<TabControl>("tabControlMain").SelectedTab = W<TabPage>(tabPage);
             Application.DoEvents();
         }
 
@@ -101,28 +88,28 @@ namespace BraraVia.Tests
         public void SmileQuery_ReturnsTheRecordsOfTheWindowInPages()
         {
             Employee("E1", "张三", "一站");
-            Records("E1", Enumerable.Range(0, 25).Select(i => string.Format("2026-03-10 {0:00}:{1:00}:00={2}", 8 + i / 6, i % 6 * 10, 70 + i)).Concat(
+            AssessRecords("E1", Enumerable.Range(0, 25).Select(i => string.Format("2026-03-10 {0:00}:{1:00}:00={2}", 8 + i / 6, i % 6 * 10, 70 + i)).Concat(
                 new[] { "2026-03-10 07:59:59=50", "2026-03-10 18:00:01=50", "2026-03-09 12:00:00=50" }).ToArray());
             Open("tabPageHARFSRecordQuery");
-            Select(Get<ComboBox>("cbBoxHARFSRecordObjectID"), "E1");
-            Get<DateTimePicker>("datePickerStart").Value = Get<DateTimePicker>("datePickerEnd").Value = new DateTime(2026, 3, 10);
-            Get<DateTimePicker>("timePickerStart").Value = new DateTime(2026, 3, 10, 8, 0, 0);
-            Get<DateTimePicker>("timePickerEnd").Value = new DateTime(2026, 3, 10, 18, 0, 0);
-            Get<Button>("btQuery").PerformClick();
+            Select(W<ComboBox>("cbBoxHARFSRecordObjectID"), "E1");
+            W<DateTimePicker>("datePickerStart").Value = W<DateTimePicker>("datePickerEnd").Value = new DateTime(2026, 3, 10);
+            W<DateTimePicker>("timePickerStart").Value = new DateTime(2026, 3, 10, 8, 0, 0);
+            W<DateTimePicker>("timePickerEnd").Value = new DateTime(2026, 3, 10, 18, 0, 0);
+            W<Button>("btQuery").PerformClick();
 
-            var list = Get<ListView>("listViewHARFSRecord");
-            var pages = Get<BIMS_FormControlLibrary.CustomControls.PaginationButton>("paginationbtn_checkRecord");
+            var list = W<ListView>("listViewHARFSRecord");
+            var pages = W<BIMS_FormControlLibrary.CustomControls.PaginationButton>("paginationbtn_checkRecord");
             Assert.Equal(20, list.Items.Count);
             Assert.Equal(1, pages.MaxPageIndex);
             Assert.Equal("70", list.Items[0].SubItems[5].Text);
-            Get<Button>("btNext", pages).PerformClick();
+            Get<Button>(pages, "btNext").PerformClick();
             var records = list.Items.Cast<ListViewItem>().Select(x => (NDBRecord_HARFSObjectAssessment)x.Tag).ToList();
             Assert.Equal(new[] { 90, 91, 92, 93, 94 }, records.Select(x => x.TotalScore));
             Assert.All(records, x => Assert.Equal("E1", x.WorkID));
 
-            Get<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
-            Get<Button>("btQuery").PerformClick();
-            Assert.Equal(28, Get<System.Collections.IList>("m_assessList").Count);
+            W<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
+            W<Button>("btQuery").PerformClick();
+            Assert.Equal(28, W<System.Collections.IList>("m_assessList").Count);
         }
 
         [Fact]
@@ -132,35 +119,35 @@ namespace BraraVia.Tests
             Employee("E2", "李四", "一站");
             Employee("E3", "张三", "一站");
             Employee("E9", "王五", "二站");
-            Records("E1", "2026-03-10 09:00:00=77");
-            Records("E2", "2026-03-10 09:00:00=88");
+            AssessRecords("E1", "2026-03-10 09:00:00=77");
+            AssessRecords("E2", "2026-03-10 09:00:00=88");
             Open("tabPageHARFSRecordQuery");
-            Select(Get<ComboBox>("btn_selectstation2"), "一站");
-            var ids = Get<ComboBox>("cbBoxHARFSRecordObjectID");
+            Select(W<ComboBox>("btn_selectstation2"), "一站");
+            var ids = W<ComboBox>("cbBoxHARFSRecordObjectID");
             Assert.Equal(new[] { "C1", "E1", "E2", "E3" }, ids.Items.Cast<string>());
-            Get<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
+            W<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
             Select(ids, "E1");
-            Get<Button>("btNext").PerformClick();
+            W<Button>("btNext").PerformClick();
             Assert.Equal("E2", ids.Text);
-            Assert.Equal(88, ((NDBRecord_HARFSObjectAssessment)Get<ListView>("listViewHARFSRecord").Items.Cast<ListViewItem>().Single().Tag).TotalScore);
+            Assert.Equal(88, ((NDBRecord_HARFSObjectAssessment)W<ListView>("listViewHARFSRecord").Items.Cast<ListViewItem>().Single().Tag).TotalScore);
             ModalDialogs.Answer(ModalDialogs.OK);
-            Get<Button>("btNext").PerformClick();                 //E3 没有考核记录表
+            W<Button>("btNext").PerformClick();                 //E3 没有考核记录表
             Assert.Equal("E3", ids.Text);
             Assert.EndsWith(":操作提示", ModalDialogs.Seen.Single());
-            Assert.Empty(Get<ListView>("listViewHARFSRecord").Items);
-            Get<Button>("btNext").PerformClick();
+            Assert.Empty(W<ListView>("listViewHARFSRecord").Items);
+            W<Button>("btNext").PerformClick();
             Assert.Equal("E3", ids.Text);
-            Get<Button>("btPrevID").PerformClick();
-            Get<Button>("btPrevID").PerformClick();
+            W<Button>("btPrevID").PerformClick();
+            W<Button>("btPrevID").PerformClick();
             Assert.Equal("E1", ids.Text);
 
-            Get<RadioButton>("radioButtonQueryAssessByEmployeeName").Checked = true;
-            Select(Get<ComboBox>("cbBoxHARFSRecordObjectName"), "张三");
-            var sameName = Get<ComboBox>("comboBoxSameNameID");
+            W<RadioButton>("radioButtonQueryAssessByEmployeeName").Checked = true;
+            Select(W<ComboBox>("cbBoxHARFSRecordObjectName"), "张三");
+            var sameName = W<ComboBox>("comboBoxSameNameID");
             Assert.True(sameName.Visible);
             Assert.Equal(new[] { "E1", "E3" }, sameName.Items.Cast<string>());
-            Get<Button>("btNext").PerformClick();
-            Assert.Equal("李四", Get<ComboBox>("cbBoxHARFSRecordObjectName").Text);
+            W<Button>("btNext").PerformClick();
+            Assert.Equal("李四", W<ComboBox>("cbBoxHARFSRecordObjectName").Text);
             Assert.Equal("E2", sameName.Text);
         }
 
@@ -168,41 +155,41 @@ namespace BraraVia.Tests
         public void FullStatisticsAndStationRanking_OpenForThePeriod()
         {
             Open("tabPageHARFSRecordQuery");
-            Select(Get<ComboBox>("comboBoxReportYear"), "2026");
-            Select(Get<ComboBox>("comboBoxReportMonth"), "2");
-            Select(Get<ComboBox>("comboBoxReportDate"), "11");
-            Assert.Equal(28, Get<ComboBox>("comboBoxReportDate").Items.Count);
-            Assert.Equal(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DayOfWeek.Wednesday), Get<ComboBox>("comboBoxWeekOfDay").Text);
+            Select(W<ComboBox>("comboBoxReportYear"), "2026");
+            Select(W<ComboBox>("comboBoxReportMonth"), "2");
+            Select(W<ComboBox>("comboBoxReportDate"), "11");
+            Assert.Equal(28, W<ComboBox>("comboBoxReportDate").Items.Count);
+            Assert.Equal(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DayOfWeek.Wednesday), W<ComboBox>("comboBoxWeekOfDay").Text);
 
-            Get<ComboBox>("comboBoxReportType").SelectedIndex = 0;
+            W<ComboBox>("comboBoxReportType").SelectedIndex = 0;
             DateTime start = DateTime.MinValue, end = DateTime.MinValue;
-            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>("mReportStartTime", f); end = Get<DateTime>("mReportEndTime", f); f.Close(); }));
-            Get<Button>("btReport").PerformClick();
+            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>(f, "mReportStartTime"); end = Get<DateTime>(f, "mReportEndTime"); f.Close(); }));
+            W<Button>("btReport").PerformClick();
             Assert.Equal(new DateTime(2026, 2, 1), start);
             Assert.Equal(new DateTime(2026, 2, 28, 23, 59, 59), end);
 
             ModalDialogs.Answer(ModalDialogs.OK);
-            Get<Button>("btnReportRank").PerformClick();               //所站不限时提示选择所站
+            W<Button>("btnReportRank").PerformClick();               //所站不限时提示选择所站
             Assert.Single(ModalDialogs.Seen);
 
-            Select(Get<ComboBox>("btn_selectstation2"), "一站");
-            Get<ComboBox>("comboBoxReportType").SelectedIndex = 1;
+            Select(W<ComboBox>("btn_selectstation2"), "一站");
+            W<ComboBox>("comboBoxReportType").SelectedIndex = 1;
             string station = null;
-            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>("mReportStartTime", f); end = Get<DateTime>("mReportEndTime", f); station = Get<string>("mStation", f); f.Close(); }));
-            Get<Button>("btnReportRank").PerformClick();
-            Get<ContextMenuStrip>("m_rankMenu").Items[0].PerformClick();
+            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>(f, "mReportStartTime"); end = Get<DateTime>(f, "mReportEndTime"); station = Get<string>(f, "mStation"); f.Close(); }));
+            W<Button>("btnReportRank").PerformClick();
+            W<ContextMenuStrip>("m_rankMenu").Items[0].PerformClick();
             Assert.Equal("一站", station);
             Assert.Equal(new DateTime(2026, 2, 9), start);                     //周一至周日
             Assert.Equal(new DateTime(2026, 2, 15, 23, 59, 59), end);
             Assert.Equal("PersonalRankForm", ModalDialogs.Seen.Single().Split(':')[0]);
 
-            Get<ComboBox>("comboBoxReportType").SelectedIndex = 3;
-            Assert.True(Get<Panel>("panel1").Visible);
-            Get<DateTimePicker>("dateTimePicker1").Value = new DateTime(2026, 1, 5);
-            Get<DateTimePicker>("dateTimePicker2").Value = new DateTime(2026, 1, 20);
-            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>("mReportStartTime", f); end = Get<DateTime>("mReportEndTime", f); f.Close(); }));
-            Get<Button>("btnReportRank").PerformClick();
-            Get<ContextMenuStrip>("m_rankMenu").Items[1].PerformClick();
+            W<ComboBox>("comboBoxReportType").SelectedIndex = 3;
+            Assert.True(W<Panel>("panel1").Visible);
+            W<DateTimePicker>("dateTimePicker1").Value = new DateTime(2026, 1, 5);
+            W<DateTimePicker>("dateTimePicker2").Value = new DateTime(2026, 1, 20);
+            ModalDialogs.Answer(WhenIdle(f => { start = Get<DateTime>(f, "mReportStartTime"); end = Get<DateTime>(f, "mReportEndTime"); f.Close(); }));
+            W<Button>("btnReportRank").PerformClick();
+            W<ContextMenuStrip>("m_rankMenu").Items[1].PerformClick();
             Assert.Equal("ClassPlacingForm", ModalDialogs.Seen.Single().Split(':')[0]);
             Assert.Equal(new DateTime(2026, 1, 5), start);
             Assert.Equal(new DateTime(2026, 1, 20, 23, 59, 59), end);
@@ -212,31 +199,31 @@ namespace BraraVia.Tests
         public void PublishTasks_ListCheckShowDetailsAndConfirm()
         {
             Employee("E1", "张三", "一站");
-            Records("E1", "2026-03-02 09:00:00=81", "2026-03-03 10:00:00=82", "2026-03-04 11:00:00=83", "2026-03-04 22:00:00=10");
+            AssessRecords("E1", "2026-03-02 09:00:00=81", "2026-03-03 10:00:00=82", "2026-03-04 11:00:00=83", "2026-03-04 22:00:00=10");
             Open("tabPageManualAssess");
-            Select(Get<ComboBox>("comboBoxManualCheckYear"), "2026");
-            Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
-            Get<TextBox>("textBoxManualCheckCount").Text = "2";
-            Get<CheckBox>("checkBoxifrecheck").Checked = false;
-            Action<Form> pickAll = f => f.GetType().GetMethod("buttonOK_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+            Select(W<ComboBox>("comboBoxManualCheckYear"), "2026");
+            Select(W<ComboBox>("comboBoxManualCheckMonth"), "3");
+            W<TextBox>("textBoxManualCheckCount").Text = "2";
+            W<CheckBox>("checkBoxifrecheck").Checked = false;
+            Action<Form> pickAll = f => Click(f, "buttonOK_Click");
             ModalDialogs.Answer(pickAll, pickAll, f => { }, f =>
             {
                 f.DialogResult = DialogResult.OK;
                 Application.OpenForms.OfType<MultiSetCheckTaskForm>().Single().DialogResult = DialogResult.OK;
             });
-            Get<Button>("buttonPostManualTask").PerformClick();
+            W<Button>("buttonPostManualTask").PerformClick();
             Assert.Equal("SelectEmployeeForm:请选择被考核人员", ModalDialogs.Seen[0]);
             Assert.Equal("SelectEmployeeForm:请选择稽查人员", ModalDialogs.Seen[1]);
             Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(*) FROM manualchecksample WHERE cCode='E1_20260301'"));
 
-            var grid = Get<DataGridView>("dataGridViewManualTask");
+            var grid = W<DataGridView>("dataGridViewManualTask");
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("E1", grid.Rows[0].Cells[2].Value);
             Assert.Equal("未考核", grid.Rows[0].Cells[8].Value);
 
             ModalDialogs.Answer(f =>
             {
-                var scores = (DataGridView)f.GetType().GetField("dataGridView1", Any).GetValue(f);
+                var scores = Get<DataGridView>(f, "dataGridView1");
                 for (int n = 0; n < 2; n++)
                 {
                     for (int j = 0; j < 10; j++)
@@ -245,21 +232,21 @@ namespace BraraVia.Tests
                     scores.Rows[11].Cells[3 + n].Value = "9";
                 }
                 scores.Rows[11].Cells[13].Value = "18";
-                f.BeginInvoke(new Action(() => f.GetType().GetMethod("button1_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty })));
+                f.BeginInvoke(new Action(() => Click(f, "button1_Click")));
             }, ModalDialogs.OK);
             Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
             Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask"));
             Assert.Equal("18", TestDb.Scalar("SELECT cScore FROM manualcheckmain WHERE cCode='E1_20260301'"));
             Assert.Equal(0, grid.Rows.Count);                         //已完成的任务默认不显示
 
-            Get<CheckBox>("checkBoxDone_ManualTask").Checked = true;
+            W<CheckBox>("checkBoxDone_ManualTask").Checked = true;
             NDBRecord_ManualCheckMain main = null;
             int details = 0, samples = 0;
             ModalDialogs.Answer(f =>
             {
-                main = Get<NDBRecord_ManualCheckMain>("m_result", f);
-                details = Get<System.Collections.IList>("m_list_details", f).Count;
-                samples = Get<System.Collections.IList>("m_list_samples", f).Count;
+                main = Get<NDBRecord_ManualCheckMain>(f, "m_result");
+                details = Get<System.Collections.IList>(f, "m_list_details").Count;
+                samples = Get<System.Collections.IList>(f, "m_list_samples").Count;
                 f.Close();
             });
             Call("dataGridViewManualTask_RowHeaderMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
@@ -269,7 +256,7 @@ namespace BraraVia.Tests
 
             grid.Rows[0].Cells[1].Selected = true;
             ModalDialogs.Answer(ModalDialogs.OK);
-            Get<Button>("btn_rengongCheckBatchConfirm").PerformClick();
+            W<Button>("btn_rengongCheckBatchConfirm").PerformClick();
             Assert.Equal("已确认", TestDb.Scalar("SELECT Status FROM manualchecktask"));
             Assert.Equal("已确认", grid.Rows[0].Cells[8].Value);
         }
@@ -280,23 +267,23 @@ namespace BraraVia.Tests
             Employee("E1", "张三", "一站");
             TestDb.Execute("INSERT INTO manualcheckmain(WorkID,WorkName,cYear,cMonth,cCode,cCount,cCheckman,cScore) VALUES('E1','张三','2026','3','E1_202603',2,'C1','8.5')");
             Open("tabPageManualAssess");
-            Select(Get<ComboBox>("comboBoxManualCheckYear"), "2026");
-            Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
+            Select(W<ComboBox>("comboBoxManualCheckYear"), "2026");
+            Select(W<ComboBox>("comboBoxManualCheckMonth"), "3");
             ModalDialogs.Answer(ModalDialogs.OK);
-            Get<Button>("btManualCheckReport").PerformClick();         //未选被考核人
+            W<Button>("btManualCheckReport").PerformClick();         //未选被考核人
             Assert.EndsWith(":操作提示", ModalDialogs.Seen.Single());
 
-            Select(Get<ComboBox>("comboBoxChecker_ManualTask"), "E1");
+            Select(W<ComboBox>("comboBoxChecker_ManualTask"), "E1");
             string id = null, month = null;
             int checkers = 0;
             ModalDialogs.Answer(WhenIdle(f =>
             {
-                id = Get<Label>("labelEMID", f).Text;
-                month = Get<Label>("labelMonth", f).Text;
-                checkers = Get<ListView>("listViewCheckerInfo", f).Items.Count;
+                id = Get<Label>(f, "labelEMID").Text;
+                month = Get<Label>(f, "labelMonth").Text;
+                checkers = Get<ListView>(f, "listViewCheckerInfo").Items.Count;
                 f.Close();
             }));
-            Get<Button>("btManualCheckReport").PerformClick();
+            W<Button>("btManualCheckReport").PerformClick();
             Assert.Equal("HARFSManualCheckReportForm_MELNORIO", ModalDialogs.Seen.Single().Split(':')[0]);
             Assert.Equal("E1", id);
             Assert.Equal("3", month);
@@ -316,21 +303,21 @@ namespace BraraVia.Tests
                 + "('E1_20260301',1,2,'/r/b.avi','2026-03-03 09:00:00','82','127.0.0.1')");
             ConfigManager.ManualCheckVariant = variant;
             Open("tabPageManualAssess");
-            Get<CheckBox>("ckx_pici").Checked = true;
-            Select(Get<ComboBox>("comboBoxManualCheckMonth"), "3");
-            Get<Button>("btQueryManualTask").PerformClick();
-            var grid = Get<DataGridView>("dataGridViewManualTask");
+            W<CheckBox>("ckx_pici").Checked = true;
+            Select(W<ComboBox>("comboBoxManualCheckMonth"), "3");
+            W<Button>("btQueryManualTask").PerformClick();
+            var grid = W<DataGridView>("dataGridViewManualTask");
             int samples = 0;
-            ModalDialogs.Answer(f => { samples = Get<ListView>("listViewSelectItem", f).Items.Count; f.Close(); }, ModalDialogs.OK);
+            ModalDialogs.Answer(f => { samples = Get<ListView>(f, "listViewSelectItem").Items.Count; f.Close(); }, ModalDialogs.OK);
             Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
             Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 1));   //不是分配给我的任务
             Assert.Equal("HARFSRecordManualCheckForm_" + variant, ModalDialogs.Seen[0].Split(':')[0]);
             Assert.Equal(2, samples);
             Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen[1]);
 
-            Select(Get<ComboBox>("comboBoxChecker_ManualTask"), "E1");
+            Select(W<ComboBox>("comboBoxChecker_ManualTask"), "E1");
             ModalDialogs.Answer(WhenIdle(f => f.Close()));
-            Get<Button>("btManualCheckReport").PerformClick();
+            W<Button>("btManualCheckReport").PerformClick();
             Assert.Equal(report, ModalDialogs.Seen.Single().Split(':')[0]);
         }
 
@@ -340,32 +327,32 @@ namespace BraraVia.Tests
             Employee("E1", "张三", "一站");
             Employee("E2", "李四", "一站");
             Employee("E3", "王五", "二站");
-            Records("E1", "2026-03-02 09:00:00=80", "2026-03-20 19:00:00=90", "2026-03-05 07:00:00=10", "2026-04-01 09:00:00=10");
-            Records("E2", "2026-03-02 10:00:00=70", "2026-02-27 10:00:00=10");
-            Records("E3", "2026-03-02 09:00:00=99");
+            AssessRecords("E1", "2026-03-02 09:00:00=80", "2026-03-20 19:00:00=90", "2026-03-05 07:00:00=10", "2026-04-01 09:00:00=10");
+            AssessRecords("E2", "2026-03-02 10:00:00=70", "2026-02-27 10:00:00=10");
+            AssessRecords("E3", "2026-03-02 09:00:00=99");
             TestDb.Execute("INSERT INTO manualcheckmain(WorkID,cYear,cMonth,cCode,cScore) VALUES('E1','2026','3','E1_202603','9'),('E1','2026','0301','E1_20260301','7'),"
                 + "('E1','2026','2','E1_202602','1')");
             Open("tabPageMultiAssess");
-            Select(Get<ComboBox>("comboBoxStation_Multi"), "一站");
-            Select(Get<ComboBox>("comboBoxReportYear_Multi"), "2026");
-            Select(Get<ComboBox>("comboBoxReportMonth_Multi"), "3");
-            Get<TextBox>("textBoxSmileScorePer").Text = "40";
-            Get<TextBox>("textBoxManualScorePer").Text = "100";
+            Select(W<ComboBox>("comboBoxStation_Multi"), "一站");
+            Select(W<ComboBox>("comboBoxReportYear_Multi"), "2026");
+            Select(W<ComboBox>("comboBoxReportMonth_Multi"), "3");
+            W<TextBox>("textBoxSmileScorePer").Text = "40";
+            W<TextBox>("textBoxManualScorePer").Text = "100";
             string[][] rows = null;
             ModalDialogs.Answer(f =>
             {
-                rows = Get<ListView>("listViewReport", f).Items.Cast<ListViewItem>().Select(x => x.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text).ToArray()).ToArray();
+                rows = Get<ListView>(f, "listViewReport").Items.Cast<ListViewItem>().Select(x => x.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text).ToArray()).ToArray();
                 f.Close();
             });
-            Get<Button>("btReport_Multi").PerformClick();
+            W<Button>("btReport_Multi").PerformClick();
             Assert.Equal(new[] { "C1", "稽查员", "无", "无", "无" }, rows[0]);
             Assert.Equal(new[] { "E1", "张三", "85", "8", "30" }, rows[1]);       //(85×40+8×100)/140
             Assert.Equal(new[] { "E2", "李四", "70", "无", "70" }, rows[2]);      //没有人工考核时只计微笑得分
             Assert.Equal(3, rows.Length);
 
-            Get<TextBox>("textBoxManualScorePer").Text = "";
+            W<TextBox>("textBoxManualScorePer").Text = "";
             ModalDialogs.Answer(ModalDialogs.OK);
-            Get<Button>("btReport_Multi").PerformClick();
+            W<Button>("btReport_Multi").PerformClick();
             Assert.EndsWith(":操作提示", ModalDialogs.Seen.Single());
         }
     }
