@@ -95,17 +95,22 @@ namespace BraraVia.ApplicationForms
         }
 
         /// <summary>
-        /// 页签显示时载入：微笑考核页的员工，人工考核页的任务
+        /// 页签显示时载入：微笑考核页的员工，人工考核页的任务；两个报表页的星期（UpdateWeekControls 同时写两页）
         /// </summary>
         partial void loadAssessPage(TabPage page)
         {
             if (page == tabPageHARFSRecordQuery)
             {
                 loadAssessEmployees();
+                updateReportWeek(comboBoxReportYear, comboBoxReportMonth, comboBoxReportDate);
             }
             else if (page == tabPageManualAssess)
             {
                 btQueryManualTask_Click(null, null);
+            }
+            else if (page == tabPageMultiAssess)
+            {
+                updateReportWeek(comboBoxReportYear_Multi, comboBoxReportMonth_Multi, comboBoxReportDay_Multi);
             }
         }
 
