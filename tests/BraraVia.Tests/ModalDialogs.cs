@@ -36,7 +36,21 @@ namespace BraraVia.Tests
                 Seen.Add(form.GetType().Name + ":" + form.Text);
                 if (queue.Count == 1)
                     timer.Stop();
-                queue.Dequeue()(form);
+                Action<Form> answer = queue.Dequeue();
+                //在计时器事件之外处理：处理中弹出的模态窗体也能被计时器看到
+                form.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try
+                    {
+                        answer(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        //出错时关闭窗体，避免测试挂起；错误记入 Seen
+                        Seen.Add("error:" + ex.Message);
+                        form.DialogResult = DialogResult.Abort;
+                    }
+                }));
             };
             timer.Start();
         }
