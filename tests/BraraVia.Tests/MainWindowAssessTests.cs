@@ -232,7 +232,7 @@ namespace BraraVia.Tests
                     scores.Rows[11].Cells[3 + n].Value = "9";
                 }
                 scores.Rows[11].Cells[13].Value = "18";
-                f.BeginInvoke(new Action(() => Click(f, "button1_Click")));    //Mono 下应答中直接弹出的消息框不会再被计时器看到
+                Click(f, "button1_Click");
             }, ModalDialogs.OK);
             Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
             Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask"));
