@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using BIMS_HardwareDevice.CommDevices;
+using BraraVia.ApplicationForms;
 
 namespace BraraVia
 {
@@ -13,6 +15,13 @@ namespace BraraVia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            COMDeviceManager.Load();    //载入已保存的串口/TCP继电器设备
+            using (LoginForm login = new LoginForm())
+            {
+                if (login.ShowDialog() != DialogResult.OK)
+                    return;
+            }
+            Application.Run(new HARFSRecordQueryForm());
         }
     }
 }
