@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using MySql.Data.MySqlClient;
 using BIMS_DBA.DAL;
 using BIMS_DBA.Helper;
 using BIMS_DBA.Model;
@@ -384,53 +383,16 @@ namespace BIMS_DBA.BLL
 
         private static bool Execute(string conn, string sql, params object[] args)
         {
-            try
+            return DBAccess.Run(t =>
             {
-                using (MySqlConnection c = Open(conn))
-                    Command(c, sql, args).ExecuteNonQuery();
+                DBAccess.Command(t, sql, args).ExecuteNonQuery();
                 return true;
-            }
-            catch (Exception ex)
-            {
-                Trace.TraceError("{0}\r\n{1}", sql, ex);
-                return false;
-            }
+            }, false, conn);
         }
 
         private static DataTable Fill(string conn, string sql, params object[] args)
         {
-            DataTable dt = new DataTable();
-            try
-            {
-                using (MySqlConnection c = Open(conn))
-                using (MySqlDataAdapter adapter = new MySqlDataAdapter(Command(c, sql, args)))
-                    adapter.Fill(dt);
-            }
-            catch (Exception ex)
-            {
-                Trace.TraceError("{0}\r\n{1}", sql, ex);
-            }
-            return dt;
-        }
-
-        private static MySqlConnection Open(string conn)
-        {
-            MySqlConnection c = new MySqlConnection(string.IsNullOrEmpty(conn) ? ConnectionString.connectionString : conn);
-            c.Open();
-            return c;
-        }
-
-        /// <summary>
-        /// args 各对象的公共属性成为同名 @参数，同名时先出现的优先
-        /// </summary>
-        private static MySqlCommand Command(MySqlConnection c, string sql, object[] args)
-        {
-            MySqlCommand cmd = new MySqlCommand(sql, c);
-            foreach (object arg in args)
-                foreach (var p in arg.GetType().GetProperties())
-                    if (!cmd.Parameters.Contains("@" + p.Name))
-                        cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(arg, null) ?? DBNull.Value);
-            return cmd;
+            return DBAccess.Run(t => DBAccess.Table(t, sql, args), new DataTable(), conn);
         }
 
         #endregion
