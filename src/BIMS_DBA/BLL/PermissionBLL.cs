@@ -153,8 +153,7 @@ namespace BIMS_DBA.BLL
 
         public static bool InsertIDBinding(string codeID, string workID, string station, string conn)
         {
-            return Execute(conn, "INSERT INTO idbinding(CodeID,WorkID,Station) VALUES(@codeID,@workID,@station) "
-                + "ON DUPLICATE KEY UPDATE WorkID=VALUES(WorkID),Station=VALUES(Station)", new { codeID, workID, station });
+            return Execute(conn, ConnectionString.InsertIDBindingSql(codeID, workID, station));
         }
 
         public static bool UpdateIDBinding(string codeID, string workID, string conn)
@@ -178,7 +177,7 @@ namespace BIMS_DBA.BLL
 
         public static bool RemoveIDBindingByWorkID(string workID, string conn)
         {
-            return Execute(conn, "DELETE FROM idbinding WHERE WorkID=@workID", new { workID });
+            return Execute(conn, ConnectionString.RemoveIDBindingSql(workID));
         }
 
         public static DataTable SelectEmployeeCardInfo(NDBQuery_CARD q, string conn)
