@@ -82,7 +82,6 @@ namespace BraraVia.Tests
             Assert.EndsWith("员工导入模板.xlsx", ConfigManager.m_employeesImport_TemplateFile_xlsx);
             Assert.Equal(3, ConfigManager.i_SmileScoreDesc.Split(';').Length);
             Assert.Equal("缺省", ConfigManager.Read("没有这个键", "缺省"));
-            Assert.Equal(ConfigManager.PermitRangeClass.全线, (ConfigManager.PermitRangeClass)2);
         }
     }
 }

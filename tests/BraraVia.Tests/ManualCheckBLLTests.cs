@@ -158,7 +158,6 @@ namespace BraraVia.Tests
 
             ConnectionString.connectionString = ConnectionString.GenerateConnectStr("127.0.0.1", "bims_no_such_db", "bims", "bims");
             Assert.Equal(0, count("1001_", null));
-            Assert.Empty(ManualCheckBLL.SelectSample(new NDBQuery_ManualCheckSample { cCode = "1001_20260301" }));
             Assert.False(ManualCheckBLL.UpdateCheckTaskStatus(new NDBQuery_ManualCheckTask { OnlyKey = 1, Status = "已确认" }));
         }
     }

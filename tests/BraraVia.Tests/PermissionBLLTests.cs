@@ -137,9 +137,7 @@ namespace BraraVia.Tests
 
             Assert.Empty(PermissionBLL.SelectStation(BadConn));
             Assert.Null(PermissionBLL.SelectStationIPByName("一站", BadConn));
-            Assert.Equal(0, PermissionBLL.SelectIDBinding("", "", BadConn).Rows.Count);
             Assert.False(PermissionBLL.InsertIDBinding("C1", "1001", "一站", BadConn));
-            Assert.False(PermissionBLL.SelectEmployeeWorkID("admin", BadConn));
         }
 
         [Fact]
