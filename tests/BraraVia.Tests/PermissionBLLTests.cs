@@ -43,6 +43,9 @@ namespace BraraVia.Tests
             Assert.Equal("1001", Assert.Single(one.Rows.Cast<DataRow>())["WorkID"]);
             Assert.Equal(3, PermissionBLL.SelectEmployeeBaseInfo(new NDBQuery_HARFSObjectBaseInfo(), "").Rows.Count);
             Assert.Equal("二站", ((NDBRecord_EmployeeDetails)PermissionBLL.SelectEmployeeDetails("1002")).Station);
+            e2.Email = "li@mail.cn";   //字符串常量中的 @ 不是参数
+            Assert.True(PermissionBLL.UpdateEmployeeDetails(e2, ""));
+            Assert.Equal("li@mail.cn", ((NDBRecord_EmployeeDetails)PermissionBLL.SelectEmployeeDetails("1002")).Email);
             Assert.Null(PermissionBLL.SelectEmployeeDetails("9999"));
             Assert.True(PermissionBLL.SelectEmployeeWorkID("1001", ""));
             Assert.False(PermissionBLL.SelectEmployeeWorkID("9999", ""));
