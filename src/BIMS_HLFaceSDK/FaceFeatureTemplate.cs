@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using MySql.Data.MySqlClient;
+using System.Data;
 using BIMS_DBA.DAL;
 using BIMS_HLFaceSDK.Model;
 
@@ -24,17 +24,12 @@ namespace BIMS_HLFaceSDK
         {
             EmployeeId = employeeId;
             EmFeatureTemplates.Clear();
-            using (MySqlConnection conn = new MySqlConnection(ConnectionString.connectionString))
+            DataTable table = DBAccess.Run(t => DBAccess.Table(t, "SELECT OnlyKey,Feature FROM facerecord WHERE EmployeeId=@employeeId", new { employeeId }), null);
+            if (null != table)
             {
-                conn.Open();
-                MySqlCommand cmd = new MySqlCommand("SELECT OnlyKey,Feature FROM facerecord WHERE EmployeeId=@id", conn);
-                cmd.Parameters.AddWithValue("@id", employeeId);
-                using (MySqlDataReader reader = cmd.ExecuteReader())
+                foreach (DataRow row in table.Rows)
                 {
-                    while (reader.Read())
-                    {
-                        EmFeatureTemplates.Add(new FaceTemplate { OnlyKey = reader.GetInt32(0), EmployeeId = employeeId, Feature = (byte[])reader[1] });
-                    }
+                    EmFeatureTemplates.Add(new FaceTemplate { OnlyKey = (int)row[0], EmployeeId = employeeId, Feature = (byte[])row[1] });
                 }
             }
         }

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using MySql.Data.MySqlClient;
 using BIMS_DBA.DAL;
 using BIMS_HLFaceSDK.Model;
 
@@ -18,34 +16,14 @@ namespace BIMS_HLFaceSDK
         /// <returns>底库id（大于0），失败返回-1</returns>
         public static int Register(string stationName, string employeeId, string employeeName, byte[] feature, byte[] smallImage, byte[] image, bool bUpdateTemplate, string contextReserve)
         {
-            try
+            int onlyKey = DBAccess.Run(t => Convert.ToInt32(DBAccess.Command(t, "INSERT INTO facerecord(StationName,EmployeeId,EmployeeName,Feature,SmallImage,Image,CreateTime,UpdateTime,ContextReserve) "
+                + "VALUES(@stationName,@employeeId,@employeeName,@feature,@smallImage,@image,NOW(),NOW(),@contextReserve); SELECT LAST_INSERT_ID();",
+                new { stationName, employeeId, employeeName, feature, smallImage, image, contextReserve }).ExecuteScalar()), -1);
+            if (onlyKey > 0 && bUpdateTemplate && employeeId == FaceFeatureTemplate.EmployeeId)
             {
-                int onlyKey;
-                using (MySqlConnection conn = new MySqlConnection(ConnectionString.connectionString))
-                {
-                    conn.Open();
-                    MySqlCommand cmd = new MySqlCommand("INSERT INTO facerecord(StationName,EmployeeId,EmployeeName,Feature,SmallImage,Image,CreateTime,UpdateTime,ContextReserve) "
-                        + "VALUES(@station,@id,@name,@feature,@small,@image,NOW(),NOW(),@reserve); SELECT LAST_INSERT_ID();", conn);
-                    cmd.Parameters.AddWithValue("@station", stationName);
-                    cmd.Parameters.AddWithValue("@id", employeeId);
-                    cmd.Parameters.AddWithValue("@name", employeeName);
-                    cmd.Parameters.AddWithValue("@feature", feature);
-                    cmd.Parameters.AddWithValue("@small", smallImage);
-                    cmd.Parameters.AddWithValue("@image", image);
-                    cmd.Parameters.AddWithValue("@reserve", contextReserve);
-                    onlyKey = Convert.ToInt32(cmd.ExecuteScalar());
-                }
-                if (bUpdateTemplate && employeeId == FaceFeatureTemplate.EmployeeId)
-                {
-                    FaceFeatureTemplate.EmFeatureTemplates.Add(new FaceTemplate { OnlyKey = onlyKey, EmployeeId = employeeId, Feature = feature });
-                }
-                return onlyKey;
+                FaceFeatureTemplate.EmFeatureTemplates.Add(new FaceTemplate { OnlyKey = onlyKey, EmployeeId = employeeId, Feature = feature });
             }
-            catch (MySqlException ex)
-            {
-                Trace.TraceError("注册人脸失败：{0}", ex.Message);
-                return -1;
-            }
+            return onlyKey;
         }
 
         /// <summary>
@@ -54,29 +32,13 @@ namespace BIMS_HLFaceSDK
         /// <param name="bUpdateTemplate">同时从已加载的模板中移除</param>
         public static bool DeleteFaceInfo(string stationName, int onlyKey, string employeeCode, DateTime createTime, bool bUpdateTemplate)
         {
-            try
+            int rows = DBAccess.Run(t => DBAccess.Command(t, "DELETE FROM facerecord WHERE OnlyKey=@onlyKey AND EmployeeId=@employeeCode AND CreateTime=@createTime",
+                new { onlyKey, employeeCode, createTime }).ExecuteNonQuery(), -1);
+            if (rows >= 0 && bUpdateTemplate)
             {
-                int rows;
-                using (MySqlConnection conn = new MySqlConnection(ConnectionString.connectionString))
-                {
-                    conn.Open();
-                    MySqlCommand cmd = new MySqlCommand("DELETE FROM facerecord WHERE OnlyKey=@key AND EmployeeId=@id AND CreateTime=@time", conn);
-                    cmd.Parameters.AddWithValue("@key", onlyKey);
-                    cmd.Parameters.AddWithValue("@id", employeeCode);
-                    cmd.Parameters.AddWithValue("@time", createTime);
-                    rows = cmd.ExecuteNonQuery();
-                }
-                if (bUpdateTemplate)
-                {
-                    FaceFeatureTemplate.EmFeatureTemplates.RemoveAll(t => t.OnlyKey == onlyKey);
-                }
-                return rows > 0;
+                FaceFeatureTemplate.EmFeatureTemplates.RemoveAll(t => t.OnlyKey == onlyKey);
             }
-            catch (MySqlException ex)
-            {
-                Trace.TraceError("删除人脸失败：{0}", ex.Message);
-                return false;
-            }
+            return rows > 0;
         }
     }
 }

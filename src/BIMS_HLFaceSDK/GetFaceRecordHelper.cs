@@ -1,9 +1,9 @@
 using System;
-using System.Diagnostics;
+using System.Data;
+using System.Data.Common;
 using System.Drawing;
 using System.IO;
 using System.Threading;
-using MySql.Data.MySqlClient;
 using BIMS_DBA.DAL;
 using BIMS_HLFaceSDK.Model;
 
@@ -31,7 +31,7 @@ namespace BIMS_HLFaceSDK
         /// </summary>
         public void GetEmFaceInfo(string employeeId, bool bAsync, int topN)
         {
-            Query("EmployeeId=@id", topN, 1, bAsync, cmd => cmd.Parameters.AddWithValue("@id", employeeId));
+            Query("EmployeeId=@id", topN, 1, bAsync, new { id = employeeId });
         }
 
         /// <summary>
@@ -39,30 +39,22 @@ namespace BIMS_HLFaceSDK
         /// </summary>
         public void GetUserInfo(DateTime begin, DateTime end, int pageSize, int pageNumber, bool bAsync, string workIdFilter)
         {
-            Query("CreateTime BETWEEN @begin AND @end AND EmployeeId LIKE @id", pageSize, pageNumber, bAsync, cmd =>
-            {
-                cmd.Parameters.AddWithValue("@begin", begin);
-                cmd.Parameters.AddWithValue("@end", end);
-                cmd.Parameters.AddWithValue("@id", "%" + workIdFilter + "%");
-            });
+            Query("CreateTime BETWEEN @begin AND @end AND EmployeeId LIKE @id", pageSize, pageNumber, bAsync, new { begin, end, id = "%" + workIdFilter + "%" });
         }
 
-        private void Query(string where, int pageSize, int pageNumber, bool bAsync, Action<MySqlCommand> setParameters)
+        private void Query(string where, int pageSize, int pageNumber, bool bAsync, object args)
         {
             ThreadStart query = () =>
             {
-                try
+                SaveUserFaceInfo info = DBAccess.Run(t => Read(t, where, pageSize, pageNumber, args), null);
+                if (null != info)
                 {
-                    saveUserFaceInfo = Read(where, pageSize, pageNumber, setParameters);
+                    saveUserFaceInfo = info;
                     CallBack_GetUserFaceInfo handler = Event_GetUserFaceInfo;
                     if (handler != null)
                     {
                         handler();
                     }
-                }
-                catch (MySqlException ex)
-                {
-                    Trace.TraceError("查询人脸底库失败：{0}", ex.Message);
                 }
             };
             if (bAsync)
@@ -75,39 +67,30 @@ namespace BIMS_HLFaceSDK
             }
         }
 
-        private static SaveUserFaceInfo Read(string where, int pageSize, int pageNumber, Action<MySqlCommand> setParameters)
+        private static SaveUserFaceInfo Read(DbTransaction t, string where, int pageSize, int pageNumber, object args)
         {
             SaveUserFaceInfo info = new SaveUserFaceInfo();
-            using (MySqlConnection conn = new MySqlConnection(ConnectionString.connectionString))
+            int count = Convert.ToInt32(DBAccess.Command(t, "SELECT COUNT(*) FROM facerecord WHERE " + where, args).ExecuteScalar());
+            info.PageCount = (count + pageSize - 1) / pageSize;
+            if (count == 0)
             {
-                conn.Open();
-                MySqlCommand cmd = new MySqlCommand("SELECT COUNT(*) FROM facerecord WHERE " + where, conn);
-                setParameters(cmd);
-                int count = Convert.ToInt32(cmd.ExecuteScalar());
-                info.PageCount = (count + pageSize - 1) / pageSize;
-                if (count == 0)
+                return info;
+            }
+            info.PageNumber = Math.Min(Math.Max(pageNumber, 1), info.PageCount);
+            string sql = string.Format("SELECT OnlyKey,EmployeeId,EmployeeName,SmallImage,CreateTime,UpdateTime,ContextReserve FROM facerecord WHERE {0} ORDER BY OnlyKey LIMIT {1},{2}",
+                where, (info.PageNumber - 1) * pageSize, pageSize);
+            foreach (DataRow row in DBAccess.Table(t, sql, args).Rows)
+            {
+                info.userFaceInfos.Add(new UserFaceInfo
                 {
-                    return info;
-                }
-                info.PageNumber = Math.Min(Math.Max(pageNumber, 1), info.PageCount);
-                cmd.CommandText = string.Format("SELECT OnlyKey,EmployeeId,EmployeeName,SmallImage,CreateTime,UpdateTime,ContextReserve FROM facerecord WHERE {0} ORDER BY OnlyKey LIMIT {1},{2}",
-                    where, (info.PageNumber - 1) * pageSize, pageSize);
-                using (MySqlDataReader reader = cmd.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        info.userFaceInfos.Add(new UserFaceInfo
-                        {
-                            OnlyKey = reader.GetInt32(0),
-                            EmployeeId = reader.GetString(1),
-                            EmployeeName = reader.IsDBNull(2) ? "" : reader.GetString(2),
-                            UserImage = reader.IsDBNull(3) ? null : Image.FromStream(new MemoryStream((byte[])reader[3])),
-                            CreateTime = reader.GetDateTime(4),
-                            UpdateTime = reader.GetDateTime(5),
-                            ContextReserve = reader.IsDBNull(6) ? "" : reader.GetString(6)
-                        });
-                    }
-                }
+                    OnlyKey = (int)row[0],
+                    EmployeeId = (string)row[1],
+                    EmployeeName = row[2] as string ?? "",
+                    UserImage = row.IsNull(3) ? null : Image.FromStream(new MemoryStream((byte[])row[3])),
+                    CreateTime = (DateTime)row[4],
+                    UpdateTime = (DateTime)row[5],
+                    ContextReserve = row[6] as string ?? ""
+                });
             }
             return info;
         }
