@@ -51,7 +51,7 @@ namespace BIMS_HardwareDevice.CommDevices
                 COMDeviceDic.Add(com.ID, com);
                 foreach (BoardConfig board in data.Boards.Where(b => b._UpperID == cfg._ID))
                 {
-                    com.AddBoards(1, board._Addr, board._RelayNumIn, board._RelayNumOut);
+                    com.mBoardDic[board._Addr] = new BoardModel(com.CommPort, board._Addr, board._RelayNumIn, board._RelayNumOut);
                 }
                 if (cfg._IsAutoOpen)
                 {
