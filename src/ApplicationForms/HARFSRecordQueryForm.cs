@@ -798,10 +798,7 @@ namespace BraraVia.ApplicationForms
         {
             this.fillManagementAndStation(this.btn_selectmanagement.ComboBox, this.btn_selectstation.ComboBox);
             this.fillManagementAndStation(this.btn_selectmanagement1, this.btn_selectstation1);
-            this.cbxServerMonitorPageStation.Items.Clear();
-            PermissionBLL.SelectStation(ConnectionString.connectionString).ForEach(x => this.cbxServerMonitorPageStation.Items.Add(x));
-            this.cbxServerMonitorPageStation.Items.Add("不限");
-            this.cbxServerMonitorPageStation.Text = "不限";
+            this.fillStationOfManagement("不限", this.cbxServerMonitorPageStation);
         }
 
         /// <summary>
@@ -895,15 +892,7 @@ namespace BraraVia.ApplicationForms
 
         private void btUpdateEmployeeList_Click(object sender, EventArgs e)
         {
-            NDBQuery_HARFSObjectBaseInfo query = new NDBQuery_HARFSObjectBaseInfo();
-            string station = this.btn_selectstation1.Text, management = this.btn_selectmanagement1.Text;
-            if (!string.IsNullOrEmpty(station) && !station.Equals("不限"))
-                query.Station = station;
-            using (var handler = new ModelHandler<NDBRecord_EmployeeDetails>())
-            {
-                this.m_employeeList = handler.FillModel(PermissionBLL.SelectEmployeeBaseInfo(query, ConnectionString.connectionString))
-                    .FindAll(x => string.IsNullOrEmpty(management) || management.Equals("不限") || management.Equals(x.Management));
-            }
+            this.m_employeeList = selectStationEmployees(this.btn_selectmanagement1, this.btn_selectstation1);
             this.cbBoxEMWorkID.Items.Clear();
             this.cbBoxEMName.Items.Clear();
             foreach (NDBRecord_EmployeeDetails x in this.m_employeeList)
