@@ -1111,10 +1111,10 @@ namespace BraraVia.ApplicationForms
             }
             using (PermissionPreSetForm form = new PermissionPreSetForm())
             {
-                form.SetEmployeePermission(PermissionBLL.SelectPermission(employee.WorkID) ?? new NDBRecord_PermissionDistribution() { WorkID = employee.WorkID }, employee.WorkName);
+                NDBRecord_PermissionDistribution permission = PermissionBLL.SelectPermission(employee.WorkID) ?? new NDBRecord_PermissionDistribution() { WorkID = employee.WorkID };
+                form.SetEmployeePermission(permission, employee.WorkName);
                 if (form.ShowDialog() != DialogResult.OK)
                     return;
-                NDBRecord_PermissionDistribution permission = form.EmployeePermission;
                 employee.PermitRange = permission.P1002 == 1 ? 2 : (permission.P1003 == 1 ? 1 : (permission.PS002 == 1 ? 11 : 0));
                 this.saveEmployee(employee, permission);
             }

@@ -173,16 +173,10 @@ namespace BraraVia.ApplicationForms
         #region 单个员工的权限设置
 
         /// <summary>
-        /// 单个员工权限设置时编辑后的权限（提交后由调用者保存）
-        /// </summary>
-        public NDBRecord_PermissionDistribution EmployeePermission { get; private set; }
-
-        /// <summary>
-        /// 以本窗体的权限布局编辑一名员工的权限
+        /// 以本窗体的权限布局编辑一名员工的权限：提交时写回 permission，由调用者保存
         /// </summary>
         public void SetEmployeePermission(NDBRecord_PermissionDistribution permission, string workName)
         {
-            EmployeePermission = permission;
             Text = "权限设置";
             label1.Text = string.Format("员工：{0}（{1}）", workName, permission.WorkID);
             cb_Duty.Visible = false;
@@ -192,7 +186,7 @@ namespace BraraVia.ApplicationForms
             btn_submit.Click += (s, e) =>
             {
                 foreach (var x in permissionBoxes())
-                    typeof(NDBRecord_PermissionDistribution).GetProperty(x.Key).SetValue(EmployeePermission, x.Value.Checked ? 1 : 0, null);
+                    typeof(NDBRecord_PermissionDistribution).GetProperty(x.Key).SetValue(permission, x.Value.Checked ? 1 : 0, null);
                 DialogResult = DialogResult.OK;
             };
         }
