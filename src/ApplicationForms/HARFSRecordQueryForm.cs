@@ -798,10 +798,7 @@ namespace BraraVia.ApplicationForms
         {
             this.fillManagementAndStation(this.btn_selectmanagement.ComboBox, this.btn_selectstation.ComboBox);
             this.fillManagementAndStation(this.btn_selectmanagement1, this.btn_selectstation1);
-            this.cbxServerMonitorPageStation.Items.Clear();
-            PermissionBLL.SelectStation(ConnectionString.connectionString).ForEach(x => this.cbxServerMonitorPageStation.Items.Add(x));
-            this.cbxServerMonitorPageStation.Items.Add("不限");
-            this.cbxServerMonitorPageStation.Text = "不限";
+            this.fillStationOfManagement("不限", this.cbxServerMonitorPageStation);
         }
 
         /// <summary>
@@ -895,15 +892,7 @@ namespace BraraVia.ApplicationForms
 
         private void btUpdateEmployeeList_Click(object sender, EventArgs e)
         {
-            NDBQuery_HARFSObjectBaseInfo query = new NDBQuery_HARFSObjectBaseInfo();
-            string station = this.btn_selectstation1.Text, management = this.btn_selectmanagement1.Text;
-            if (!string.IsNullOrEmpty(station) && !station.Equals("不限"))
-                query.Station = station;
-            using (var handler = new ModelHandler<NDBRecord_EmployeeDetails>())
-            {
-                this.m_employeeList = handler.FillModel(PermissionBLL.SelectEmployeeBaseInfo(query, ConnectionString.connectionString))
-                    .FindAll(x => string.IsNullOrEmpty(management) || management.Equals("不限") || management.Equals(x.Management));
-            }
+            this.m_employeeList = selectStationEmployees(this.btn_selectmanagement1, this.btn_selectstation1);
             this.cbBoxEMWorkID.Items.Clear();
             this.cbBoxEMName.Items.Clear();
             foreach (NDBRecord_EmployeeDetails x in this.m_employeeList)
@@ -1122,10 +1111,10 @@ namespace BraraVia.ApplicationForms
             }
             using (PermissionPreSetForm form = new PermissionPreSetForm())
             {
-                form.SetEmployeePermission(PermissionBLL.SelectPermission(employee.WorkID) ?? new NDBRecord_PermissionDistribution() { WorkID = employee.WorkID }, employee.WorkName);
+                NDBRecord_PermissionDistribution permission = PermissionBLL.SelectPermission(employee.WorkID) ?? new NDBRecord_PermissionDistribution() { WorkID = employee.WorkID };
+                form.SetEmployeePermission(permission, employee.WorkName);
                 if (form.ShowDialog() != DialogResult.OK)
                     return;
-                NDBRecord_PermissionDistribution permission = form.EmployeePermission;
                 employee.PermitRange = permission.P1002 == 1 ? 2 : (permission.P1003 == 1 ? 1 : (permission.PS002 == 1 ? 11 : 0));
                 this.saveEmployee(employee, permission);
             }
