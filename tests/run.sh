@@ -5,8 +5,10 @@ cd "$(dirname "$0")/.."
 dotnet build tests/BraraVia.Tests/BraraVia.Tests.csproj -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')
 log=$(mktemp)
+# 测试用独立的 HOME：Mono 文件对话框会记住上次的目录（~/.mono/mwf_config），目录不在时对话框卡住
+testhome=$(mktemp -d)
 set +e
-xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+HOME="$testhome" timeout 1500 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/BraraVia.Tests/bin/Debug/net48/BraraVia.Tests.dll -noshadow -parallel none "$@" | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
