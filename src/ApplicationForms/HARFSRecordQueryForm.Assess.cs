@@ -297,6 +297,7 @@ namespace BraraVia.ApplicationForms
             m_assessList.Clear();
             if (string.IsNullOrEmpty(workID))
             {
+                showAssessPage();
                 MessageBox.Show("请选择要查询的员工", "操作提示");
                 return;
             }

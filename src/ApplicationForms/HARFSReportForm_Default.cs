@@ -477,11 +477,13 @@ namespace BraraVia.ApplicationForms
                 return;
             }
             string workID = listViewReport.FocusedItem.SubItems[1].Text;
+            string title = getReportTitle().Split( '年' )[1].Replace( "考核报表", "文明礼仪考核明细表-" + listViewReport.FocusedItem.SubItems[2].Text );
             if ( BIMS_RuntimeObject.ConfigManager.ManualCheckVariant == "ELSALOR" )
             {
                 using ( HARFSRecordDetailForm_ELSALOR detailForm = new HARFSRecordDetailForm_ELSALOR() )
                 {
                     detailForm.SetReportParam( workID, mQueryParam, true );
+                    detailForm._TitleText = title;
                     detailForm.ShowDialog();
                 }
             }
@@ -490,6 +492,7 @@ namespace BraraVia.ApplicationForms
                 using ( ReportDetailForm_SmileAssess detailForm = new ReportDetailForm_SmileAssess() )
                 {
                     detailForm.SetReportParam( workID, listViewReport.FocusedItem.SubItems[2].Text, mQueryParam, true );
+                    detailForm._TitleText = title;
                     detailForm.ShowDialog();
                 }
             }

@@ -14,14 +14,15 @@ using static BraraVia.Tests.FormDriver;
 namespace BraraVia.Tests
 {
     /// <summary>
-    /// 员工的添加、导入、职务权限预设与人员选择（Xvfb 下操作窗体，所站即本机 127.0.0.1）
+    /// 员工的添加、导入、职务权限预设与人员选择（Xvfb 下操作窗体；一站的库在所站库服务器 127.0.0.2，二站即本机 127.0.0.1）
     /// </summary>
     public class EmployeeFormTests
     {
         public EmployeeFormTests()
         {
             TestDb.Reset();
-            TestDb.Execute("INSERT INTO stationinfo VALUES('一站','127.0.0.1'),('二站','127.0.0.1'); INSERT INTO management VALUES('一处','一站;二站;');"
+            TestDb.ResetStation();
+            TestDb.Execute("INSERT INTO stationinfo VALUES('一站','127.0.0.2'),('二站','127.0.0.1'); INSERT INTO management VALUES('一处','一站;二站;');"
                 + "INSERT INTO permissionpreset(Duty,PermitRange,P1001,P2004) VALUES('收费员','0',1,1)");
             ConfigManager.WorkID = "admin";
             ConfigManager.PermitRange = ConfigManager.PermitRangeClass.全线;
@@ -57,10 +58,18 @@ namespace BraraVia.Tests
                 Assert.Equal("1,0,1", TestDb.Scalar("SELECT CONCAT_WS(',',P1001,P1002,P2004) FROM permissiondistribution WHERE WorkID='E1'"));
                 Assert.Equal(new FileInfo(photo).Length, Convert.ToInt64(TestDb.Scalar("SELECT LENGTH(ImgDATA) FROM employeephoto WHERE WorkID='E1'")));
                 Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM check_E1"));
-                //所站库即本库：工号已在其中，窗体提示后留在原处
-                Assert.Equal(new[] { "MessageBoxForm:错误提示" }, ModalDialogs.Seen);
-                Assert.Equal(DialogResult.None, form.DialogResult);
-
+                Assert.Equal("E1|王小明|一站,1", TestDb.Scalar("SELECT CONCAT_WS('|',WorkID,WorkName,Station) FROM employeedetails WHERE WorkID='E1'", TestDb.StationIP)
+                    + "," + TestDb.Scalar("SELECT P2004 FROM permissiondistribution WHERE WorkID='E1'", TestDb.StationIP));
+                Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM check_E1", TestDb.StationIP));
+                Assert.Equal(new[] { "MessageBoxForm:成功提示" }, ModalDialogs.Seen);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var form = new EmployeeAddForm())
+            {
+                form.Show();
+                Get<TextBox>(form, "tbxWorkID").Text = "E1";
+                Get<TextBox>(form, "tbxName").Text = "王小明";
+                Get<ComboBox>(form, "cbBoxEMStation").SelectedItem = "一站";
                 ModalDialogs.Answer(ModalDialogs.OK);
                 Click(form, "btn_ok_Click");                      //工号已存在
                 Get<TextBox>(form, "tbxWorkID").Text = "E2";

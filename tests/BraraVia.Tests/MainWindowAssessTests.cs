@@ -110,6 +110,12 @@ namespace BraraVia.Tests
             W<CheckBox>("checkBoxQueryNotLimitTime").Checked = true;
             W<Button>("btQuery").PerformClick();
             Assert.Equal(28, W<System.Collections.IList>("m_assessList").Count);
+
+            Select(W<ComboBox>("btn_selectstation2"), "二站");          //换所站后未选员工
+            ModalDialogs.Answer(ModalDialogs.OK);
+            W<Button>("btQuery").PerformClick();
+            Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
+            Assert.Empty(list.Items);
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace BraraVia.Tests
         {
             TestDb.Reset();
             //一站可访问（本机），二站的IP不通
-            TestDb.Execute("INSERT INTO management VALUES('一处','一站;二站;'); INSERT INTO stationinfo VALUES('一站','127.0.0.1'),('二站','127.0.0.2');"
+            TestDb.Execute("INSERT INTO management VALUES('一处','一站;二站;'); INSERT INTO stationinfo VALUES('一站','127.0.0.1'),('二站','127.0.0.3');"
                 + "INSERT INTO employeedetails(WorkID,WorkName,Password,Gender,Management,Station,Duty,Class,PermitRange) VALUES"
                 + "('3001','张三','pw','男','一处','一站','收费员','一班',0),('3002','李四','pw','女','一处','二站','收费员','二班',0),('3003','张五','pw','男','一处','一站','收费员','一班',0);"
                 + "INSERT INTO permissiondistribution(WorkID,P1001) VALUES('3001',1),('3002',1),('3003',0)");
@@ -137,7 +137,7 @@ namespace BraraVia.Tests
             ModalDialogs.Answer(ModalDialogs.OK, ModalDialogs.OK);  //确认删除，所站网络中断
             Click(form, "btDelEmployee_Click");
             Assert.Equal(0, Count("employeedetails WHERE WorkID='3002'"));
-            Assert.Equal("127.0.0.2", TestDb.Scalar("SELECT Sql_IP FROM failedsql WHERE Sql_StrDetail LIKE 'DELETE FROM employeedetails WHERE WorkID=''3002''%'"));
+            Assert.Equal("127.0.0.3", TestDb.Scalar("SELECT Sql_IP FROM failedsql WHERE Sql_StrDetail LIKE 'DELETE FROM employeedetails WHERE WorkID=''3002''%'"));
         }
 
         [Fact]

@@ -19,9 +19,9 @@ namespace BraraVia.Tests
         public static readonly List<string> Seen = new List<string>();
 
         /// <summary>
-        /// 接下来出现的模态窗体依次交给 answers 处理
+        /// 接下来出现的模态窗体依次交给 answers 处理（可能不出现时，用完释放返回的计时器）
         /// </summary>
-        public static void Answer(params Action<Form>[] answers)
+        public static Timer Answer(params Action<Form>[] answers)
         {
             var queue = new Queue<Action<Form>>(answers);
             var handled = new HashSet<Form>();
@@ -53,6 +53,7 @@ namespace BraraVia.Tests
                 }));
             };
             timer.Start();
+            return timer;
         }
     }
 }

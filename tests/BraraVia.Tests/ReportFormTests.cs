@@ -70,16 +70,19 @@ namespace BraraVia.Tests
 
                 list.FocusedItem = list.Items[1];
                 int records = 0;
-                ModalDialogs.Answer(f => { WaitIdle(f); records = Get<ListView>(f, "listViewRecord").Items.Count; f.Close(); });
+                string title = null;
+                ModalDialogs.Answer(f => { WaitIdle(f); records = Get<ListView>(f, "listViewRecord").Items.Count; title = Get<Label>(f, "labelTitle").Text; f.Close(); });
                 Click(form, "tsMenuItemRecordDetail_Click");
                 Assert.Equal("ReportDetailForm_SmileAssess", ModalDialogs.Seen.Single().Split(':')[0]);
                 Assert.Equal(3, records);
+                Assert.Equal("3月文明礼仪考核明细表-甲", title);
                 ConfigManager.ManualCheckVariant = "ELSALOR";
-                ModalDialogs.Answer(f => { WaitIdle(f); records = Get<ListView>(f, "listViewRecord").Items.Count; f.Close(); });
+                ModalDialogs.Answer(f => { WaitIdle(f); records = Get<ListView>(f, "listViewRecord").Items.Count; title = Get<Label>(f, "labelTitle").Text; f.Close(); });
                 Click(form, "tsMenuItemRecordDetail_Click");
                 ConfigManager.ManualCheckVariant = "MELNORIO";
                 Assert.Equal("HARFSRecordDetailForm_ELSALOR", ModalDialogs.Seen.Single().Split(':')[0]);
                 Assert.Equal(3, records);
+                Assert.Equal("3月文明礼仪考核明细表-甲", title);
             }
             using (var form = Report(1))
             {
@@ -152,6 +155,17 @@ namespace BraraVia.Tests
                 Assert.Equal("249", list.Items[49].SubItems[1].Text);
                 var rows = Export(form, "btEmportToExcel_Click");
                 Assert.Equal(new[] { "249", "甲", "E1", "68" }, new[] { rows[49][0], rows[49][2], rows[49][3], rows[49][4] });
+
+                //双击记录：启动录像播放程序（stubs/RecordPlayer）播放该录像
+                var bounds = list.Items[49].Bounds;
+                using (ModalDialogs.Answer(ModalDialogs.OK))       //启动失败时的消息框
+                    form.GetType().GetMethod("listViewRecord_MouseDoubleClick", Any).Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 2, bounds.X + 2, bounds.Y + 2, 0) });
+                System.Threading.Thread.Sleep(3000);
+                Func<System.Diagnostics.Process, string> cmdline = p => { try { return System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline"); } catch (System.IO.IOException) { return ""; } };
+                var players = System.Diagnostics.Process.GetProcesses().Where(p => cmdline(p).Contains("RecordPlayer.exe")).ToList();
+                string args = players.Count == 1 ? cmdline(players[0]) : "";
+                players.ForEach(p => p.Kill());
+                Assert.EndsWith("RecordPlayer.exe\0net.tcp;127.0.0.1;38889;D:/rec/248.avi;;工号:E1，姓名:甲，考核得分:68\0", args);
             }
         }
 

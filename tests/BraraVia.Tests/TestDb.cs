@@ -8,11 +8,13 @@ using BIMS_DBA.DAL;
 namespace BraraVia.Tests
 {
     /// <summary>
-    /// 测试数据库：由 db/schema.sql 新建的 bims_test 库（本机 MariaDB）
+    /// 测试数据库：由 db/schema.sql 新建的 bims_test 库（本机 MariaDB；所站库服务器在 127.0.0.2）
     /// </summary>
     public static class TestDb
     {
         public static readonly string DBName = System.Environment.GetEnvironmentVariable("BIMS_TEST_DB") ?? "bims_test";
+
+        public const string StationIP = "127.0.0.2";
 
         public static string ConnStr
         {
@@ -24,19 +26,32 @@ namespace BraraVia.Tests
         /// </summary>
         public static void Reset()
         {
+            Reset("127.0.0.1");
+            ConnectionString.connectionString = ConnStr;
+        }
+
+        /// <summary>
+        /// 重建所站库服务器上的同名库
+        /// </summary>
+        public static void ResetStation()
+        {
+            Reset(StationIP);
+        }
+
+        private static void Reset(string ip)
+        {
             string schema = File.ReadAllText(Path.Combine(RepoRoot, "db", "schema.sql"));
-            using (var conn = new MySqlConnection(ConnectionString.GenerateConnectStr("127.0.0.1", "", "bims", "bims")))
+            using (var conn = new MySqlConnection(ConnectionString.GenerateConnectStr(ip, "", "bims", "bims")))
             {
                 conn.Open();
                 new MySqlCommand("DROP DATABASE IF EXISTS " + DBName + "; CREATE DATABASE " + DBName + " CHARACTER SET utf8mb4; USE " + DBName + ";", conn).ExecuteNonQuery();
                 new MySqlScript(conn, schema).Execute();
             }
-            ConnectionString.connectionString = ConnStr;
         }
 
-        public static object Scalar(string sql)
+        public static object Scalar(string sql, string ip = "127.0.0.1")
         {
-            using (var conn = new MySqlConnection(ConnStr))
+            using (var conn = new MySqlConnection(ConnectionString.GenerateConnectStr(ip, DBName, "bims", "bims")))
             {
                 conn.Open();
                 return new MySqlCommand(sql, conn).ExecuteScalar();
