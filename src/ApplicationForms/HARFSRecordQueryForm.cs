@@ -715,6 +715,11 @@ namespace BraraVia.ApplicationForms
             this.btn_QuanXianSheZhi.Enabled = this.btn_QuanXianYuShe.Enabled = this.hasRight("P1002") || this.hasRight("P1003") || this.hasRight("PS002");
             this.btn_ManagentSet.Enabled = this.btnImportStationInfo.Enabled = this.hasRight("P1002");
             this.dataGridViewManualTask.Enabled = this.hasRight("P1004") || this.hasRight("P1005") || this.hasRight("P2006");
+            this.buttonPostManualTask.Enabled = this.hasRight("P1004");
+            this.Column10.Visible = this.hasRight("P1005");
+            this.btManualCheckReport.Enabled = this.hasRight("P2006");
+            if (!this.mayView(this.tabControlMain.SelectedTab))
+                this.tabControlMain.SelectedTab = this.tabPageDBSourceConfig;     //切换用户后不留下新用户无权查看的页面
 
             this.toolStripLabel2.Visible = this.toolStripLabel3.Visible = this.btn_selectstation.Visible = this.btn_selectmanagement.Visible = true;
             this.loadManagementAndStationLists();
@@ -761,7 +766,7 @@ namespace BraraVia.ApplicationForms
 
         private void tabControlMain_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            if (ConfigManager.PermitRange == ConfigManager.PermitRangeClass.NoPermit)
+            if (ConfigManager.PermitRange == ConfigManager.PermitRangeClass.NoPermit || !this.mayView(e.TabPage))
             {
                 e.Cancel = true;
                 MessageBox.Show("对不起，您没有查看该页面的权限", "操作提示");
@@ -789,6 +794,22 @@ namespace BraraVia.ApplicationForms
         private bool hasRight(string permission)
         {
             return null != this.m_permission && this.m_permission.GetPermission(permission) == 1;
+        }
+
+        /// <summary>
+        /// 页面所需的客户端权限（人工考核页需任一人工考核权限）
+        /// </summary>
+        private bool mayView(TabPage page)
+        {
+            if (page == this.tabPageHARFSRecordQuery)
+                return this.hasRight("P2004");
+            if (page == this.tabPageMultiAssess)
+                return this.hasRight("P2005");
+            if (page == this.tabPageNewCardIDManager)
+                return this.hasRight("PS003");
+            if (page == this.tabPageManualAssess)
+                return this.hasRight("P1004") || this.hasRight("P1005") || this.hasRight("P2006");
+            return true;
         }
 
         /// <summary>

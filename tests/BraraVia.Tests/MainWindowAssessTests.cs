@@ -23,6 +23,7 @@ namespace BraraVia.Tests
             TestDb.Reset();
             TestDb.Execute("INSERT INTO management VALUES('一处','一站;二站;'); INSERT INTO stationinfo VALUES('一站','127.0.0.1'),('二站','127.0.0.1')");
             Employee("C1", "稽查员", "一站", "0", 1);
+            TestDb.Execute("UPDATE permissiondistribution SET P1004=1,P2004=1,P2005=1,P2006=1 WHERE WorkID='C1'");     //考核各页与按钮的权限
             ConfigManager.WorkID = "C1";
             ConfigManager.WorkName = "稽查员";
             ConfigManager.PermitRange = ConfigManager.PermitRangeClass.全线;

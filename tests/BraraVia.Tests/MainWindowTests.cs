@@ -277,5 +277,41 @@ namespace BraraVia.Tests
             Assert.Equal(0, Get<TabControl>(form, "tabControlMain").SelectedIndex);
             Assert.Equal(0, Get<ListView>(form, "listViewEmployeeInfo").Items.Count);
         }
+
+        [Fact]
+        public void Tabs_AndManualTaskButtons_FollowClientRights_AlsoAfterSwitchUser()
+        {
+            //3001：员工信息、微笑考核查询、卡号管理；3003：只有人工考核发布任务
+            TestDb.Execute("UPDATE permissiondistribution SET P2003=1,P2004=1,PS003=1 WHERE WorkID='3001'; UPDATE permissiondistribution SET P1001=1,P1004=1 WHERE WorkID='3003'");
+            Assert.Equal(DialogResult.OK, Login("3001", "pw"));
+            form = new HARFSRecordQueryForm();
+            form.Show();
+            TabControl tabs = Get<TabControl>(form, "tabControlMain");
+            foreach (string page in new[] { "tabPageManualAssess", "tabPageMultiAssess" })
+            {
+                ModalDialogs.Answer(ModalDialogs.OK);
+                ShowTab(page);
+                Assert.Equal(new[] { "MessageBoxForm:操作提示" }, ModalDialogs.Seen);
+                Assert.Equal(0, tabs.SelectedIndex);
+            }
+            ShowTab("tabPageHARFSRecordQuery");
+            Assert.Equal("tabPageHARFSRecordQuery", tabs.SelectedTab.Name);
+            ShowTab("tabPageNewCardIDManager");
+            Assert.Equal("tabPageNewCardIDManager", tabs.SelectedTab.Name);
+
+            ModalDialogs.Answer(f =>
+            {
+                Get<TextBox>(f, "tbxWorkID").Text = "3003";
+                Get<TextBox>(f, "tbxPassword").Text = "pw";
+                Click(f, "btn_submit_Click");
+            });
+            Click(form, "toolStripButton2_Click");      //切换用户
+            Assert.Equal(0, tabs.SelectedIndex);        //卡号管理页不再显示
+            ShowTab("tabPageManualAssess");
+            Assert.Equal("tabPageManualAssess", tabs.SelectedTab.Name);
+            Assert.True(Get<Button>(form, "buttonPostManualTask").Enabled);
+            Assert.False(Get<Button>(form, "btManualCheckReport").Enabled);
+            Assert.False(Get<DataGridViewColumn>(form, "Column10").Visible);
+        }
     }
 }
