@@ -266,7 +266,7 @@ namespace BraraVia.ApplicationForms
             {
                 NDBRecord_ManualCheckDetail mBase = (NDBRecord_ManualCheckDetail)_model;
                 cIndex = mBase.cSampleIndex + 3;
-                for (index = 0; index < 13; ++index)
+                for (index = 0; index < 14; ++index)
                 {
                     if (mBase.cSubScore[index] == "1")
                     {

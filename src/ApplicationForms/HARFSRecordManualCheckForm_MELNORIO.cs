@@ -28,6 +28,7 @@ namespace BraraVia.ApplicationForms
         public DateTime StartTime;
         public DateTime EndTime;
         private bool ifsampleexist;
+        private int iCheckedKey;
         public List<NDBRecord_Model> list_checkers;
 
         DbConnection conn = null;
@@ -107,6 +108,8 @@ namespace BraraVia.ApplicationForms
         public HARFSRecordManualCheckForm_MELNORIO()
         {
             InitializeComponent();
+            //Mono 在提交编辑值之前引发 CellValidated：提交后（结束编辑时）再计算一次
+            this.dataGridView1.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridView1_CellValidated);
 
             drawDataGrid();
 
@@ -636,7 +639,7 @@ namespace BraraVia.ApplicationForms
         private bool ReadSelfCheckRecord()
         {
             List<NDBRecord_Model> ls = new List<NDBRecord_Model>();
-            NDBQuery_Model m_query = new NDBQuery_ManualCheckDetail();
+            NDBQuery_Model m_query = new NDBQuery_ManualCheckDetail { cMainKey = iCheckedKey };
             ls = ManualCheckBLL.SelectDetail(m_query);
 
             if (ls.Count == 0)
@@ -658,7 +661,7 @@ namespace BraraVia.ApplicationForms
                 hj = 0;
                 for (int j = 0; j < 10; j++)
                 {
-                    hj += float.Parse(dataGridView1.Rows[i].Cells[3 + j].Value.ToString());
+                    hj += dataGridView1.Rows[i].Cells[3 + j].Value != null ? float.Parse(dataGridView1.Rows[i].Cells[3 + j].Value.ToString()) : 0;
                 }
                 dataGridView1.Rows[i].Cells[13].Value = hj;
             }
@@ -743,6 +746,7 @@ namespace BraraVia.ApplicationForms
                 {
                     if(ManualCheckBLL.bExistInDetail(key, trans))
                     {
+                        iCheckedKey = key;
                         return true;
                     }
                 }

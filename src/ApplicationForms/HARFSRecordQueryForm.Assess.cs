@@ -654,7 +654,13 @@ namespace BraraVia.ApplicationForms
         private void showTaskDetail(NDBRecord_ManualCheckTask task)
         {
             NDBRecord_ManualCheckMain main = null;
-            foreach (NDBRecord_ManualCheckMain m in ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain { cCode = task.cCode }))
+            List<NDBRecord_Model> mains = ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain { cCode = task.cCode });
+            if (mains.Count == 0)
+            {
+                //ELSALOR、MIRIVEX、LANRERIX 的考核窗口按月份编码 {WorkID}_{yyyy}{MM} 保存考核结果
+                mains = ManualCheckBLL.SelectMain(new NDBQuery_ManualCheckMain { cCode = string.Format("{0}_{1}{2:00}", task.WorkID, task.cYear, Convert.ToInt32(task.cMonth)) });
+            }
+            foreach (NDBRecord_ManualCheckMain m in mains)
             {
                 if (main == null || m.cCheckman == task.CheckManID)
                 {
@@ -722,7 +728,7 @@ namespace BraraVia.ApplicationForms
                 default:
                     HARFSRecordManualCheckForm_MELNORIO melnorio = new HARFSRecordManualCheckForm_MELNORIO();
                     melnorio.SetEMInfo(task.WorkName, task.WorkID, task.cYear, task.cCode.Substring(task.WorkID.Length + 1 + task.cYear.Length),
-                        samples.Count, start, end, null);
+                        samples.Count, start, end, m_taskList.FindAll(x => x.cCode == task.cCode).ConvertAll(x => PermissionBLL.SelectEmployeeDetails(x.CheckManID)));
                     checkForm = melnorio;
                     break;
             }

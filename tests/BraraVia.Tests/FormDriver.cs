@@ -28,6 +28,28 @@ namespace BraraVia.Tests
         public static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
 
         /// <summary>
+        /// 用鼠标点击表格的单元格（按下、松开、单击，如窗口收到的鼠标消息）
+        /// </summary>
+        public static void ClickCell(DataGridView grid, int col, int row)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
+            var args = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(name, Any).Invoke(grid, new object[] { args });
+        }
+
+        /// <summary>
+        /// 点击单元格、键入 text，再点击另一单元格结束编辑
+        /// </summary>
+        public static void TypeCell(DataGridView grid, int col, int row, string text, int nextCol, int nextRow)
+        {
+            ClickCell(grid, col, row);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            ClickCell(grid, nextCol, nextRow);
+        }
+
+        /// <summary>
         /// 在打开/保存文件对话框中输入文件名并按确定
         /// </summary>
         public static Action<Form> FileName(string path)

@@ -84,6 +84,24 @@ namespace BraraVia.Tests
             combo.SelectedIndex = combo.Items.IndexOf(text);
         }
 
+        /// <summary>
+        /// E1 在 2026 年 3 月第 1 次的考核任务（每名考核人一条）与两条抽样记录；打开人工考核页查询任务
+        /// </summary>
+        private DataGridView OpenTasks(params string[] checkers)
+        {
+            Employee("E1", "张三", "一站", "1", 1);
+            foreach (string c in checkers)
+                TestDb.Execute("INSERT INTO manualchecktask(WorkID,WorkName,Station,cCode,cTurn,cYear,cMonth,CheckManID,HandoutManID,Status) VALUES"
+                    + "('E1','张三','一站','E1_20260301','1','2026','3','" + c + "','C1','未考核')");
+            TestDb.Execute("INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'/r/a.avi','2026-03-02 09:00:00','81','127.0.0.1'),"
+                + "('E1_20260301',1,2,'/r/b.avi','2026-03-03 09:00:00','82','127.0.0.1')");
+            Open("tabPageManualAssess");
+            Select(W<ComboBox>("comboBoxManualCheckYear"), "2026");
+            Select(W<ComboBox>("comboBoxManualCheckMonth"), "3");
+            W<Button>("btQueryManualTask").PerformClick();
+            return W<DataGridView>("dataGridViewManualTask");
+        }
+
         [Fact]
         public void SmileQuery_ReturnsTheRecordsOfTheWindowInPages()
         {
@@ -290,35 +308,122 @@ namespace BraraVia.Tests
             Assert.Equal(1, checkers);
         }
 
-        [Theory]
-        [InlineData("ELSALOR", "HARFSManualCheckReportForm_ELSALOR")]
-        [InlineData("MIRIVEX", "HARFSManualCheckReportForm_MIRIVEX")]
-        [InlineData("LANRERIX", "HARFSManualCheckReportForm_MELNORIO")]
-        public void OtherVariants_CheckTheTaskSamplesAndReport(string variant, string report)
+        [Fact]
+        public void Melnorio_TypedScoresAreCappedAndSummed_StoredScoreIsTheTotalShown()
         {
-            Employee("E1", "张三", "一站");
-            TestDb.Execute("INSERT INTO manualchecktask(WorkID,WorkName,Station,cCode,cTurn,cYear,cMonth,CheckManID,HandoutManID,Status) VALUES"
-                + "('E1','张三','一站','E1_20260301','1','2026','3','C1','C1','未考核'),('E1','张三','一站','E1_20260302','2','2026','3','X','C1','未考核');"
-                + "INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'/r/a.avi','2026-03-02 09:00:00','81','127.0.0.1'),"
-                + "('E1_20260301',1,2,'/r/b.avi','2026-03-03 09:00:00','82','127.0.0.1')");
-            ConfigManager.ManualCheckVariant = variant;
-            Open("tabPageManualAssess");
-            W<CheckBox>("ckx_pici").Checked = true;
-            Select(W<ComboBox>("comboBoxManualCheckMonth"), "3");
+            var tasks = OpenTasks("C1");
+            string[] shown = null;
+            ModalDialogs.Answer(f =>
+            {
+                var g = Get<DataGridView>(f, "dataGridView1");
+                TypeCell(g, 3, 0, "0.9", 4, 0);                 //每项最多扣 0.5
+                TypeCell(g, 4, 0, "0.3", 3, 1);
+                TypeCell(g, 3, 1, "0.2", 3, 10);
+                TypeCell(g, 3, 10, "6", 4, 10);                 //微笑评分最多 5
+                TypeCell(g, 4, 10, "4", 3, 0);
+                shown = new[] { g.Rows[0].Cells[3], g.Rows[0].Cells[13], g.Rows[10].Cells[3], g.Rows[11].Cells[3], g.Rows[11].Cells[4], g.Rows[11].Cells[13] }
+                    .Select(c => Convert.ToString(c.Value)).ToArray();
+                Get<Button>(f, "button1").PerformClick();
+            }, ModalDialogs.OK);
+            ClickCell(tasks, 10, 0);
+            Assert.Equal(new[] { "0.5", "0.8", "5", "9.3", "8.7", "18" }, shown);
+            Assert.Equal("18", TestDb.Scalar("SELECT cScore FROM manualcheckmain WHERE cCode='E1_20260301'"));
+            Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask"));
+        }
+
+        [Fact]
+        public void Melnorio_SelfAssessmentNotifiesTheCheckers_SecondCheckerCountersigns()
+        {
+            ConfigManager.WorkID = "E1";
+            var tasks = OpenTasks("E1", "C1");
+            ModalDialogs.Answer(f =>
+            {
+                var g = Get<DataGridView>(f, "dataGridView1");
+                TypeCell(g, 3, 0, "0.4", 4, 10);
+                TypeCell(g, 4, 10, "4", 3, 0);
+                Get<Button>(f, "button1").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }, ModalDialogs.OK);
+            ClickCell(tasks, 10, 0);
+            Assert.Equal("C1,E1", TestDb.Scalar("SELECT GROUP_CONCAT(NoteWorkID ORDER BY NoteWorkID) FROM notedetails"));
+            Assert.Equal("E1:已考核,C1:未考核", TestDb.Scalar("SELECT GROUP_CONCAT(CheckManID,':',Status ORDER BY OnlyKey) FROM manualchecktask"));
+
+            ConfigManager.WorkID = "C1";
             W<Button>("btQueryManualTask").PerformClick();
-            var grid = W<DataGridView>("dataGridViewManualTask");
+            string[] shown = null;
+            ModalDialogs.Answer(f =>
+            {
+                var g = Get<DataGridView>(f, "dataGridView1");
+                shown = new[] { g.Rows[0].Cells[3].Value, g.Rows[11].Cells[4].Value, g.Rows[11].Cells[13].Value }.Select(Convert.ToString).ToArray();
+                Get<TextBox>(f, "textBox1").Text = "C1";
+                Get<TextBox>(f, "textBox2").Text = "E1";
+                Get<Button>(f, "button2").PerformClick();          //密码错误
+                Get<TextBox>(f, "textBox2").Text = "C1";
+                Get<Button>(f, "button2").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }, ModalDialogs.OK, ModalDialogs.OK);
+            ClickCell(tasks, 10, 0);
+            Assert.Equal(new[] { "0.4", "9", "13.6" }, shown);
+            Assert.Equal("MessageBoxForm:错误提示", ModalDialogs.Seen[1]);
+            Assert.Equal("0:C1:0.4:4.6,1:C1:0:9", TestDb.Scalar("SELECT GROUP_CONCAT(cSampleIndex,':',cCheckman,':',SUBSTRING_INDEX(cSubScore,';',1),':',cSubScoreTotal ORDER BY cSampleIndex) FROM manualcheckdetail"));
+            Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask WHERE CheckManID='C1'"));
+        }
+
+        [Theory]
+        [InlineData("ELSALOR", "HARFSManualCheckReportForm_ELSALOR", "button1")]
+        [InlineData("MIRIVEX", "HARFSManualCheckReportForm_MIRIVEX", "buttonSubmitData")]
+        [InlineData("LANRERIX", "HARFSManualCheckReportForm_MELNORIO", "btn_submit")]
+        public void OtherVariants_CheckTheTaskSamples_DetailAndReportShowTheResult(string variant, string report, string submit)
+        {
+            ConfigManager.ManualCheckVariant = variant;
+            var tasks = OpenTasks("C1", "X");
+            ModalDialogs.Answer(ModalDialogs.OK);
+            ClickCell(tasks, 10, 1);                                //不是分配给我的任务
+            Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
             int samples = 0;
-            ModalDialogs.Answer(f => { samples = Get<ListView>(f, "listViewSelectItem").Items.Count; f.Close(); }, ModalDialogs.OK);
-            Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
-            Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 1));   //不是分配给我的任务
+            ModalDialogs.Answer(f =>
+            {
+                samples = Get<ListView>(f, "listViewSelectItem").Items.Count;
+                var g = Get<DataGridView>(f, "dataGridView1");
+                if (variant == "MIRIVEX")
+                {
+                    ClickCell(g, 3, 15);                        //收费操作时间超过规定时间（第 14 项）
+                    ClickCell(g, 4, 2);
+                }
+                else if (variant == "ELSALOR")
+                    TypeCell(g, 3, 0, "1", 4, 1);
+                Get<Button>(f, submit).PerformClick();
+            }, ModalDialogs.OK);
+            ClickCell(tasks, 10, 0);
             Assert.Equal("HARFSRecordManualCheckForm_" + variant, ModalDialogs.Seen[0].Split(':')[0]);
             Assert.Equal(2, samples);
-            Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen[1]);
+
+            W<CheckBox>("checkBoxDone_ManualTask").Checked = true;
+            string[] detail = null;
+            ModalDialogs.Answer(f =>
+            {
+                detail = new[] { Get<Label>(f, "labelScore").Text, Convert.ToString(Get<DataGridView>(f, "dataGridViewCheckReport").Rows[10].Cells[3].Value) };
+                f.Close();
+            });
+            ClickCell(tasks, 9, tasks.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[4].Value == "C1").Index);
+            Assert.Equal(new[] { "考核得分：" + TestDb.Scalar("SELECT cScore FROM manualcheckmain"), TestDb.Scalar("SELECT cSubScoreTotal FROM manualcheckdetail WHERE cSampleIndex=0") }, detail);
 
             Select(W<ComboBox>("comboBoxChecker_ManualTask"), "E1");
-            ModalDialogs.Answer(WhenIdle(f => f.Close()));
+            int listed = 0;
+            object item14 = null;
+            ModalDialogs.Answer(WhenIdle(f =>
+            {
+                listed = Get<ListView>(f, "listViewSampleDetail").Items.Count;
+                var checkers = Get<ListView>(f, "listViewCheckerInfo");
+                checkers.Items[0].Selected = true;
+                typeof(Control).GetMethod("OnMouseDoubleClick", Any).Invoke(checkers, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                WhenIdle(r => { item14 = Get<DataGridView>(r, "dataGridViewCheckReport").Rows[variant == "MIRIVEX" ? 15 : 0].Cells[3].Value; r.Close(); })(f);
+            }));
             W<Button>("btManualCheckReport").PerformClick();
             Assert.Equal(report, ModalDialogs.Seen.Single().Split(':')[0]);
+            Assert.Equal(2, listed);
+            if (variant == "MIRIVEX")
+                Assert.Equal(true, item14);
         }
 
         [Fact]

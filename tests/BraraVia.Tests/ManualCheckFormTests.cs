@@ -116,7 +116,8 @@ namespace BraraVia.Tests
         {
             TestDb.Execute("INSERT INTO manualchecktask(WorkID,WorkName,Station,cCode,cTurn,cYear,cMonth,CheckManID,CheckMan,HandoutManID,HandoutMan,CheckTime,Status) "
                 + "VALUES('E1','甲','一站','E1_20260301','1','2026','3','C1','稽查员','admin','管理员','2026-03-20','未考核');"
-                + "INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'D:/rec/1.avi','2026-03-02 09:00:00','81','127.0.0.1'),('E1_20260301',1,2,'D:/rec/2.avi','2026-03-03 10:00:00','82','127.0.0.1')");
+                + "INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'D:/rec/1.avi','2026-03-02 09:00:00','81','127.0.0.1'),('E1_20260301',1,2,'D:/rec/2.avi','2026-03-03 10:00:00','82','127.0.0.1'),"
+                + "('E1_20260302',0,3,'D:/rec/3.avi','2026-03-04 10:00:00','83','127.0.0.1')");     //同月第 2 次考核的抽样
             using (var form = new HARFSRecordManualCheckForm_MELNORIO())
             {
                 form.SetEMInfo("甲", "E1", "2026", "0301", 2, Start, End, null);
@@ -148,7 +149,7 @@ namespace BraraVia.Tests
 
             using (var report = new HARFSManualCheckReportForm_MELNORIO())
             {
-                Assert.Equal("C1:13.5 平均13.5 样本81,82", Report(report));
+                Assert.Equal("C1:13.5 平均13.5 样本81,82,83", Report(report));
                 Assert.Equal(new object[] { "0.5", "4.5" }, new[] { Get<DataGridView>(report, "dataGridViewCheckReport").Rows[0].Cells[3].Value, Get<DataGridView>(report, "dataGridViewCheckReport").Rows[11].Cells[3].Value });
             }
         }

@@ -110,11 +110,12 @@ namespace BIMS_DBA.BLL
         }
 
         /// <summary>
-        /// 按考核编码前缀查询抽样记录（月份编码也取到该月各批次的抽样）
+        /// 按考核编码查询抽样记录；该编码下没有抽样时按编码前缀查询（月份编码取到该月各批次的任务抽样）
         /// </summary>
         public static List<NDBRecord_Model> SelectSample(NDBQuery_ManualCheckSample q)
         {
-            return DBAccess.Run(t => Models<NDBRecord_ManualCheckSample>(DBAccess.Table(t, "SELECT * FROM manualchecksample WHERE LEFT(cCode,CHAR_LENGTH(@cCode))=@cCode ORDER BY cCode,cIndex", q)),
+            return DBAccess.Run(t => Models<NDBRecord_ManualCheckSample>(DBAccess.Table(t, "SELECT * FROM manualchecksample WHERE cCode=@cCode OR (LEFT(cCode,CHAR_LENGTH(@cCode))=@cCode "
+                + "AND NOT EXISTS (SELECT 1 FROM manualchecksample WHERE cCode=@cCode)) ORDER BY cCode,cIndex", q)),
                 new List<NDBRecord_Model>());
         }
 
