@@ -714,6 +714,7 @@ namespace BraraVia.ApplicationForms
             this.btSetStandard.Enabled = this.hasRight("PS001");
             this.btn_QuanXianSheZhi.Enabled = this.btn_QuanXianYuShe.Enabled = this.hasRight("P1002") || this.hasRight("P1003") || this.hasRight("PS002");
             this.btn_ManagentSet.Enabled = this.btnImportStationInfo.Enabled = this.hasRight("P1002");
+            this.dataGridViewManualTask.Enabled = this.hasRight("P1004") || this.hasRight("P1005") || this.hasRight("P2006");
             this.buttonPostManualTask.Enabled = this.hasRight("P1004");
             this.Column10.Visible = this.hasRight("P1005");
             this.btManualCheckReport.Enabled = this.hasRight("P2006");

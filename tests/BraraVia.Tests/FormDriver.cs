@@ -28,14 +28,18 @@ namespace BraraVia.Tests
         public static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
 
         /// <summary>
-        /// 用鼠标点击表格的单元格（按下、松开、单击，如窗口收到的鼠标消息）
+        /// 用鼠标单击或双击（clicks = 2）表格的单元格（按下、松开、单击、双击，如窗口收到的鼠标消息）；表格停用或看不见时点击无效，如用户所见
         /// </summary>
-        public static void ClickCell(DataGridView grid, int col, int row)
+        public static void ClickCell(DataGridView grid, int col, int row, int clicks = 1)
         {
+            if (!grid.Enabled || !grid.Visible)
+                return;
             System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
-            var args = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            var args = new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string name in clicks == 1 ? new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" } : new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick", "OnMouseDoubleClick" })
                 typeof(DataGridView).GetMethod(name, Any).Invoke(grid, new object[] { args });
+            if (clicks == 2 && col == -1)      //Mono 的表格不发出行标题双击事件，如 Windows 的表格那样发出
+                typeof(DataGridView).GetMethod("OnRowHeaderMouseDoubleClick", Any).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, row, args.X - r.X, args.Y - r.Y, args) });
         }
 
         /// <summary>

@@ -48,11 +48,6 @@ namespace BraraVia.Tests
             return Get<T>(form, name);
         }
 
-        private void Call(string name, params object[] args)
-        {
-            form.GetType().GetMethod(name, Any).Invoke(form, args);
-        }
-
         private void Open(string tabPage)
         {
             form = new HARFSRecordQueryForm();
@@ -259,7 +254,7 @@ namespace BraraVia.Tests
                 scores.Rows[11].Cells[13].Value = "18";
                 Click(f, "button1_Click");
             }, ModalDialogs.OK);
-            Call("dataGridViewManualTask_CellContentClick", grid, new DataGridViewCellEventArgs(10, 0));
+            ClickCell(grid, 10, 0);
             Assert.Equal("已考核", TestDb.Scalar("SELECT Status FROM manualchecktask"));
             Assert.Equal("18", TestDb.Scalar("SELECT cScore FROM manualcheckmain WHERE cCode='E1_20260301'"));
             Assert.Equal(0, grid.Rows.Count);                         //已完成的任务默认不显示
@@ -274,12 +269,12 @@ namespace BraraVia.Tests
                 samples = Get<System.Collections.IList>(f, "m_list_samples").Count;
                 f.Close();
             });
-            Call("dataGridViewManualTask_RowHeaderMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            ClickCell(grid, -1, 0, 2);
             Assert.Equal("18", main.cScore);
             Assert.Equal(2, details);
             Assert.Equal(2, samples);
 
-            grid.Rows[0].Cells[1].Selected = true;
+            ClickCell(grid, 1, 0);
             ModalDialogs.Answer(ModalDialogs.OK);
             W<Button>("btn_rengongCheckBatchConfirm").PerformClick();
             Assert.Equal("已确认", TestDb.Scalar("SELECT Status FROM manualchecktask"));
