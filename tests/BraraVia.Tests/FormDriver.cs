@@ -36,7 +36,7 @@ namespace BraraVia.Tests
                 return;
             System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(col, row, false);
             var args = new MouseEventArgs(MouseButtons.Left, clicks, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
-            foreach (string name in clicks == 1 ? new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" } : new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick", "OnMouseDoubleClick" })
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick", "OnMouseDoubleClick" }.Take(2 + clicks))
                 typeof(DataGridView).GetMethod(name, Any).Invoke(grid, new object[] { args });
             if (clicks == 2 && col == -1)      //Mono 的表格不发出行标题双击事件，如 Windows 的表格那样发出
                 typeof(DataGridView).GetMethod("OnRowHeaderMouseDoubleClick", Any).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, row, args.X - r.X, args.Y - r.Y, args) });
