@@ -62,7 +62,7 @@ CREATE TRIGGER carddetail_au AFTER UPDATE ON carddetail FOR EACH ROW
   INSERT INTO modifytime(TabName,ModifyTime) VALUES('carddetail',NOW()) ON DUPLICATE KEY UPDATE ModifyTime=NOW();
 CREATE TRIGGER carddetail_ad AFTER DELETE ON carddetail FOR EACH ROW
   INSERT INTO modifytime(TabName,ModifyTime) VALUES('carddetail',NOW()) ON DUPLICATE KEY UPDATE ModifyTime=NOW();
--- 初始管理员（工号 admin，密码 admin），新安装后用它登录
+-- 初始管理员（工号 admin，密码 admin），新安装后用它登录；Password 存密码的加盐哈希（见 PermissionBLL.HashPassword）
 INSERT INTO employeedetails(WorkID,WorkName,Gender,Email,CreateTime,CreateMan,Password,Company,Management,Station,Duty,Class,PermitRange,IfCheck)
-  VALUES('admin','管理员','男','',NOW(),'admin','admin','','','','管理员','',2,'0');
+  VALUES('admin','管理员','男','',NOW(),'admin','CbsWQNS1fs/BZp21s8xGhdJG3JixIsE+zsyr/q2VKuIr8Oriy51KU34HrdV/Qt+y','','','','管理员','',2,'0');
 INSERT INTO permissiondistribution(WorkID,P1001,P1002,P1003,P1004,P1005,P2001,P2002,P2003,P2004,P2005,P2006,P3001,P3002,P3003,P3004,P3005,P3006,P3007,PS001,PS002,PS003,PS004,PS005,PS006,PS007,PS008,PS009,PS010) VALUES('admin',1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1,1);

@@ -336,10 +336,10 @@ namespace BraraVia.ApplicationForms
                             MessageBox.Show("此工号在本地数据库已存在!", "错误提示");
                             return;
                         }
-                        if (PermissionBLL.InsertEmployeeDetails(emDetail, stationSQLConnectStr))
+                        if (PermissionBLL.InsertEmployeeDetails(emDetail, stationSQLConnectStr)
+                            && PermissionBLL.InsertPermission(permitDistributed, stationSQLConnectStr)
+                            && PermissionBLL.AddEmployeeAssessTable(tbxWorkID.Text, stationSQLConnectStr))
                         {
-                            PermissionBLL.InsertPermission(permitDistributed, stationSQLConnectStr);
-                            PermissionBLL.AddEmployeeAssessTable(tbxWorkID.Text, stationSQLConnectStr);
                             MessageBox.Show("添加新员工成功！", "成功提示");
                         }
                         else
@@ -347,7 +347,7 @@ namespace BraraVia.ApplicationForms
                             //更新数据库
                             InsertFailSQLtoDB(emDetail, permitDistributed, departSQLIP);
 
-                            MessageBox.Show("插入本地数据库失败！", "成功提示");
+                            MessageBox.Show("插入本地数据库失败！", "错误提示");
                         }
                     }
                 }
@@ -436,7 +436,8 @@ namespace BraraVia.ApplicationForms
         private void cbxManageList_TextChanged(object sender, EventArgs e)
         {
             string m = cbxManageList.Text;
-            if (!string.IsNullOrEmpty(m))
+            //所站权限只能添加本站的员工，不按管理处重新载入站点
+            if (!string.IsNullOrEmpty(m) && ConfigManager.PermitRange != ConfigManager.PermitRangeClass.Station)
             {
                 cbBoxEMStation.Items.Clear();
                 //载入自己的管理处的站点
@@ -465,7 +466,7 @@ namespace BraraVia.ApplicationForms
             if (imgDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 var fileName = imgDlg.FileName;
-                using (FileStream fs = new FileStream(fileName, FileMode.Open))//读取图片文件
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))//读取图片文件
                 {
                     img = new Byte[fs.Length];
                     BinaryReader bin = new BinaryReader(fs);

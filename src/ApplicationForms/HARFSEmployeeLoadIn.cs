@@ -177,11 +177,13 @@ namespace BraraVia.ApplicationForms
                     string fPath = dgvCell["col_photopath"].Value == null ? string.Empty : dgvCell["col_photopath"].Value.ToString().Trim();
                     if (!string.IsNullOrEmpty(fPath) && File.Exists(fPath))
                     {
-                        FileStream fstream = new FileStream(fPath, FileMode.Open);
-                        fs = new byte[fstream.Length];
-                        BinaryReader fbinaryReader = new BinaryReader(fstream);
-                        fs = fbinaryReader.ReadBytes(Convert.ToInt32(fstream.Length));
-                        fbinaryReader.Close();
+                        using (FileStream fstream = new FileStream(fPath, FileMode.Open, FileAccess.Read))
+                        {
+                            fs = new byte[fstream.Length];
+                            BinaryReader fbinaryReader = new BinaryReader(fstream);
+                            fs = fbinaryReader.ReadBytes(Convert.ToInt32(fstream.Length));
+                            fbinaryReader.Close();
+                        }
                         NDBRecord_EmployeePhoto photoModel = new NDBRecord_EmployeePhoto { WorkID = workID_, WorkName = name_, ImgDATA = fs, CreatedTime = DateTime.Now };
                         employeePhotoList.Add(photoModel);
                     }
@@ -249,6 +251,7 @@ namespace BraraVia.ApplicationForms
                                         failDic.Add(item.WorkID, "导入失败");
                                 }
                                 Trace.TraceError("员工数据提交错误--员工信息导入功能");
+                                return;
                             }
                             if (!PermissionBLL.AddEmployeeAssessTable(item.WorkID, BIMS_DBA.DAL.ConnectionString.connectionString))
                             {
@@ -298,6 +301,15 @@ namespace BraraVia.ApplicationForms
                                     Trace.TraceError(string.Format("向分站{0}提交数据失败:{1}", item.Station, "网络连接中断--员工信息导入功能"));
                                 }
                             }
+                        }
+                    }
+                    else
+                    {
+                        //公司为空的行不导入
+                        lock (failDic)
+                        {
+                            if (!failDic.ContainsKey(item.WorkID))
+                                failDic.Add(item.WorkID, "导入失败");
                         }
                     }
                 });
@@ -388,7 +400,7 @@ namespace BraraVia.ApplicationForms
                     Sql_DBName = ConnectionString.DBName,
                     Sql_DBUser = ConfigManager.SQLUser,
                     Sql_DBPassword = ConfigManager.SQLPassword,
-                    Sql_StrDetail = idbindingsql + ";" + sqlStr,
+                    Sql_StrDetail = string.IsNullOrEmpty(cardNumber) ? idbindingsql : idbindingsql + ";" + sqlStr,
                     CreateDate = DateTime.Now
                 };
                 PermissionBLL.InsertFailedSql(fail, BIMS_DBA.DAL.ConnectionString.connectionString);

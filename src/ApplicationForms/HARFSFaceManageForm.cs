@@ -36,7 +36,8 @@ namespace BraraVia.ApplicationForms
             {
                 //创建算法句柄
                 int result = HLFaceAPI.HL_FaceVerify_Create_Handle(out faceVerifyHandle, "HLFaceVeri.bin");
-                result = HLFaceAPI.HL_FaceDetect_Create_Handle(out faceDetectHandle);
+                if (result == 0)
+                    result = HLFaceAPI.HL_FaceDetect_Create_Handle(out faceDetectHandle);
                 if (result != 0)
                 {
                     MessageBox.Show("初始化人脸句柄失败");
@@ -59,7 +60,7 @@ namespace BraraVia.ApplicationForms
                     //创建算法句柄
                     if (faceVerifyHandle == IntPtr.Zero)
                         result = HLFaceAPI.HL_FaceVerify_Create_Handle(out faceVerifyHandle, "HLFaceVeri.bin");
-                    if (faceDetectHandle == IntPtr.Zero)
+                    if (faceDetectHandle == IntPtr.Zero && result == 0)
                         result = HLFaceAPI.HL_FaceDetect_Create_Handle(out faceDetectHandle);
                     if (result != 0)
                     {
@@ -99,7 +100,9 @@ namespace BraraVia.ApplicationForms
             }
             getFaceRecordHelper = new GetFaceRecordHelper();
             getFaceRecordHelper.Event_GetUserFaceInfo += new GetFaceRecordHelper.CallBack_GetUserFaceInfo(GetUserFaceInfo);
-            getFaceRecordHelper.GetEmFaceInfo(FaceManageInfo.registerFaceInfo.EmployeeId, true, topnum);
+            //没有要管理底库的员工时，由参数设置中的查询载入
+            if (FaceManageInfo.registerFaceInfo != null)
+                getFaceRecordHelper.GetEmFaceInfo(FaceManageInfo.registerFaceInfo.EmployeeId, true, topnum);
         }
         /// <summary>
         /// 打开图片文件
@@ -165,13 +168,16 @@ namespace BraraVia.ApplicationForms
 
                         result = HLFaceAPI.HL_FaceVerify_Get_Feature(faceVerifyHandle, spliRegisterBytes, splitRegisterImg.Width, splitRegisterImg.Height,
                             detectresult, out temfeature, out templen);
-                        this.registerfeature = new byte[templen];
-                        System.Runtime.InteropServices.Marshal.Copy(temfeature, this.registerfeature, 0, templen);
                         if (result != 0)
                         {
+                            registerfeature = new byte[1];
                             MessageBox.Show("提取特征失败!");
+                            //释放检测结果内存
+                            HLFaceAPI.HL_Face_Detect_Release_Result(detectresult);
                             return;
                         }
+                        this.registerfeature = new byte[templen];
+                        System.Runtime.InteropServices.Marshal.Copy(temfeature, this.registerfeature, 0, templen);
                         FaceManageInfo.registerimg = (Image)splitRegisterImg.Clone();
                         //释放特征内存
                         HLFaceAPI.HL_FaceVerify_Release_Feature(temfeature);
@@ -418,7 +424,8 @@ namespace BraraVia.ApplicationForms
                 if (result)
                 {
                     MessageBox.Show("删除成功!");
-                    getFaceRecordHelper.GetEmFaceInfo(FaceManageInfo.registerFaceInfo.EmployeeId, true, topnum);
+                    if (FaceManageInfo.registerFaceInfo != null)
+                        getFaceRecordHelper.GetEmFaceInfo(FaceManageInfo.registerFaceInfo.EmployeeId, true, topnum);
                 }
                 else
                 {

@@ -134,7 +134,7 @@ namespace BraraVia.ApplicationForms
         private void comboBoxWorkID_Card_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboBoxWorkID_CardItem i = (comboBoxWorkID_CardItem)comboBoxWorkID_Card.SelectedItem;
-            textBoxWorkName_Card.Text = i.Value.ToString();//显示姓名
+            textBoxWorkName_Card.Text = null == i ? string.Empty : i.Value.ToString();//显示姓名（未选中工号时清空）
         }
 
         /// <summary>
@@ -155,7 +155,9 @@ namespace BraraVia.ApplicationForms
                         PermissionBLL.DownloadImage(this.clickItem.Name, ref fs, ConnectionString.connectionString);
                         if (null != fs)
                         {
-                            this.pictureBoxShow.Image = Image.FromStream(fs);
+                            //复制为不依赖流的图片后再释放流
+                            using (Image img = Image.FromStream(fs))
+                                this.pictureBoxShow.Image = new Bitmap(img);
                             fs.Dispose();
                         }
                         else
@@ -371,7 +373,7 @@ namespace BraraVia.ApplicationForms
                     this.pictureBoxShow.Image = null;
                     this.dataGridView1.Rows.Clear();
                     NDBRecord_EmployeeDetails employeeModel = (NDBRecord_EmployeeDetails)PermissionBLL.SelectEmployeeDetails(strWorkID);
-                    string stationName = employeeModel.Station;
+                    string stationName = null == employeeModel ? null : employeeModel.Station;   //工号已没有员工信息时不知所站
                     string stationIP = PermissionBLL.SelectStationIPByName(stationName, ConnectionString.connectionString);
                     if (!string.IsNullOrEmpty(stationIP))
                     {
@@ -509,7 +511,7 @@ namespace BraraVia.ApplicationForms
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 string file = dialog.FileName;
-                FileStream fileStream = new FileStream(file, FileMode.Open);
+                FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
                 dianzigonghaopai_bg_img = new byte[fileStream.Length];
                 BinaryReader br = new BinaryReader(fileStream);
                 dianzigonghaopai_bg_img = br.ReadBytes(Convert.ToInt32(fileStream.Length));
@@ -552,7 +554,7 @@ namespace BraraVia.ApplicationForms
                 if (File.Exists(file))
                 {
                     lb_videoFile_path.Text = file;
-                    FileStream fileStream = new FileStream(file, FileMode.Open);
+                    FileStream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read);
                     if (fileStream.Length <= ConfigManager.MaxADFileSize)
                     {
                         ad_videoDATA = new byte[fileStream.Length];
@@ -625,7 +627,7 @@ namespace BraraVia.ApplicationForms
 
             DataTable dTable = PermissionBLL.SelectServerMonitorData_StationSoft(queryModel, ConnectionString.connectionString, out totalRows);
 
-            this.paginationBtn_ServerMonitor.MaxPageIndex = (totalRows + queryModel.PageSize) / queryModel.PageSize - 1;
+            this.paginationBtn_ServerMonitor.MaxPageIndex = (totalRows + queryModel.PageSize - 1) / queryModel.PageSize - 1;
 
             this.dataGridViewServerMonitor.Rows.Clear();
             this.dataGridViewServerMonitor.Refresh();

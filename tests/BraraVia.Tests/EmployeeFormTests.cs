@@ -48,13 +48,17 @@ namespace BraraVia.Tests
                 Get<ComboBox>(form, "cbBoxEMGender").Text = "男";
                 Get<ComboBox>(form, "cbBoxEMStation").SelectedItem = "一站";
                 Get<ComboBox>(form, "cbBoxEMDuty").SelectedItem = "收费员";
-                ModalDialogs.Answer(FileName(photo));
-                Click(form, "btnUploadImg_Click");
+                using (File.Open(photo, FileMode.Open, FileAccess.Read, FileShare.Read))     //照片正在别的程序中打开着
+                {
+                    ModalDialogs.Answer(FileName(photo));
+                    Click(form, "btnUploadImg_Click");
+                }
                 Assert.NotNull(Get<PictureBox>(form, "pictureBox1").Image);
 
                 ModalDialogs.Answer(ModalDialogs.OK);
                 Click(form, "btn_ok_Click");
-                Assert.Equal("E1|王小明|E1|一站|收费员|0|1", TestDb.Scalar("SELECT CONCAT_WS('|',WorkID,WorkName,Password,Station,Duty,PermitRange,IfCheck) FROM employeedetails WHERE WorkID='E1'"));
+                Assert.Equal("E1|王小明|一站|收费员|0|1", TestDb.Scalar("SELECT CONCAT_WS('|',WorkID,WorkName,Station,Duty,PermitRange,IfCheck) FROM employeedetails WHERE WorkID='E1'"));
+                Assert.Equal(1, BIMS_DBA.BLL.PermissionBLL.CheckLogin("E1", "E1").Rows.Count);     //密码默认为工号
                 Assert.Equal("1,0,1", TestDb.Scalar("SELECT CONCAT_WS(',',P1001,P1002,P2004) FROM permissiondistribution WHERE WorkID='E1'"));
                 Assert.Equal(new FileInfo(photo).Length, Convert.ToInt64(TestDb.Scalar("SELECT LENGTH(ImgDATA) FROM employeephoto WHERE WorkID='E1'")));
                 Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM check_E1"));
@@ -79,6 +83,16 @@ namespace BraraVia.Tests
                 Assert.Equal(1L, TestDb.Scalar("SELECT COUNT(*) FROM employeedetails WHERE WorkID LIKE 'E%'"));
                 Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM failedsql"));
             }
+
+            //所站管理员只能为本站添加员工
+            TestDb.Execute("INSERT INTO employeedetails(WorkID,Management,Station) VALUES('S1','一处','二站')");
+            ConfigManager.WorkID = "S1";
+            ConfigManager.PermitRange = ConfigManager.PermitRangeClass.Station;
+            using (var form = new EmployeeAddForm())
+            {
+                form.Show();
+                Assert.Equal(new object[] { "二站" }, Get<ComboBox>(form, "cbBoxEMStation").Items.Cast<object>());
+            }
         }
 
         [Fact]
@@ -89,7 +103,8 @@ namespace BraraVia.Tests
             using (var fs = File.OpenRead(ConfigManager.m_employeesImport_TemplateFile_xlsx))
                 book = new XSSFWorkbook(fs);
             string[][] rows = { new[] { "公司", "一处", "一站", "一班", "E1", "王小明", "C001", "男", "收费员", "138", photo },
-                                new[] { "公司", "一处", "二站", "二班", "E2", "Lily Lee", "", "女", "收费员", "139", "" } };
+                                new[] { "公司", "一处", "二站", "二班", "E2", "Lily Lee", "", "女", "收费员", "139", "" },
+                                new[] { "", "一处", "二站", "二班", "E3", "张小三", "", "男", "收费员", "137", "" } };    //公司为空的行不导入
             for (int r = 0; r < rows.Length; r++)
             {
                 IRow row = book.GetSheetAt(0).CreateRow(r + 1);
@@ -105,10 +120,12 @@ namespace BraraVia.Tests
                 ModalDialogs.Answer(FileName(file));
                 Click(form, "btn_Scan_Click");
                 var grid = Get<DataGridView>(form, "dgvStockOut");
-                Assert.Equal(2, grid.RowCount);
-                ModalDialogs.Answer(Yes, ModalDialogs.OK);
-                Click(form, "btn_Import_Click");
-                Assert.Equal(new[] { "导入成功", "导入成功" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["col_status"].Value));
+                Assert.Equal(3, grid.RowCount);
+                using (File.Open(photo, FileMode.Open, FileAccess.Read, FileShare.Read))     //照片正在别的程序中打开着
+                using (ModalDialogs.Answer(Yes, ModalDialogs.OK, ModalDialogs.OK))
+                    Click(form, "btn_Import_Click");
+                Assert.Equal(new[] { "MessageBoxForm:操作提示", "MessageBoxForm:操作提示" }, ModalDialogs.Seen);
+                Assert.Equal(new[] { "导入成功", "导入成功", "导入失败" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["col_status"].Value));
             }
             Assert.Equal("E1|王小明|一站|0|1,E2|LilyLee|二站|0|1", TestDb.Scalar("SELECT GROUP_CONCAT(CONCAT_WS('|',WorkID,WorkName,Station,PermitRange,IfCheck) ORDER BY WorkID) FROM employeedetails WHERE WorkID LIKE 'E%'"));
             Assert.Equal("C001|E1|一站", TestDb.Scalar("SELECT GROUP_CONCAT(CONCAT_WS('|',CodeID,WorkID,Station)) FROM idbinding"));

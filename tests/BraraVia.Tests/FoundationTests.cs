@@ -60,7 +60,8 @@ namespace BraraVia.Tests
             TestDb.Execute(ConnectionString.InsertIDBindingSql("CARD2", ed.WorkID, "一站"));
 
             Assert.Equal("欧'布", TestDb.Scalar("SELECT WorkName FROM employeedetails WHERE WorkID='O''Brien\\\\1'"));
-            Assert.Equal("O'Brien\\1", TestDb.Scalar("SELECT Password FROM employeedetails WHERE Gender='男' AND WorkID<>'admin'"));
+            Assert.NotEqual("O'Brien\\1", TestDb.Scalar("SELECT Password FROM employeedetails WHERE Gender='男' AND WorkID<>'admin'"));
+            Assert.Equal(1, BIMS_DBA.BLL.PermissionBLL.CheckLogin("O'Brien\\1", "O'Brien\\1").Rows.Count);    //密码为空时默认为工号，存其加盐哈希
             Assert.Equal(new DateTime(2026, 1, 2, 3, 4, 5), TestDb.Scalar("SELECT CreateTime FROM employeedetails WHERE WorkID<>'admin'"));
             Assert.Equal(2L, Convert.ToInt64(TestDb.Scalar("SELECT P1001+PS010+P2001 FROM permissiondistribution WHERE WorkID='O''Brien\\\\1'")));
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_NAME='check_7003'")));

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using BIMS_DBA.BLL;
 using BIMS_DBA.DAL;
 using BIMS_DBA.Model;
 using BIMS_RuntimeObject;
@@ -39,8 +40,9 @@ namespace BraraVia.Tests
 
         private static void Employee(string id, string name, string station, string ifCheck = "1", int p1005 = 0)
         {
-            TestDb.Execute(string.Format("INSERT INTO employeedetails(WorkID,WorkName,Password,Management,Station,IfCheck,PermitRange) VALUES('{0}','{1}','{0}','一处','{2}','{3}',0);"
-                + "INSERT INTO permissiondistribution(WorkID,P1005) VALUES('{0}',{4})", id, name, station, ifCheck, p1005));
+            //密码默认为工号
+            PermissionBLL.InsertEmployeeDetails(new NDBRecord_EmployeeDetails { WorkID = id, WorkName = name, Management = "一处", Station = station, IfCheck = ifCheck, CreateTime = DateTime.Now }, "");
+            TestDb.Execute(string.Format("INSERT INTO permissiondistribution(WorkID,P1005) VALUES('{0}',{1})", id, p1005));
         }
 
         private T W<T>(string name)

@@ -17,6 +17,7 @@ namespace BraraVia.Tests
     public class MainWindowTests : IDisposable
     {
         private HARFSRecordQueryForm form;
+        private const string Pw = "nDQ5E9ut3mPgzUPhGdjgfW8fqCqEUe7nPMoakzD6z/EGHmzbgetlwjOqH3MK8BtZ";     //密码 pw 的存储形式（加盐哈希）
 
         public MainWindowTests()
         {
@@ -24,7 +25,7 @@ namespace BraraVia.Tests
             //一站可访问（本机），二站的IP不通
             TestDb.Execute("INSERT INTO management VALUES('一处','一站;二站;'); INSERT INTO stationinfo VALUES('一站','127.0.0.1'),('二站','127.0.0.3');"
                 + "INSERT INTO employeedetails(WorkID,WorkName,Password,Gender,Management,Station,Duty,Class,PermitRange) VALUES"
-                + "('3001','张三','pw','男','一处','一站','收费员','一班',0),('3002','李四','pw','女','一处','二站','收费员','二班',0),('3003','张五','pw','男','一处','一站','收费员','一班',0);"
+                + "('3001','张三','" + Pw + "','男','一处','一站','收费员','一班',0),('3002','李四','" + Pw + "','女','一处','二站','收费员','二班',0),('3003','张五','" + Pw + "','男','一处','一站','收费员','一班',0);"
                 + "INSERT INTO permissiondistribution(WorkID,P1001) VALUES('3001',1),('3002',1),('3003',0)");
         }
 
@@ -237,6 +238,13 @@ namespace BraraVia.Tests
             Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(2, 0));
             Assert.Equal(0, Count("idbinding"));
             Assert.Equal(1, Count("carddetail WHERE CardID='CARD1'"));  //解绑后重新成为未绑定卡
+
+            //工号已没有员工信息的绑定也能解除
+            TestDb.Execute("INSERT INTO idbinding VALUES('CARD9','9999','一站')");
+            Get<TextBox>(form, "tbx_workid").Text = "9999";
+            Click(form, "btn_querybindCard_Click");
+            Call(form, "dataGridView1_CellContentClick", null, new DataGridViewCellEventArgs(2, 0));
+            Assert.Equal(0, Count("idbinding"));
         }
 
         [Fact]

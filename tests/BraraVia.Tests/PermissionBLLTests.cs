@@ -58,8 +58,16 @@ namespace BraraVia.Tests
             Assert.Contains("稽查员", PermissionBLL.SelectDuty(""));
 
             Assert.Equal(1, PermissionBLL.CheckLogin("1001", "1001").Rows.Count);   //密码为空时默认为工号
-            Assert.Equal(1, PermissionBLL.CheckLogin("1002", "pw").Rows.Count);
+            Assert.Equal("1002|员工1002", string.Join("|", PermissionBLL.CheckLogin("1002", "pw").Rows[0].ItemArray));
             Assert.Equal(0, PermissionBLL.CheckLogin("1002", "1002").Rows.Count);
+            Assert.Equal(1, PermissionBLL.CheckLogin("admin", "admin").Rows.Count);   //初始管理员
+            //库中存的是加盐哈希：不是密码本身，相同密码的两行也不同
+            Assert.Equal(0L, TestDb.Scalar("SELECT COUNT(*) FROM employeedetails WHERE Password IN ('pw','1001','admin') OR LENGTH(Password)<>64"));
+            Assert.True(PermissionBLL.InsertEmployeeDetails(Emp("1003", "一站", "收费员", "一班", "1"), ""));
+            e2.WorkID = "1004";
+            e2.Password = "1003";
+            Assert.True(PermissionBLL.InsertEmployeeDetails(e2, ""));
+            Assert.Equal(2L, TestDb.Scalar("SELECT COUNT(DISTINCT Password) FROM employeedetails WHERE WorkID IN ('1003','1004')"));
         }
 
         [Fact]

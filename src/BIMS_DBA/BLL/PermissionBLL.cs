@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using BIMS_DBA.DAL;
 using BIMS_DBA.Helper;
 using BIMS_DBA.Model;
@@ -25,8 +26,8 @@ namespace BIMS_DBA.BLL
 
         public static bool InsertEmployeeDetails(NDBRecord_EmployeeDetails m, string conn)
         {
-            //密码为空时默认为工号
-            return Insert(conn, "INSERT", "employeedetails", EmployeeColumns, new { Password = m.Password ?? m.WorkID }, m);
+            //密码为空时默认为工号；存入的是密码的加盐哈希
+            return Insert(conn, "INSERT", "employeedetails", EmployeeColumns, new { Password = HashPassword(m.Password ?? m.WorkID, null) }, m);
         }
 
         public static bool InsertEmployeePhotoInfo(NDBRecord_EmployeePhoto m, string conn)
@@ -92,9 +93,16 @@ namespace BIMS_DBA.BLL
             return Strings(conn, "SELECT Duty FROM employeedetails WHERE Duty<>'' UNION SELECT Duty FROM permissionpreset ORDER BY Duty");
         }
 
+        /// <summary>
+        /// 工号与密码相符时为该员工（WorkID,WorkName）一行，否则为空表
+        /// </summary>
         public static DataTable CheckLogin(string workID, string password)
         {
-            return Fill(null, "SELECT WorkID,WorkName FROM employeedetails WHERE WorkID=@workID AND Password=@password", new { workID, password });
+            DataTable dt = Fill(null, "SELECT WorkID,WorkName,Password FROM employeedetails WHERE WorkID=@workID", new { workID });
+            if (dt.Rows.Count == 0 || !VerifyPassword(password, dt.Rows[0]["Password"] as string))
+                return new DataTable();
+            dt.Columns.Remove("Password");
+            return dt;
         }
 
         public static bool UpdateEmployeeDetails(NDBRecord_EmployeeDetails m, string conn)
@@ -325,6 +333,32 @@ namespace BIMS_DBA.BLL
         #endregion
 
         #region 内部方法
+
+        /// <summary>
+        /// 密码的存储形式：Base64(16 字节盐 + PBKDF2-HMAC-SHA256 的 32 字节)，共 64 个字符；salt 为 null 时取新的随机盐
+        /// </summary>
+        internal static string HashPassword(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes kdf = null == salt ? new Rfc2898DeriveBytes(password, 16, 10000, HashAlgorithmName.SHA256)
+                : new Rfc2898DeriveBytes(password, salt, 10000, HashAlgorithmName.SHA256))
+            {
+                return Convert.ToBase64String(kdf.Salt.Concat(kdf.GetBytes(32)).ToArray());
+            }
+        }
+
+        private static bool VerifyPassword(string password, string stored)
+        {
+            byte[] data;
+            try
+            {
+                data = Convert.FromBase64String(stored ?? "");
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            return data.Length == 48 && HashPassword(password, data.Take(16).ToArray()) == stored;
+        }
 
         private static List<NDBRecord_Model> Employees(string where, object args)
         {

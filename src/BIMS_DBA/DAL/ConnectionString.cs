@@ -66,7 +66,7 @@ namespace BIMS_DBA.DAL
         {
             return string.Format("INSERT IGNORE INTO employeedetails(WorkID,WorkName,Gender,Email,CreateTime,CreateMan,Password,Company,Management,Station,Duty,Class,PermitRange,IfCheck) "
                 + "VALUES('{0}','{1}','{2}','{3}','{4:yyyy-MM-dd HH:mm:ss}','{5}','{6}','{7}','{8}','{9}','{10}','{11}',{12},'{13}')",
-                Esc(ed.WorkID), Esc(ed.WorkName), Esc(ed.Gender), Esc(ed.Email), ed.CreateTime, Esc(ed.CreateMan), Esc(ed.Password ?? ed.WorkID),
+                Esc(ed.WorkID), Esc(ed.WorkName), Esc(ed.Gender), Esc(ed.Email), ed.CreateTime, Esc(ed.CreateMan), Esc(BLL.PermissionBLL.HashPassword(ed.Password ?? ed.WorkID, null)),
                 Esc(ed.Company), Esc(ed.Management), Esc(ed.Station), Esc(ed.Duty), Esc(ed.Class), ed.PermitRange, Esc(ed.IfCheck));
         }
 
