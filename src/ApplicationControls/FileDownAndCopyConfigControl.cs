@@ -54,7 +54,7 @@ namespace BraraVia.ApplicationControls
         {
             if (this.radioButtonNetURI.Checked)
             {
-                this.textBoxFileName.Text = string.Format("net.tcp;{0};{1};{2};",@"192.168.1.100",@"38889",@"c:/test.txt;");
+                this.textBoxFileName.Text = string.Format("net.tcp;{0};{1};{2};",@"192.168.1.100",@"38889",@"c:/test.txt");
                 this.buttonSelectSrcFile.Visible = false;
             }
             else
@@ -72,6 +72,7 @@ namespace BraraVia.ApplicationControls
             {
                 this.textBoxFileName.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void btSelectDstPath_Click(object sender, EventArgs e)
@@ -81,6 +82,7 @@ namespace BraraVia.ApplicationControls
             {
                 this.textBoxSavePath.Text = dlg.SelectedPath;
             }
+            dlg.Dispose();
         }
 
         private void btMake_Click(object sender, EventArgs e)

@@ -74,7 +74,7 @@ namespace BraraVia.ApplicationControls
             this.textBoxFileName.Name = "textBoxFileName";
             this.textBoxFileName.Size = new System.Drawing.Size(390, 21);
             this.textBoxFileName.TabIndex = 2;
-            this.textBoxFileName.Text = string.Format(@"net.tcp;{0};{1};{2};",@"192.168.1.1",@"38889",@"c:/test.txt;");
+            this.textBoxFileName.Text = string.Format(@"net.tcp;{0};{1};{2};",@"192.168.1.1",@"38889",@"c:/test.txt");
             
             
             

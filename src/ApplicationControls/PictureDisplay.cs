@@ -50,8 +50,9 @@ namespace BraraVia.ApplicationControls
                 try
                 {
                     using (FileStream stream = new FileStream(cache, FileMode.Open, FileAccess.Read))
+                    using (Image img = Image.FromStream(stream))
                     {
-                        pictureBox1.Image = Image.FromStream(stream);
+                        pictureBox1.Image = new Bitmap(img);
                     }
                     label1.Visible = false;
                 }
@@ -91,15 +92,22 @@ namespace BraraVia.ApplicationControls
         public void setPicture(string url)
         {
             label1.Visible = false;
+            if (pictureBox1.Image != null)
+            {
+                pictureBox1.Image.Dispose();
+                pictureBox1.Image = null;
+            }
             if (string.IsNullOrEmpty(url) || !File.Exists(url))
             {
                 pictureBox1.Image = null;
                 return;
             }
 
-            Stream s = File.Open(url,FileMode.Open);
-            pictureBox1.Image = Image.FromStream(s);
-            s.Close(); s.Dispose();
+            using (Stream s = File.Open(url, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (Image img = Image.FromStream(s))
+            {
+                pictureBox1.Image = new Bitmap(img);
+            }
         }
         /// <summary>
         /// 取消加载和显示

@@ -530,11 +530,13 @@ namespace BraraVia.ApplicationForms
         {
             BoardModel board = (BoardModel)mRightClickNode.Tag;
             UpperCommModel com = (UpperCommModel)mRightClickNode.Parent.Tag;
+            bool bOpen = com.IsOpen;
+            if (board == mCurrSeekBoard) UpdateRelayView(-1, -1);      //清空正在显示的该板子的继电器列表
             com.CloseCOM();
             board.bEnable = false;
             com.mBoardDic.Remove(board._Addr);
             board.Dispose();
-            com.OpenCOM();
+            if (bOpen) com.OpenCOM();
             UpdateCOMTree();
 
             CommConfig.RemoveBoardConfigByUpperPort(com.CommPort, board._Addr);
@@ -543,6 +545,7 @@ namespace BraraVia.ApplicationForms
         private void tsMenuItemDelCOM_Click(object sender, EventArgs e)
         {
             UpperCommModel com = (UpperCommModel)mRightClickNode.Tag;
+            if (com == mCurrSeekCOM) UpdateRelayView(-1, -1);          //清空正在显示的该设备板子的继电器列表
             com.CloseCOM();
             COMDeviceManager.COMDeviceDic.Remove(com.ID);
             com.Dispose();

@@ -290,6 +290,8 @@ namespace BraraVia.ApplicationForms
         void mFileDownLoader_hDownloadProcess(string _fileURI, int _dataFlag, long _downloadValue, long _totalValue)
         {
             mLastResponseTime = DateTime.Now;
+            //进度条取值为int，超过int范围的文件按比例缩小进度值
+            long unit = _totalValue / int.MaxValue + 1;
 
             switch (_dataFlag)
             {
@@ -306,14 +308,14 @@ namespace BraraVia.ApplicationForms
                 case 10:
                     {
                         //添加下载任务成功
-                        onUpdateTaskInfo(1, _fileURI, 0, (int)_totalValue);
+                        onUpdateTaskInfo(1, _fileURI, 0, (int)(_totalValue / unit));
                     }
                     break;
 
                 case 11:
                     {
-                        //下载过程
-                        onUpdateTaskInfo(1, _fileURI, (int)_downloadValue, (int)_totalValue);
+                        //下载过程（未下载完时进度值小于总值）
+                        onUpdateTaskInfo(1, _fileURI, (int)(_downloadValue < _totalValue ? Math.Min(_downloadValue / unit, _totalValue / unit - 1) : _totalValue / unit), (int)(_totalValue / unit));
                     }
                     break;
 
@@ -405,7 +407,7 @@ namespace BraraVia.ApplicationForms
 
             if (!mTaskExecuteWorker.IsBusy)
             {
-                mTaskExecuteWorker.RunWorkerAsync();
+                mTaskExecuteWorker.RunWorkerAsync(new List<KeyValuePair<string, string>>(mTasks));
 
                 btAddTask.Enabled = false;
                 btStartTask.Enabled = false;
@@ -499,7 +501,7 @@ namespace BraraVia.ApplicationForms
         {
             onUpdateTaskInfo(0, null, 0, 0);
 
-            foreach (KeyValuePair<string, string> kvp in mTasks)
+            foreach (KeyValuePair<string, string> kvp in (List<KeyValuePair<string, string>>)e.Argument)
             {
                 #region 用户取消
 
@@ -603,6 +605,8 @@ namespace BraraVia.ApplicationForms
                         //下载超时……
                         System.Diagnostics.Trace.TraceError("下载文件时，等待响应超时");
                         onCallCloseForm("下载文件时，等待响应超时");
+                        onUpdateTaskInfo(1, kvp.Key, -10, -100);
+                        m_bDownloading = false;
                         break;
                     }
                 }

@@ -96,7 +96,7 @@ namespace BraraVia.ApplicationForms
             ListViewItem lvItem;
             foreach (string strTask in list_task)
             {
-                parts = strTask.Split(';');
+                parts = strTask.Split(new char[] { ';' }, 3);
 
                 //过滤重复任务
                 if (!m_list_uploadtask.Contains(strTask))

@@ -47,7 +47,7 @@ namespace BraraVia.ApplicationForms
             {
                 return;
             }
-            string[] parts = strTask.Split(';');
+            string[] parts = strTask.Split(new char[] { ';' }, 3);
             ListViewItem lvItem = new ListViewItem(Path.GetFileName(parts[2]));
             lvItem.Name = strTask;
             lvItem.SubItems.Add(parts[2]);

@@ -47,7 +47,7 @@ namespace BraraVia.ApplicationForms
             NDBQuery_ServerMonitor_Station_Scene query = new NDBQuery_ServerMonitor_Station_Scene() { PageIndex = this.paginationBtnScene.CurrentPageIndex };
             string strConn = ConnectionString.GenerateConnectStr(m_stationIP, ConnectionString.DBName, ConfigManager.SQLUser, ConfigManager.SQLPassword);
             DataTable dTable = PermissionBLL.SelectServerMonitorData_Station_Scene(query, strConn, out totalRows);
-            this.paginationBtnScene.MaxPageIndex = (totalRows + query.PageSize) / query.PageSize - 1;
+            this.paginationBtnScene.MaxPageIndex = (totalRows + query.PageSize - 1) / query.PageSize - 1;
 
             this.dataGridViewScene.Rows.Clear();
             if (null == dTable || dTable.Rows.Count == 0)

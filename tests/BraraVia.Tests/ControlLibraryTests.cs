@@ -166,6 +166,22 @@ namespace BraraVia.Tests
                 ListView list = Find<ListView>(form, "listViewTaskInfo");
                 Assert.Single(list.Items);
                 Assert.Equal(new[] { "src.avi", dir, dir, "等待" }, list.Items[src].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(x => x.Text));
+
+                // 接受预填的网络资源地址（打开时的，及切换回网络资源时的），只选存储路径
+                foreach (bool toggle in new[] { false, true })
+                {
+                    Form config = null;
+                    using (ModalDialogs.Answer(f =>
+                    {
+                        config = f;
+                        Find<RadioButton>(f, "radioButtonLocalURI").Checked = toggle;
+                        Find<RadioButton>(f, "radioButtonNetURI").Checked = true;
+                        Find<TextBox>(f, "textBoxSavePath").Text = dir;
+                        Click(f, "btMake");
+                    }, m => { m.Close(); config.Close(); }))
+                        Click(form, "btAddTask");
+                }
+                Assert.Equal(new[] { src, "net.tcp;192.168.1.1;38889;c:/test.txt;", "net.tcp;192.168.1.100;38889;c:/test.txt;" }, list.Items.Cast<ListViewItem>().Select(x => x.Name));
             }
         }
 

@@ -123,6 +123,24 @@ namespace BraraVia.Tests
                 Assert.Equal("完成", list.Items[netUri].SubItems[4].Text);
                 Assert.Equal("完成", list.Items[local].SubItems[4].Text);
                 Assert.Equal("失败", list.Items[missingUri].SubItems[4].Text);
+
+                // 再次开始（目标已存在的本地任务等 1 秒）：取消后、任务停下前添加任务，任务照样取消
+                Label total = (Label)Get(form, "labelProgressTotalTask");
+                Call(form, "btStartTask_Click", null, EventArgs.Empty);
+                WaitFor(() => list.Items[local].SubItems[4].Text == "开始");
+                Call(form, "btCancelTask_Click", null, EventArgs.Empty);
+                string added = WriteFile(Path.Combine(mDir, "local", "c.avi"), 100);
+                WithDialogs(() => Call(form, "btAddTask_Click", null, EventArgs.Empty), dlg =>
+                {
+                    object config = Get(dlg, "fileDownAndCopyConfigControl");
+                    ((RadioButton)Get(config, "radioButtonLocalURI")).Checked = true;
+                    ((TextBox)Get(config, "textBoxFileName")).Text = added;
+                    ((TextBox)Get(config, "textBoxSavePath")).Text = target;
+                    Call(config, "btMake_Click", null, EventArgs.Empty);
+                });
+                WaitFor(() => total.Text.StartsWith("总进度：已"));
+                Assert.Equal("总进度：已取消", total.Text);
+                Assert.Equal("等待", list.Items[added].SubItems[4].Text);
             }
             Assert.Equal(File.ReadAllBytes(server), File.ReadAllBytes(Path.Combine(target, "a.avi")));
             Assert.Equal(File.ReadAllBytes(local), File.ReadAllBytes(Path.Combine(target, "b.avi")));
