@@ -203,6 +203,7 @@ namespace BraraVia.ApplicationForms
         {
             listViewCheckerInfo.BeginUpdate();
             int iIndex = 0;
+            int iUnscored = 0;
             decimal totalScore = 0;
             foreach (NDBRecord_Model rcode in mManualCheckMainList)
             {
@@ -217,13 +218,13 @@ namespace BraraVia.ApplicationForms
                 if(!string.IsNullOrWhiteSpace(tempRecord.cScore))
                     totalScore += System.Convert.ToDecimal(tempRecord.cScore.ToString());
                 else
-                    totalScore = 0;
+                    iUnscored++;//未评分的稽查员不计入平均分
             }
             listViewCheckerInfo.EndUpdate();
 
             if (totalScore != 0)
             {
-                labelEMScore.Text = Math.Round((totalScore / listViewCheckerInfo.Items.Count), 2).ToString();
+                labelEMScore.Text = Math.Round((totalScore / (listViewCheckerInfo.Items.Count - iUnscored)), 2).ToString();
             }
 
             listViewSampleDetail.BeginUpdate();
@@ -245,6 +246,7 @@ namespace BraraVia.ApplicationForms
         
         private void fillCheckDetailData()
         {
+            drawCheckDetailGrid();//清除上一名稽查员的样本列
             foreach (NDBRecord_Model rcode in mManualCheckDetailList)
             {
                 NDBRecord_ManualCheckDetail tempRecord = (NDBRecord_ManualCheckDetail)rcode;
@@ -266,7 +268,7 @@ namespace BraraVia.ApplicationForms
         /// </summary>
         private void onQueryCheckReport()
         {
-            tsStatusLabelStatus.Text = "正在查询人工考核报告";
+            this.BeginInvoke(new MethodInvoker(delegate { tsStatusLabelStatus.Text = "正在查询人工考核报告"; }));//在界面线程中设置状态
 
             NDBQuery_ManualCheckMain queryPara1 = new NDBQuery_ManualCheckMain();
             queryPara1.WorkID = labelEMID.Text;
@@ -282,6 +284,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
+                mManualCheckSampleList = new List<NDBRecord_Model>();
                 System.Windows.Forms.MessageBox.Show(string.Format("获取人工考核详细失败：{0}", ex), "错误提示");
             }
         }
@@ -326,6 +329,7 @@ namespace BraraVia.ApplicationForms
                     }
                     catch (Exception ex)
                     {
+                        mManualCheckDetailList = new List<NDBRecord_Model>();
                         System.Windows.Forms.MessageBox.Show(string.Format("获取人工考核详细失败：{0}", ex), "错误提示");
                     }
                 }
@@ -365,6 +369,12 @@ namespace BraraVia.ApplicationForms
         }
         private void backgroundWorkerQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)//查询出错，不填充结果
+            {
+                System.Windows.Forms.MessageBox.Show(string.Format("查询人工考核失败：{0}", e.Error), "错误提示");
+                m_uiQueryContext = 0;
+            }
+
             switch (m_uiQueryContext)
             {
                 case 0:

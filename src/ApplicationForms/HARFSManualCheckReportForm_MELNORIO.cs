@@ -126,6 +126,7 @@ namespace BraraVia.ApplicationForms
         {
             listViewCheckerInfo.BeginUpdate();
             int iActualRow = 0;
+            int iUnscored = 0;
             decimal sumsample = 0;
 
             foreach (var main in mManualCheckMainList)
@@ -140,13 +141,16 @@ namespace BraraVia.ApplicationForms
                 item.SubItems.Add(mainmodel.cScore);
                 listViewCheckerInfo.Items.Add(item);
 
-                sumsample += Convert.ToDecimal(mainmodel.cScore.ToString());
+                if (!string.IsNullOrWhiteSpace(mainmodel.cScore))
+                    sumsample += Convert.ToDecimal(mainmodel.cScore.ToString());
+                else
+                    iUnscored++;//未评分的稽查员不计入平均分
             }
             listViewCheckerInfo.EndUpdate();
 
             if (sumsample != 0)
             {
-                labelEMScore.Text = Math.Round((decimal)sumsample /listViewCheckerInfo.Items.Count,2).ToString();
+                labelEMScore.Text = Math.Round((decimal)sumsample /(listViewCheckerInfo.Items.Count - iUnscored),2).ToString();
             }
 
             listViewSampleDetail.BeginUpdate();
@@ -176,6 +180,7 @@ namespace BraraVia.ApplicationForms
             int iColumIndex = 0;
             float fValidScore = 0;
 
+            drawCheckDetailGrid();//清除上一名稽查员的样本列
             foreach (var detail in mManualCheckDetailList)
             {
                 BIMS_DBA.Model.NDBRecord_ManualCheckDetail model = (BIMS_DBA.Model.NDBRecord_ManualCheckDetail)detail;
@@ -204,7 +209,7 @@ namespace BraraVia.ApplicationForms
 
         private void onQueryCheckReport()
         {
-            tsStatusLabelStatus.Text = "正在查询人工考核报告";
+            this.BeginInvoke(new MethodInvoker(delegate { tsStatusLabelStatus.Text = "正在查询人工考核报告"; }));//在界面线程中设置状态
             BIMS_DBA.Model.NDBQuery_ManualCheckMain querymanualcheckmainmodel = new BIMS_DBA.Model.NDBQuery_ManualCheckMain();
             querymanualcheckmainmodel.WorkID = labelEMID.Text;
             querymanualcheckmainmodel.cYear = labelYear.Text;
@@ -219,6 +224,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
+                mManualCheckSampleList = new List<BIMS_DBA.Model.NDBRecord_Model>();
                 MessageBox.Show(string.Format("获取人工考核详细失败：{0}", ex), "错误提示");
             }
         }
@@ -261,6 +267,7 @@ namespace BraraVia.ApplicationForms
                     }
                     catch (Exception ex)
                     {
+                        mManualCheckDetailList = new List<BIMS_DBA.Model.NDBRecord_Model>();
                         MessageBox.Show(string.Format("获取人工考核详细失败：{0}", ex), "错误提示");
                     }
                 }
@@ -416,6 +423,12 @@ namespace BraraVia.ApplicationForms
 
         private void backgroundWorkerQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)//查询出错，不填充结果
+            {
+                MessageBox.Show(string.Format("查询人工考核失败：{0}", e.Error), "错误提示");
+                m_uiQueryContext = 0;
+            }
+
             switch (m_uiQueryContext)
             {
                 case 0://无操作执行

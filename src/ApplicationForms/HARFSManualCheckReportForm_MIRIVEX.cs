@@ -218,6 +218,7 @@ namespace BraraVia.ApplicationForms
         {
             this.listViewCheckerInfo.BeginUpdate();
             int index = 0;
+            int unscored = 0;
             decimal allScore = new decimal(0);
             foreach (NDBRecord_Model _model in mManualCheckMainList)
             {
@@ -230,12 +231,15 @@ namespace BraraVia.ApplicationForms
                 _subItem.SubItems.Add("");
                 _subItem.SubItems.Add(mBase.cScore);
                 this.listViewCheckerInfo.Items.Add(_subItem);
-                allScore += Convert.ToDecimal(mBase.cScore.ToString());
+                if (!string.IsNullOrWhiteSpace(mBase.cScore))
+                    allScore += Convert.ToDecimal(mBase.cScore.ToString());
+                else
+                    unscored++;//未评分的稽查员不计入平均分
             }
             this.listViewCheckerInfo.EndUpdate();
             if (allScore != 0)
             {
-                this.labelEMScore.Text = Math.Round(allScore / this.listViewCheckerInfo.Items.Count, 2).ToString();
+                this.labelEMScore.Text = Math.Round(allScore / (this.listViewCheckerInfo.Items.Count - unscored), 2).ToString();
             }
             //采样记录填充
             this.listViewSampleDetail.BeginUpdate();
@@ -262,6 +266,7 @@ namespace BraraVia.ApplicationForms
         {
             int index = 0;
             int cIndex = 0;
+            drawCheckDetailGrid();//清除上一名稽查员的样本列
             foreach (NDBRecord_Model _model in mManualCheckDetailList)
             {
                 NDBRecord_ManualCheckDetail mBase = (NDBRecord_ManualCheckDetail)_model;
@@ -289,7 +294,7 @@ namespace BraraVia.ApplicationForms
         /// </summary>
         private void onQueryCheckReport()
         {
-            tsStatusLabelStatus.Text = "正在查询人工考核报告";
+            this.BeginInvoke(new MethodInvoker(delegate { tsStatusLabelStatus.Text = "正在查询人工考核报告"; }));//在界面线程中设置状态
             NDBQuery_ManualCheckMain queryModel = new NDBQuery_ManualCheckMain();
             queryModel.WorkID = this.labelEMID.Text;
             queryModel.cYear = this.labelYear.Text;
@@ -304,6 +309,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
+                mManualCheckSampleList = new List<NDBRecord_Model>();
                 System.Windows.Forms.MessageBox.Show(string.Format("获取人工考核详细失败：{0}", ex), "错误提示");
             }
         }
@@ -349,6 +355,7 @@ namespace BraraVia.ApplicationForms
                     }
                     catch (Exception ex)
                     {
+                        mManualCheckDetailList = new List<NDBRecord_Model>();
                         System.Windows.Forms.MessageBox.Show(string.Format("获取人工考核详细失败：{0}", ex), "错误提示");
                     }
                 }
@@ -390,6 +397,11 @@ namespace BraraVia.ApplicationForms
         }
         private void backgroundWorkerQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)//查询出错，不填充结果
+            {
+                MessageBox.Show(string.Format("查询人工考核失败：{0}", e.Error), "错误提示");
+                m_uiQueryContext = 0x00;
+            }
             switch (m_uiQueryContext)
             { 
                 case 0x00://未查询

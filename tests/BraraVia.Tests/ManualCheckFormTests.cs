@@ -197,6 +197,44 @@ namespace BraraVia.Tests
             }
         }
 
+        /// <summary>
+        /// 各版本的报告：未评分的稽查员不计入平均分；先看 C1（2 个样本）再看 C2（1 个样本）的明细，只显示 C2 的；
+        /// 查询线程不操作控件（开启跨线程检查，如 Windows 上在调试器下运行时）
+        /// </summary>
+        [Theory]
+        [InlineData("MELNORIO", 11)]
+        [InlineData("ELSALOR", 21)]
+        [InlineData("MIRIVEX", 16)]
+        public void Reports_AverageTheScoredCheckers_DetailShowsTheChosenCheckerOnly(string variant, int totalRow)
+        {
+            string scores = "'1;" + string.Join(";", Enumerable.Repeat("0", 20)) + "'";
+            TestDb.Execute("INSERT INTO manualcheckmain(WorkID,cYear,cMonth,cCode,cCheckman,cScore) VALUES('E1','2026','3','E1_202603','C1','17'),('E1','2026','3','E1_202603','C2','9'),"
+                + "('E1','2026','3','E1_202603','C3','');"
+                + "INSERT INTO manualcheckdetail(cMainKey,cSampleIndex,cCheckman,cSubScore,cSubScoreTotal) VALUES(1,0,'C1'," + scores + ",'9'),(1,1,'C1'," + scores + ",'8'),(2,0,'C2'," + scores + ",'9')");
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            Timer errors = ModalDialogs.Answer(ModalDialogs.OK);          //出错提示（不应出现）
+            try
+            {
+                using (var report = (Form)Activator.CreateInstance(typeof(HARFSManualCheckReportForm_MELNORIO).Assembly.GetType("BraraVia.ApplicationForms.HARFSManualCheckReportForm_" + variant)))
+                {
+                    Assert.Equal("C1:17,C2:9,C3: 平均13 样本", Report(report));
+                    var checkers = Get<ListView>(report, "listViewCheckerInfo");
+                    checkers.Items[1].Selected = true;
+                    typeof(Control).GetMethod("OnMouseDoubleClick", Any).Invoke(checkers, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                    WaitIdle(report);
+                    var total = Get<DataGridView>(report, "dataGridViewCheckReport").Rows[totalRow];
+                    Assert.Equal(new object[] { "9", null, "9" }, new[] { total.Cells[3].Value, total.Cells[4].Value, Convert.ToString(total.Cells[13].Value) });
+                    Assert.Empty(ModalDialogs.Seen);
+                }
+            }
+            finally
+            {
+                errors.Dispose();
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
         [Fact]
         public void Lanrerix_ChecksSelectedRecords_FullMarksWhenNothingIsDeducted()
         {
