@@ -110,6 +110,11 @@ namespace BraraVia.ApplicationForms
 
         private void mBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error)
+            {
+                tsStatusLabelState.Text = string.Format("统计失败：{0}", e.Error.Message);
+                return;
+            }
             listViewReport.BeginUpdate();
             listViewReport.Items.Clear();
 
@@ -150,12 +155,14 @@ namespace BraraVia.ApplicationForms
 
             if (DialogResult.OK != dlg.ShowDialog())
             {
+                dlg.Dispose();
                 return;
             }
 
             this.Cursor = Cursors.WaitCursor;
 
             string filename = dlg.FileName;
+            dlg.Dispose();
 
             if (ExcelHelper.ExportToExcel(filename, getReportTitle(), getReportTitle(), listViewReport) == 0)
             {

@@ -115,6 +115,11 @@ namespace BraraVia.ApplicationForms
 
         private void mBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error)
+            {
+                labelQueryInfo.Text = string.Format("查询失败：{0}", e.Error.Message);
+                return;
+            }
             count_pages = mRecordList.Count / count_per_page;
             if (count_per_page * count_pages < mRecordList.Count)
             {
@@ -188,6 +193,7 @@ namespace BraraVia.ApplicationForms
 
                 this.Cursor = Cursors.Default;
             }
+            dialog.Dispose();
         }
         private void listViewRecord_ColumnClick(object sender, ColumnClickEventArgs e)
         {
@@ -206,6 +212,10 @@ namespace BraraVia.ApplicationForms
                     if (null == psNew)
                     {
                         MessageBox.Show("播放录像失败：未能成功打开播放器", "错误提示");
+                    }
+                    else
+                    {
+                        psNew.Dispose();
                     }
                 }
                 catch (Exception ep)

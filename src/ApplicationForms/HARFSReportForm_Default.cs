@@ -178,7 +178,7 @@ namespace BraraVia.ApplicationForms
 
                             ModelHandler<NDBRecord_HARFSObjectAssessment> ModelHandle = new ModelHandler<NDBRecord_HARFSObjectAssessment>();
                             List<NDBRecord_HARFSObjectAssessment> ModelItemList = ModelHandle.FillModel( dtRecord );
-                            EmployeeHandle.Dispose();
+                            ModelHandle.Dispose();
                             foreach ( NDBRecord_HARFSObjectAssessment modelItem in ModelItemList )
                             {
                                 // 无效数据
@@ -234,6 +234,10 @@ namespace BraraVia.ApplicationForms
         // 查询数据库完成
         private void mBackgroundWorker_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
         {
+            if ( null != e.Error )
+            {
+                MessageBox.Show( string.Format( "统计报表失败：{0}", e.Error.Message ), "操作提示" );
+            }
             listViewReport.BeginUpdate();
             listViewReport.Items.Clear();
             foreach ( _ReportItem item in mReportItemList )
@@ -298,6 +302,7 @@ namespace BraraVia.ApplicationForms
                 }
                 this.Cursor = Cursors.Default;
             }
+            sfDialog.Dispose();
         }
         // 直接打印
         private void btPrint_Click( object sender, EventArgs e )
@@ -325,6 +330,7 @@ namespace BraraVia.ApplicationForms
         // 开始打印
         private void mPrintDocument_BeginPrint( object sender, PrintEventArgs e )
         {
+            mPrintItemIndex = 0;
         }
         // 结束打印
         private void mPrintDocument_EndPrint( object sender, PrintEventArgs e )
@@ -364,6 +370,18 @@ namespace BraraVia.ApplicationForms
 
                         foreach ( ListViewItem viewItem in listViewReport.Items )
                         {
+                            // 已打印在前面的页
+                            if ( viewItem.Index < mPrintItemIndex )
+                            {
+                                continue;
+                            }
+                            // 本页已满，其余各行打印在下一页
+                            if ( height + contentSize.Height > e.PageBounds.Height )
+                            {
+                                mPrintItemIndex = viewItem.Index;
+                                e.HasMorePages = true;
+                                break;
+                            }
                             width = 0;
 
                             for ( int i = 1; i < listViewReport.Columns.Count; i++ )
@@ -528,5 +546,7 @@ namespace BraraVia.ApplicationForms
         private List<_ReportItem> mReportItemList = new List<_ReportItem>();
         // 查询统计参数
         private NDBQuery_HARFSObjectAssessment mQueryParam = new NDBQuery_HARFSObjectAssessment();
+        // 下一页从这一行开始打印
+        private int mPrintItemIndex = 0;
     }
 }

@@ -111,6 +111,11 @@ namespace BraraVia.ApplicationForms
 
         private void mBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error)
+            {
+                tsStatusLabelState.Text = string.Format("统计失败：{0}", e.Error.Message);
+                return;
+            }
             listViewReport.BeginUpdate();
             listViewReport.Items.Clear();
             if (m_list_report == null || m_list_report.Count == 0)
@@ -159,6 +164,7 @@ namespace BraraVia.ApplicationForms
                 }
                 this.Cursor = Cursors.Default;
             }
+            pSaveFileDialog.Dispose();
         }
 
         /// <summary>

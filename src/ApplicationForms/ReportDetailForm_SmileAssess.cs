@@ -110,6 +110,11 @@ namespace BraraVia.ApplicationForms
         }
         private void mBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (null != e.Error)
+            {
+                labelQueryInfo.Text = string.Format("查询失败：{0}", e.Error.Message);
+                return;
+            }
             count_pages = mRecordList.Count / count_per_page;
             if (count_per_page * count_pages < mRecordList.Count)
             {
@@ -176,6 +181,7 @@ namespace BraraVia.ApplicationForms
                 }
                 Cursor = Cursors.Default;
             }
+            _sfd.Dispose();
         }
 
         private void listViewRecord_ColumnClick(object sender, ColumnClickEventArgs e)
@@ -198,6 +204,10 @@ namespace BraraVia.ApplicationForms
                 if (null == _processPlayer)
                 {
                     MessageBox.Show("播放录像失败：未能成功打开播放器", "错误提示");
+                }
+                else
+                {
+                    _processPlayer.Dispose();
                 }
             }
             catch (Exception _e)

@@ -101,7 +101,7 @@ namespace BraraVia.CartogramControls
                 {
                     using (Font font = new Font("Courier New", 16, FontStyle.Regular))
                     {
-                        if (null != this.Text)
+                        if (!string.IsNullOrEmpty(this.Text))
                         {
                             //标题
                             Drawer.DrawString(Text, font, Brushes.Black, new Rectangle(0, iTitleY, iDrawWidth, iTopHeight),
@@ -215,6 +215,7 @@ namespace BraraVia.CartogramControls
                 }
 
             }
+            Drawer.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs pe)
@@ -309,6 +310,7 @@ namespace BraraVia.CartogramControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+                mDrawMap.Dispose();
             }
             base.Dispose(disposing);
         }

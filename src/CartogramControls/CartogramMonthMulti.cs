@@ -190,6 +190,7 @@ namespace BraraVia.CartogramControls
                 }
 
             }
+            Drawer.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs pe)
@@ -210,6 +211,7 @@ namespace BraraVia.CartogramControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+                mDrawMainMap.Dispose();
             }
             base.Dispose(disposing);
         }

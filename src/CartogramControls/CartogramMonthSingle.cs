@@ -118,6 +118,15 @@ namespace BraraVia.CartogramControls
             try
             {
                 mDataDate = _Time;
+                // 无数据的日期与时段恢复为60，不留上次填充的数据
+                for (int i = 0; i < 31; i++)
+                {
+                    mMonthData1[i] = mMonthData2[i] = 60;
+                    for (int j = 0; j < 24; j++)
+                    {
+                        mDateData1[i, j] = mDateData2[i, j] = 60;
+                    }
+                }
                 BIMS_DBA.BLL.EmployeeBLL.GetMonthScore(_Time, WorkID, ref mMonthData1);
                 BIMS_DBA.BLL.EmployeeBLL.GetMonthScore(_Time.AddMonths(-1), WorkID, ref mMonthData2);
 
@@ -295,6 +304,7 @@ namespace BraraVia.CartogramControls
                     }
                 }
             }
+            tmpGraphics.Dispose();
         }
 
         /// <summary>
@@ -413,6 +423,7 @@ namespace BraraVia.CartogramControls
                     }
                 }
             }
+            tmpGraphics.Dispose();
         }
         #region 绘制和鼠标事件响应
         protected override void OnPaint(PaintEventArgs pe)
@@ -517,6 +528,8 @@ namespace BraraVia.CartogramControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+                mDrawMonthMap.Dispose();
+                mDrawDateMap.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -93,6 +95,51 @@ namespace BraraVia.Tests
             {
                 Assert.Equal(new[] { "0.00", "70.00", "0.00", "0.00", "0.00" }, Rows(Get<ListView>(form, "listViewReport")).Select(r => r[5]));
             }
+
+            //打印一页放不下的员工：其余各行打印在后面的页；再打印一次（如预览后打印）又从第一行开始
+            //（本机没有打印机：测试像打印控制器那样在 Letter 大小的页上逐页打印）
+            TestDb.Execute("INSERT INTO employeedetails(WorkID,WorkName,Station,Class) SELECT CONCAT('P',seq),'戊','一站','三班' FROM seq_1_to_80");
+            using (var form = Report(2))
+            {
+                var document = Get<PrintDocument>(form, "mPrintDocument");
+                for (int job = 0; job < 2; job++)
+                {
+                    typeof(PrintDocument).GetMethod("OnBeginPrint", Any).Invoke(document, new object[] { new PrintEventArgs() });
+                    var rowsPerPage = new System.Collections.Generic.List<int>();
+                    PrintPageEventArgs page;
+                    do
+                    {
+                        using (var bmp = new Bitmap(850, 1100))
+                        using (var g = Graphics.FromImage(bmp))
+                        {
+                            g.Clear(Color.White);
+                            page = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                            typeof(PrintDocument).GetMethod("OnPrintPage", Any).Invoke(document, new object[] { page });
+                            rowsPerPage.Add(TextLines(bmp, 850 / 7) - 1);      //工号列的文字行，除去列标题
+                        }
+                    }
+                    while (page.HasMorePages && rowsPerPage.Count < 5);
+                    Assert.Equal(2, rowsPerPage.Count);
+                    Assert.Equal(85, rowsPerPage.Sum());
+                }
+            }
+        }
+
+        /// <summary>
+        /// 页面左侧 width 宽的一栏里有几行文字
+        /// </summary>
+        private static int TextLines(Bitmap bmp, int width)
+        {
+            int lines = 0;
+            bool ink = false;
+            for (int y = 0; y < bmp.Height; y++)
+            {
+                bool row = Enumerable.Range(0, width).Any(x => bmp.GetPixel(x, y).GetBrightness() < 0.5f);
+                if (row && !ink)
+                    lines++;
+                ink = row;
+            }
+            return lines;
         }
 
         [Fact]
