@@ -118,15 +118,6 @@ namespace BraraVia.CartogramControls
             try
             {
                 mDataDate = _Time;
-                // 无数据的日期与时段恢复为60，不留上次填充的数据
-                for (int i = 0; i < 31; i++)
-                {
-                    mMonthData1[i] = mMonthData2[i] = 60;
-                    for (int j = 0; j < 24; j++)
-                    {
-                        mDateData1[i, j] = mDateData2[i, j] = 60;
-                    }
-                }
                 BIMS_DBA.BLL.EmployeeBLL.GetMonthScore(_Time, WorkID, ref mMonthData1);
                 BIMS_DBA.BLL.EmployeeBLL.GetMonthScore(_Time.AddMonths(-1), WorkID, ref mMonthData2);
 
