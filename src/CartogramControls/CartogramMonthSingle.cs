@@ -295,6 +295,7 @@ namespace BraraVia.CartogramControls
                     }
                 }
             }
+            tmpGraphics.Dispose();
         }
 
         /// <summary>
@@ -413,6 +414,7 @@ namespace BraraVia.CartogramControls
                     }
                 }
             }
+            tmpGraphics.Dispose();
         }
         #region 绘制和鼠标事件响应
         protected override void OnPaint(PaintEventArgs pe)
@@ -517,6 +519,8 @@ namespace BraraVia.CartogramControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+                mDrawMonthMap.Dispose();
+                mDrawDateMap.Dispose();
             }
             base.Dispose(disposing);
         }
