@@ -227,6 +227,7 @@ namespace BraraVia.ApplicationForms
             dataGridView1.Rows[21].Cells[0].Value = string.Format("7、统计");
             dataGridView1.Rows[21].Cells[1].Value = "合计（100分)";
             dataGridView1.Rows[21].Cells[2].Value = "";
+            dataGridView1.Rows[21].ReadOnly = true;
             dataGridView1.Rows.Add();
             dataGridView1.Rows[22].Cells[0].Value = string.Format("8、备注");
             dataGridView1.Rows[22].Cells[1].Value = "录像时间";
@@ -263,11 +264,23 @@ namespace BraraVia.ApplicationForms
             int rowIndex = e.RowIndex;
             int lastColumnIndex = 13;
 
+            //合计行、备注行没有最大分值，不计分
+            if (e.RowIndex > 20)
+            {
+                return;
+            }
+
             decimal dTotal = 0;
             decimal dCurrent = 0;
             if (null != dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)
             {
-                dCurrent = Convert.ToDecimal(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+                //不是数字时恢复编辑前的分数，清空时记 0 分
+                if (!decimal.TryParse(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out dCurrent)
+                    && dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() != string.Empty)
+                {
+                    dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mBeforValue.ToString();
+                    return;
+                }
             }
 
             if (dCurrent > Convert.ToDecimal(dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString()))
@@ -389,6 +402,9 @@ namespace BraraVia.ApplicationForms
             }
             //按数据库 建立链接与事物处理容器
             #region 数据提交
+            trans = null;
+            try
+            {
             if (isSqlServer)
             {
                 conn = new SqlConnection(BIMS_DBA.DAL.ConnectionString.connectionString);
@@ -401,8 +417,6 @@ namespace BraraVia.ApplicationForms
                 conn.Open();
                 trans = conn.BeginTransaction();
             }
-            try
-            {
                 BIMS_DBA.Model.NDBRecord_ManualCheckMain mMain = new BIMS_DBA.Model.NDBRecord_ManualCheckMain();
                 BIMS_DBA.Model.NDBRecord_ManualCheckSample mSample = new BIMS_DBA.Model.NDBRecord_ManualCheckSample();
                 BIMS_DBA.Model.NDBRecord_ManualCheckDetail mDetail = new BIMS_DBA.Model.NDBRecord_ManualCheckDetail();
@@ -468,13 +482,19 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 MessageBox.Show("数据提交错误，请检查数据库连接选项并重试" + ex.Message, "操作提示");
             }
             finally
             {
                 //关闭事物与数据连接
-                trans.Dispose();
+                if (trans != null)
+                {
+                    trans.Dispose();
+                }
                 conn.Dispose();
             }
             #endregion
@@ -643,6 +663,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (System.Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show("导出失败!" + ex.Message, "异常提示");
             }
         }
@@ -1020,7 +1041,7 @@ namespace BraraVia.ApplicationForms
             this.label8.Size = new Size(77, 12);
             this.label8.TabIndex = 1;
             this.label8.Text = "稽查员签名：";
-            this.label8.Visible = false;
+            this.label8.Visible = true;
             // 
             // textBox1
             // 
@@ -1029,7 +1050,7 @@ namespace BraraVia.ApplicationForms
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new Size(100, 21);
             this.textBox1.TabIndex = 2;
-            this.textBox1.Visible = false;
+            this.textBox1.Visible = true;
             // 
             // label9
             // 
@@ -1040,7 +1061,7 @@ namespace BraraVia.ApplicationForms
             this.label9.Size = new Size(65, 12);
             this.label9.TabIndex = 3;
             this.label9.Text = "签名密码：";
-            this.label9.Visible = false;
+            this.label9.Visible = true;
             // 
             // textBox2
             // 
@@ -1049,7 +1070,7 @@ namespace BraraVia.ApplicationForms
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new Size(100, 21);
             this.textBox2.TabIndex = 4;
-            this.textBox2.Visible = false;
+            this.textBox2.Visible = true;
             // 
             // button1
             // 

@@ -80,7 +80,10 @@ namespace BraraVia.ApplicationForms
                 }
                 finally
                 {
-                    trans.Dispose();
+                    if (trans != null)
+                    {
+                        trans.Dispose();
+                    }
                     conn.Dispose();
                 }
             }
@@ -263,6 +266,9 @@ namespace BraraVia.ApplicationForms
                 MessageBox.Show("数据提交失败：没有可以提交的数据", "错误提示");
                 return;
             }
+            this.trans = null;
+            try
+            {
             switch (ConfigManager.DBSqlType)
             {
                 case 0:
@@ -279,8 +285,6 @@ namespace BraraVia.ApplicationForms
                     this.trans = conn.BeginTransaction();
                     break;
             }
-            try
-            {
                 #region 初始化参数
                 NDBRecord_ManualCheckMain m_main = new NDBRecord_ManualCheckMain();
                 NDBRecord_ManualCheckDetail m_detail = new NDBRecord_ManualCheckDetail();
@@ -356,12 +360,18 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 MessageBox.Show("数据提交错误，请检查数据库连接选项并重试" + ex.Message, "操作提示");
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                {
+                    trans.Dispose();
+                }
                 conn.Dispose();
             }
         }
@@ -532,6 +542,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show("导出失败!" + ex.Message, "异常提示");
             }
         }
@@ -674,7 +685,8 @@ namespace BraraVia.ApplicationForms
             {
                 if (list_checkers == null || this.list_checkers.Count == 0)
                 {
-                    return false;
+                    //没有需要通知的稽查员
+                    return true;
                 }
                 foreach (NDBRecord_Model checker in list_checkers)
                 {
@@ -722,6 +734,7 @@ namespace BraraVia.ApplicationForms
 
             NDBQuery_ManualCheckMain query_m = new NDBQuery_ManualCheckMain();
             query_m.cCode = strExamineeID;
+            this.trans = null;
             try
             {
 
@@ -753,12 +766,18 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 Trace.TraceError(ex.ToString());
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                {
+                    trans.Dispose();
+                }
                 conn.Dispose();
             }
             return false;
@@ -791,6 +810,9 @@ namespace BraraVia.ApplicationForms
                 cCode = strExamineeID
             });
             key = list_main.Count != 0 ? ((NDBRecord_ManualCheckMain)list_main[0]).OnlyKey : -1;
+            this.trans = null;
+            try
+            {
             switch (ConfigManager.DBSqlType)
             {
                 case 0:
@@ -811,8 +833,6 @@ namespace BraraVia.ApplicationForms
 
             #endregion
 
-            try
-            {
                 #region 更新数据库
 
                 for (int n = 0; n < this.iCount; n++)
@@ -854,12 +874,18 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                {
+                    trans.Rollback();
+                }
                 MessageBox.Show("数据提交错误，请检查数据库连接选项并重试" + ex.Message, "操作提示");
             }
             finally
             {
-                trans.Dispose();
+                if (trans != null)
+                {
+                    trans.Dispose();
+                }
                 conn.Dispose();
             }
         }

@@ -392,7 +392,7 @@ namespace BraraVia.ApplicationForms
             this.label8.Size = new System.Drawing.Size(77, 12);
             this.label8.TabIndex = 1;
             this.label8.Text = "稽查员签名：";
-            this.label8.Visible = false;
+            this.label8.Visible = true;
             // 
             // textBox1
             // 
@@ -401,7 +401,7 @@ namespace BraraVia.ApplicationForms
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(100, 21);
             this.textBox1.TabIndex = 2;
-            this.textBox1.Visible = false;
+            this.textBox1.Visible = true;
             // 
             // label9
             // 
@@ -412,7 +412,7 @@ namespace BraraVia.ApplicationForms
             this.label9.Size = new System.Drawing.Size(65, 12);
             this.label9.TabIndex = 3;
             this.label9.Text = "签名密码：";
-            this.label9.Visible = false;
+            this.label9.Visible = true;
             // 
             // textBox2
             // 
@@ -421,7 +421,7 @@ namespace BraraVia.ApplicationForms
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(100, 21);
             this.textBox2.TabIndex = 4;
-            this.textBox2.Visible = false;
+            this.textBox2.Visible = true;
             // 
             // buttonSubmitData
             // 

@@ -512,12 +512,24 @@ namespace BraraVia.ApplicationForms
                 else
                 {
                     score = 0;
-                    //联动选项
+                    //联动选项（其他类别已勾选的项，仍锁定该类别的其余选项）
                     for (iOtherIndex = 2; iOtherIndex <= 15; iOtherIndex++)
                     {
                         if (iOtherIndex != e.RowIndex)
                         {
                             dataGridView1.Rows[iOtherIndex].Cells[e.ColumnIndex].ReadOnly = false;
+                        }
+                    }
+                    for (iOtherIndex = 7; iOtherIndex <= 14; iOtherIndex++)
+                    {
+                        if (Convert.ToBoolean(dataGridView1.Rows[iOtherIndex].Cells[e.ColumnIndex].Value))
+                        {
+                            int iFirst = iOtherIndex <= 10 ? 7 : (iOtherIndex <= 12 ? 11 : 13);
+                            int iLast = iOtherIndex <= 10 ? 10 : (iOtherIndex <= 12 ? 12 : 14);
+                            for (int k = iFirst; k <= iLast; k++)
+                            {
+                                dataGridView1.Rows[k].Cells[e.ColumnIndex].ReadOnly = (k != iOtherIndex);
+                            }
                         }
                     }
                 }
@@ -852,6 +864,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show("导出失败!" + ex.Message, "异常提示");
             }
         }

@@ -322,6 +322,7 @@ namespace BraraVia.ApplicationForms
             }
             catch (System.Exception exiii)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(exiii.ToString(), "异常提示");
                 return;
             }
@@ -338,7 +339,11 @@ namespace BraraVia.ApplicationForms
             NDBQuery_ManualCheckTask TaskQuery = new NDBQuery_ManualCheckTask();
             TaskQuery.OnlyKey = m_task.OnlyKey;
             TaskQuery.Status = "已确认";
-            ManualCheckBLL.UpdateCheckTaskStatus(TaskQuery);
+            if (!ManualCheckBLL.UpdateCheckTaskStatus(TaskQuery))
+            {
+                MessageBox.Show("考核结果确认失败，请检查数据库连接选项并重试", "操作提示");
+                return;
+            }
             MessageBox.Show("考核结果确认成功", "操作提示");
 
             this.DialogResult = DialogResult.OK;

@@ -278,6 +278,17 @@ namespace BraraVia.ApplicationForms
                 Trace.TraceError(ex.ToString());
                 return false;
             }
+            finally
+            {
+                if (tran != null)
+                {
+                    tran.Dispose();
+                }
+                if (conn != null)
+                {
+                    conn.Dispose();
+                }
+            }
         }
         #endregion
 
@@ -287,6 +298,12 @@ namespace BraraVia.ApplicationForms
             List<NDBRecord_Model> _list_smaple = new List<NDBRecord_Model>();
             foreach (NDBRecord_Model v in this._ListChecked)
             {
+                //窗口已关闭：不再分发
+                if (this.mBGWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 _list_smaple.Clear();
                 this.m_currentSampleCount = 0;
 
@@ -313,6 +330,13 @@ namespace BraraVia.ApplicationForms
                 }
                 Thread.Sleep(1000);
 
+                //窗口已关闭：不再复查和上传
+                if (this.mBGWorker.CancellationPending)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
                 if (m_bSampleReview)
                 {
                     using(ManualTaskForm_SampleReview reivew=new ManualTaskForm_SampleReview())
@@ -321,7 +345,7 @@ namespace BraraVia.ApplicationForms
                         reivew._SampleFilter = this.getQueryConfig(this.strTimeConfig,this.strSampleConfig);
                         reivew._SampleCount = this.strSampleConfig.nCount;
                         reivew._SampleList = _list_smaple;
-                        if (DialogResult.OK != reivew.ShowDialog())
+                        if (DialogResult.OK != (DialogResult)this.Invoke(new Func<DialogResult>(reivew.ShowDialog)))
                         {
                             this.mBGWorker.ReportProgress(-1);
                             Thread.Sleep(1000);
@@ -355,6 +379,10 @@ namespace BraraVia.ApplicationForms
 
         private void mBGWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (this.mBGWorker.CancellationPending)
+            {
+                return;
+            }
 
             this.labelCurrentChecked.Text = string.Format("工号：{0}  姓名：{1}", this.m_currentChecked.WorkID,this.m_currentChecked.WorkName);
             this.progressBarTotal.Value = this.m_currentCount;
@@ -395,6 +423,15 @@ namespace BraraVia.ApplicationForms
 
         private void mBGWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                MessageBox.Show(string.Format("对不起，考核分发时发生异常！\n{0}", e.Error.Message), "错误提示");
+                return;
+            }
             MessageBox.Show("考核分发完毕，请继续您的操作", "操作提示");
             this.labelCurrentChecked.Text = "考核任务已全部分发完成!";
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using BIMS_DBA.BLL;
+using BIMS_DBA.DAL;
 using BIMS_DBA.Helper;
 using BIMS_DBA.Model;
 using BIMS_RuntimeObject;
@@ -93,6 +94,9 @@ namespace BraraVia.Tests
         public void MultiSetCheckTask_PublishesTasksWithSamplesInTheTimeSlot()
         {
             ConfigManager.WorkID = "admin";
+            Func<object> connections = () => TestDb.Scalar("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE DB='" + TestDb.DBName + "'");
+            object before = connections();
+            int uiThread = System.Threading.Thread.CurrentThread.ManagedThreadId, reviewThread = 0;
             using (var form = new MultiSetCheckTaskForm { checkOrder = 1 })
             {
                 form._ListChecked = new List<NDBRecord_Model> { Employee("E1"), Employee("E2") };
@@ -102,11 +106,14 @@ namespace BraraVia.Tests
                 form.strSampleConfig.nCount = 2;
                 form.strSampleConfig.strTimeSlot_Begin = Start;
                 form.strSampleConfig.strTimeSlot_End = End;
-                ModalDialogs.Answer(ModalDialogs.OK);
+                form.bReviewSample = true;                   //抽样记录复查
+                ModalDialogs.Answer(f => { reviewThread = System.Threading.Thread.CurrentThread.ManagedThreadId; Get<Button>(f, "btOK").PerformClick(); }, ModalDialogs.OK);
                 Shown(form);
                 Assert.Equal(new[] { "完成", "抽样失败" }, Get<ListView>(form, "listViewChecked").Items.Cast<ListViewItem>().Select(x => x.SubItems[6].Text));
-                Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
+                Assert.Equal(new[] { "ManualTaskForm_SampleReview:抽样复查", "MessageBoxForm:操作提示" }, ModalDialogs.Seen);
+                Assert.Equal(uiThread, reviewThread);               //复查窗口在界面线程上
             }
+            Assert.Equal(before, connections());                    //上传任务的连接已释放
             Assert.Equal("E1_20260301|E1|1|2026|3|C1|admin|未考核", Rows("SELECT CONCAT_WS('|',cCode,WorkID,cTurn,cYear,cMonth,CheckManID,HandoutManID,Status) x FROM manualchecktask"));
             Assert.Equal("E1_20260301:81,E1_20260301:82", Rows("SELECT CONCAT(cCode,':',TotalScore) x FROM manualchecksample"));
         }
@@ -143,6 +150,11 @@ namespace BraraVia.Tests
                 ModalDialogs.Answer(ModalDialogs.OK);
                 Click(form, "btnConfirm_Click");                          //稽查员不是分发人
                 ConfigManager.WorkID = "admin";
+                ConnectionString.connectionString = Unreachable;
+                ModalDialogs.Answer(ModalDialogs.OK);
+                Click(form, "btnConfirm_Click");                          //数据库连不上：确认失败
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                ConnectionString.connectionString = TestDb.ConnStr;
                 Submit(form, "btnConfirm_Click");
             }
             Assert.Equal("已确认", TestDb.Scalar("SELECT Status FROM manualchecktask"));
@@ -164,6 +176,28 @@ namespace BraraVia.Tests
                 form.Show();
                 Score(form, 3, 0, "1");
                 Score(form, 4, 20, "2");
+                var g = Get<DataGridView>(form, "dataGridView1");
+                TypeCell(g, 4, 1, "x", 4, 2);                       //不是数字：恢复原分数
+                Assert.Equal("0", g.Rows[1].Cells[4].Value);
+                TypeCell(g, 3, 22, "09:00", 4, 2);                  //备注：录像时间
+                Assert.Equal("09:00", g.Rows[22].Cells[3].Value);
+                ClickCell(g, 3, 21);
+                Assert.False(g.BeginEdit(true));                    //合计行不能输入
+                string xlsx = TempFile(".xlsx");
+                Assert.True(Get<TextBox>(form, "textBox1").Visible && Get<TextBox>(form, "textBox2").Visible);     //签名后导出
+                Get<TextBox>(form, "textBox1").Text = "C1";
+                Get<TextBox>(form, "textBox2").Text = "<SIGNATURE_PASSWORD>";
+                ModalDialogs.Answer(FileName(xlsx), ModalDialogs.OK);
+                Click(form, "btEmport_Click");
+                Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Last());
+                Assert.True(System.IO.File.Exists(xlsx));
+                System.IO.File.Delete(xlsx);
+                ConnectionString.connectionString = Unreachable;
+                ModalDialogs.Answer(ModalDialogs.OK);
+                Click(form, "button1_Click");                            //数据库连不上
+                Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                ConnectionString.connectionString = TestDb.ConnStr;
                 Submit(form, "button1_Click");
             }
             Assert.Equal("E1_202603|3|C1|101", Rows("SELECT CONCAT_WS('|',cCode,cMonth,cCheckman,cScore) x FROM manualcheckmain"));
@@ -186,6 +220,21 @@ namespace BraraVia.Tests
                 form.Show();
                 Score(form, 3, 2, true);                  //严重过失
                 Score(form, 4, 8, true);                  //着装不规范
+                var g = Get<DataGridView>(form, "dataGridView1");
+                foreach (int row in new[] { 2, 2, 7, 7 })       //严重过失勾选后取消，再点同类的仪容不规范两次
+                {
+                    ClickCell(g, 4, row);
+                    ClickCell(g, 2, 16);
+                }
+                Assert.Equal(new object[] { false, true, "70" }, new[] { g.Rows[7].Cells[4].Value ?? false, g.Rows[8].Cells[4].Value, g.Rows[16].Cells[4].Value });
+                string xlsx = TempFile(".xlsx");
+                Assert.True(Get<TextBox>(form, "textBox1").Visible && Get<TextBox>(form, "textBox2").Visible);     //签名后导出
+                Get<TextBox>(form, "textBox1").Text = "C1";
+                Get<TextBox>(form, "textBox2").Text = "<SIGN_PASSWORD>";
+                ModalDialogs.Answer(FileName(xlsx), ModalDialogs.OK);
+                Click(form, "btEmport_Click");
+                Assert.True(System.IO.File.Exists(xlsx));
+                System.IO.File.Delete(xlsx);
                 Submit(form, "buttonSubmitData_Click");
             }
             Assert.Equal("E1_202603|C1|35", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
@@ -218,6 +267,66 @@ namespace BraraVia.Tests
             Assert.Equal("E1_202603|C1|10,E1_202603|C1|9.9", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
             Assert.Equal("0|1;0.5;1.5;1;2;1;2;1;10|10,1|1;0.2;1.5;1;2;1;2;1;9.7|9.7", Rows("SELECT CONCAT_WS('|',cSampleIndex,SUBSTRING_INDEX(cSubScore,';',9),cSubScoreTotal) x "
                 + "FROM manualcheckdetail WHERE cMainKey=(SELECT MAX(OnlyKey) FROM manualcheckmain)"));
+        }
+
+        private static string Unreachable
+        {
+            get { return ConnectionString.GenerateConnectStr("127.0.0.3", TestDb.DBName, "bims", "bims"); }
+        }
+
+        [Fact]
+        public void MultiSetCheckTask_ClosedWhileDistributing_UploadsNoMore()
+        {
+            ConfigManager.WorkID = "admin";
+            foreach (string closeAt in new[] { "正在抽样", "完成" })             //在 E1 抽样后的等待中、E1 上传完成后关闭
+            {
+                var form = new MultiSetCheckTaskForm { checkOrder = 1 };
+                form._ListChecked = new List<NDBRecord_Model> { Employee("E1"), Employee("E2") };
+                form._ListCheck = new List<NDBRecord_Model> { Employee("C1") };
+                form.strTimeConfig.nYear = 2026;
+                form.strTimeConfig.nMonth = 3;
+                form.strSampleConfig.nCount = 2;
+                form.strSampleConfig.strTimeSlot_Begin = Start;
+                form.strSampleConfig.strTimeSlot_End = End;
+                using (ModalDialogs.Answer(ModalDialogs.OK, ModalDialogs.OK, ModalDialogs.OK, ModalDialogs.OK, ModalDialogs.OK))
+                {
+                    form.Show();
+                    var list = Get<ListView>(form, "listViewChecked");
+                    for (DateTime end = DateTime.Now.AddSeconds(10); list.Items[0].SubItems[6].Text != closeAt && DateTime.Now < end; )
+                        Application.DoEvents();
+                    form.Close();
+                    WaitIdle(form);
+                }
+                Assert.Empty(ModalDialogs.Seen);
+            }
+            Assert.Equal("E1_20260301", Rows("SELECT cCode x FROM manualchecktask"));       //只有第二次关闭前上传的 E1
+        }
+
+        [Fact]
+        public void Melnorio_DatabaseDownWhileChecking_ErrorShownAndSubmittedLater()
+        {
+            ConfigManager.WorkID = "E1";                        //自我考评
+            TestDb.Execute("INSERT INTO manualchecksample VALUES('E1_20260301',0,1,'D:/rec/1.avi','2026-03-02 09:00:00','81','127.0.0.1'),('E1_20260301',1,2,'D:/rec/2.avi','2026-03-03 10:00:00','82','127.0.0.1')");
+            using (var form = new HARFSRecordManualCheckForm_MELNORIO())
+            {
+                ConnectionString.connectionString = Unreachable;
+                ModalDialogs.Answer(ModalDialogs.OK);
+                form.SetEMInfo("甲", "E1", "2026", "0301", 2, Start, End, null);
+                Assert.Single(ModalDialogs.Seen);
+                ConnectionString.connectionString = TestDb.ConnStr;
+                form.Show();
+                var g = Get<DataGridView>(form, "dataGridView1");
+                TypeCell(g, 3, 0, "0.5", 3, 10);
+                TypeCell(g, 4, 10, "4", 3, 0);
+                ConnectionString.connectionString = Unreachable;
+                ModalDialogs.Answer(ModalDialogs.OK);
+                Click(form, "button1_Click");
+                Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Single());
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                ConnectionString.connectionString = TestDb.ConnStr;
+                Submit(form, "button1_Click");                      //没有可通知的稽查员
+            }
+            Assert.Equal("E1_20260301|E1|13.5", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
         }
     }
 }
