@@ -468,7 +468,7 @@ namespace BraraVia.ApplicationForms
                     }
                     if (dataGridView1.Rows[21].Cells[3 + i].Value == null)
                     {
-                        mDetail.cSubScoreTotal = "0";
+                        mDetail.cSubScoreTotal = "10";
                     }
                     else
                     {
@@ -600,6 +600,10 @@ namespace BraraVia.ApplicationForms
                     {
                         mTotalScore += Convert.ToDecimal(dataGridView1.Rows[21].Cells[3 + i].Value.ToString());
                         mClm++;
+                    }
+                    else
+                    {
+                        mTotalScore += 10;   //未扣分的样本为满分
                     }
                 }
                 if (mClm > 0)

@@ -769,7 +769,7 @@ namespace BraraVia.ApplicationForms
                             }
                             if (dataGridView1.Rows[16].Cells[3 + i].Value == null)
                             {
-                                cDetailModel.cSubScoreTotal = "0";
+                                cDetailModel.cSubScoreTotal = "100";
                             }
                             else
                             {

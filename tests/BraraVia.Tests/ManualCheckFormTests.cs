@@ -275,6 +275,30 @@ namespace BraraVia.Tests
         }
 
         [Fact]
+        public void ElsalorAndMirivex_SampleWithoutDeductions_HasFullMarks()
+        {
+            using (var form = new HARFSRecordManualCheckForm_ELSALOR())
+            {
+                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
+                form.SetRecordItem(Selected("E1"));
+                form.Show();
+                TypeCell(Get<DataGridView>(form, "dataGridView1"), 3, 0, "1", 4, 1);     //只有第 1 个样本扣分
+                Submit(form, "button1_Click");
+            }
+            using (var form = new HARFSRecordManualCheckForm_MIRIVEX())
+            {
+                form.SetEMInfo("乙", "E2", "2026", "3", 2, Start, End);
+                form.SetRecordItem(Selected("E2"));
+                form.Show();
+                ClickCell(Get<DataGridView>(form, "dataGridView1"), 3, 7);
+                ClickCell(Get<DataGridView>(form, "dataGridView1"), 2, 16);
+                Submit(form, "buttonSubmitData_Click");
+            }
+            Assert.Equal("E1_202603|99|0:9,E1_202603|99|1:10,E2_202603|85|0:70,E2_202603|85|1:100",
+                Rows("SELECT CONCAT(m.cCode,'|',m.cScore,'|',d.cSampleIndex,':',d.cSubScoreTotal) x FROM manualcheckmain m JOIN manualcheckdetail d ON d.cMainKey=m.OnlyKey"));
+        }
+
+        [Fact]
         public void MultiSetCheckTask_ClosedWhileDistributing_UploadsNoMore()
         {
             ConfigManager.WorkID = "admin";
