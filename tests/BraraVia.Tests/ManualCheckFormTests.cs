@@ -48,6 +48,32 @@ namespace BraraVia.Tests
         }
 
         /// <summary>
+        /// 打开人工考核窗体（ELSALOR、MIRIVEX、LANRERIX），考核 id 在 2026 年 3 月的两条选中记录
+        /// </summary>
+        private static T Checking<T>(T form, string name, string id) where T : Form
+        {
+            form.GetType().GetMethod("SetEMInfo").Invoke(form, new object[] { name, id, "2026", "3", 2, Start, End });
+            form.GetType().GetMethod("SetRecordItem").Invoke(form, new object[] { Selected(id) });
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// 在看得见的签名框中签名（稽查员 C1 与签名密码），导出到 Excel 文件
+        /// </summary>
+        private static void Export(Form form, string password)
+        {
+            string xlsx = TempFile(".xlsx");
+            Assert.True(Get<TextBox>(form, "textBox1").Visible && Get<TextBox>(form, "textBox2").Visible);
+            Get<TextBox>(form, "textBox1").Text = "C1";
+            Get<TextBox>(form, "textBox2").Text = password;
+            ModalDialogs.Answer(FileName(xlsx), ModalDialogs.OK);
+            Click(form, "btEmport_Click");
+            Assert.True(System.IO.File.Exists(xlsx));
+            System.IO.File.Delete(xlsx);
+        }
+
+        /// <summary>
         /// 在评分表格中填一格：开始编辑、输入、结束编辑
         /// </summary>
         private static void Score(Form form, int col, int row, object value)
@@ -90,6 +116,22 @@ namespace BraraVia.Tests
                 + " 样本" + string.Join(",", Get<ListView>(report, "listViewSampleDetail").Items.Cast<ListViewItem>().Select(x => x.SubItems[4].Text));
         }
 
+        /// <summary>
+        /// 发布任务窗体：考核 E1、E2（2026 年 3 月，每人 2 个样本），稽查员 C1
+        /// </summary>
+        private static MultiSetCheckTaskForm Publishing()
+        {
+            var form = new MultiSetCheckTaskForm { checkOrder = 1 };
+            form._ListChecked = new List<NDBRecord_Model> { Employee("E1"), Employee("E2") };
+            form._ListCheck = new List<NDBRecord_Model> { Employee("C1") };
+            form.strTimeConfig.nYear = 2026;
+            form.strTimeConfig.nMonth = 3;
+            form.strSampleConfig.nCount = 2;
+            form.strSampleConfig.strTimeSlot_Begin = Start;
+            form.strSampleConfig.strTimeSlot_End = End;
+            return form;
+        }
+
         [Fact]
         public void MultiSetCheckTask_PublishesTasksWithSamplesInTheTimeSlot()
         {
@@ -97,15 +139,8 @@ namespace BraraVia.Tests
             Func<object> connections = () => TestDb.Scalar("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE DB='" + TestDb.DBName + "'");
             object before = connections();
             int uiThread = System.Threading.Thread.CurrentThread.ManagedThreadId, reviewThread = 0;
-            using (var form = new MultiSetCheckTaskForm { checkOrder = 1 })
+            using (var form = Publishing())
             {
-                form._ListChecked = new List<NDBRecord_Model> { Employee("E1"), Employee("E2") };
-                form._ListCheck = new List<NDBRecord_Model> { Employee("C1") };
-                form.strTimeConfig.nYear = 2026;
-                form.strTimeConfig.nMonth = 3;
-                form.strSampleConfig.nCount = 2;
-                form.strSampleConfig.strTimeSlot_Begin = Start;
-                form.strSampleConfig.strTimeSlot_End = End;
                 form.bReviewSample = true;                   //抽样记录复查
                 ModalDialogs.Answer(f => { reviewThread = System.Threading.Thread.CurrentThread.ManagedThreadId; Get<Button>(f, "btOK").PerformClick(); }, ModalDialogs.OK);
                 Shown(form);
@@ -169,11 +204,8 @@ namespace BraraVia.Tests
         [Fact]
         public void Elsalor_ChecksSelectedRecords_ReportShows()
         {
-            using (var form = new HARFSRecordManualCheckForm_ELSALOR())
+            using (var form = Checking(new HARFSRecordManualCheckForm_ELSALOR(), "甲", "E1"))
             {
-                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
-                form.SetRecordItem(Selected("E1"));
-                form.Show();
                 Score(form, 3, 0, "1");
                 Score(form, 4, 20, "2");
                 var g = Get<DataGridView>(form, "dataGridView1");
@@ -183,15 +215,8 @@ namespace BraraVia.Tests
                 Assert.Equal("09:00", g.Rows[22].Cells[3].Value);
                 ClickCell(g, 3, 21);
                 Assert.False(g.BeginEdit(true));                    //合计行不能输入
-                string xlsx = TempFile(".xlsx");
-                Assert.True(Get<TextBox>(form, "textBox1").Visible && Get<TextBox>(form, "textBox2").Visible);     //签名后导出
-                Get<TextBox>(form, "textBox1").Text = "C1";
-                Get<TextBox>(form, "textBox2").Text = "<SIGNATURE_PASSWORD>";
-                ModalDialogs.Answer(FileName(xlsx), ModalDialogs.OK);
-                Click(form, "btEmport_Click");
+                Export(form, "<SIGNATURE_PASSWORD>");
                 Assert.Equal("MessageBoxForm:操作提示", ModalDialogs.Seen.Last());
-                Assert.True(System.IO.File.Exists(xlsx));
-                System.IO.File.Delete(xlsx);
                 ConnectionString.connectionString = Unreachable;
                 ModalDialogs.Answer(ModalDialogs.OK);
                 Click(form, "button1_Click");                            //数据库连不上
@@ -213,11 +238,8 @@ namespace BraraVia.Tests
         [Fact]
         public void Mirivex_ChecksSelectedRecords_ReportShows()
         {
-            using (var form = new HARFSRecordManualCheckForm_MIRIVEX())
+            using (var form = Checking(new HARFSRecordManualCheckForm_MIRIVEX(), "甲", "E1"))
             {
-                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
-                form.SetRecordItem(Selected("E1"));
-                form.Show();
                 Score(form, 3, 2, true);                  //严重过失
                 Score(form, 4, 8, true);                  //着装不规范
                 var g = Get<DataGridView>(form, "dataGridView1");
@@ -227,14 +249,7 @@ namespace BraraVia.Tests
                     ClickCell(g, 2, 16);
                 }
                 Assert.Equal(new object[] { false, true, "70" }, new[] { g.Rows[7].Cells[4].Value ?? false, g.Rows[8].Cells[4].Value, g.Rows[16].Cells[4].Value });
-                string xlsx = TempFile(".xlsx");
-                Assert.True(Get<TextBox>(form, "textBox1").Visible && Get<TextBox>(form, "textBox2").Visible);     //签名后导出
-                Get<TextBox>(form, "textBox1").Text = "C1";
-                Get<TextBox>(form, "textBox2").Text = "<SIGN_PASSWORD>";
-                ModalDialogs.Answer(FileName(xlsx), ModalDialogs.OK);
-                Click(form, "btEmport_Click");
-                Assert.True(System.IO.File.Exists(xlsx));
-                System.IO.File.Delete(xlsx);
+                Export(form, "<SIGN_PASSWORD>");
                 Submit(form, "buttonSubmitData_Click");
             }
             Assert.Equal("E1_202603|C1|35", Rows("SELECT CONCAT_WS('|',cCode,cCheckman,cScore) x FROM manualcheckmain"));
@@ -288,11 +303,8 @@ namespace BraraVia.Tests
         public void Lanrerix_ChecksSelectedRecords_FullMarksWhenNothingIsDeducted()
         {
             for (int n = 0; n < 2; n++)
-                using (var form = new HARFSRecordManualCheckForm_LANRERIX())
+                using (var form = Checking(new HARFSRecordManualCheckForm_LANRERIX(), "甲", "E1"))
                 {
-                    form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
-                    form.SetRecordItem(Selected("E1"));
-                    form.Show();
                     if (n == 1)
                     {
                         ModalDialogs.Answer(ModalDialogs.OK);
@@ -315,19 +327,13 @@ namespace BraraVia.Tests
         [Fact]
         public void ElsalorAndMirivex_SampleWithoutDeductions_HasFullMarks()
         {
-            using (var form = new HARFSRecordManualCheckForm_ELSALOR())
+            using (var form = Checking(new HARFSRecordManualCheckForm_ELSALOR(), "甲", "E1"))
             {
-                form.SetEMInfo("甲", "E1", "2026", "3", 2, Start, End);
-                form.SetRecordItem(Selected("E1"));
-                form.Show();
                 TypeCell(Get<DataGridView>(form, "dataGridView1"), 3, 0, "1", 4, 1);     //只有第 1 个样本扣分
                 Submit(form, "button1_Click");
             }
-            using (var form = new HARFSRecordManualCheckForm_MIRIVEX())
+            using (var form = Checking(new HARFSRecordManualCheckForm_MIRIVEX(), "乙", "E2"))
             {
-                form.SetEMInfo("乙", "E2", "2026", "3", 2, Start, End);
-                form.SetRecordItem(Selected("E2"));
-                form.Show();
                 ClickCell(Get<DataGridView>(form, "dataGridView1"), 3, 7);
                 ClickCell(Get<DataGridView>(form, "dataGridView1"), 2, 16);
                 Submit(form, "buttonSubmitData_Click");
@@ -342,14 +348,7 @@ namespace BraraVia.Tests
             ConfigManager.WorkID = "admin";
             foreach (string closeAt in new[] { "正在抽样", "完成" })             //在 E1 抽样后的等待中、E1 上传完成后关闭
             {
-                var form = new MultiSetCheckTaskForm { checkOrder = 1 };
-                form._ListChecked = new List<NDBRecord_Model> { Employee("E1"), Employee("E2") };
-                form._ListCheck = new List<NDBRecord_Model> { Employee("C1") };
-                form.strTimeConfig.nYear = 2026;
-                form.strTimeConfig.nMonth = 3;
-                form.strSampleConfig.nCount = 2;
-                form.strSampleConfig.strTimeSlot_Begin = Start;
-                form.strSampleConfig.strTimeSlot_End = End;
+                var form = Publishing();
                 using (ModalDialogs.Answer(ModalDialogs.OK, ModalDialogs.OK, ModalDialogs.OK, ModalDialogs.OK, ModalDialogs.OK))
                 {
                     form.Show();
