@@ -38,9 +38,9 @@ namespace BraraVia.ApplicationForms
             if (m_rankMenu == null)
             {
                 listViewHARFSRecord.Columns.Add("", 24);
-                foreach (string text in new string[] { "序号", "时间", "姓名", "工号", "微笑得分", "录像" })
+                foreach (string header in new string[] { "序号", "时间", "姓名", "工号", "微笑得分", "录像" })
                 {
-                    listViewHARFSRecord.Columns.Add(text, 100);
+                    listViewHARFSRecord.Columns.Add(header, 100);
                 }
                 listViewRecord_Resize(null, null);
                 paginationbtn_checkRecord.PageIndexChanged += delegate { showAssessPage(); };

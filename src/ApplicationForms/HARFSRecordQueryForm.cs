@@ -1021,13 +1021,13 @@ namespace BraraVia.ApplicationForms
 
         private void btGotoQueryEmployee_Click(object sender, EventArgs e)
         {
-            string text = this.txBoxQueryEmployeeConfig.Text.Trim();
-            if (text.StartsWith("请在此输入"))
-                text = string.Empty;
+            string keyword = this.txBoxQueryEmployeeConfig.Text.Trim();
+            if (keyword.StartsWith("请在此输入"))
+                keyword = string.Empty;
             if (this.m_employeeList.Count == 0)
                 this.btUpdateEmployeeList_Click(sender, e);
             bool byWorkID = this.radioBTQueryEmployeeByWorkID.Checked;
-            List<NDBRecord_EmployeeDetails> found = this.m_employeeList.FindAll(x => ((byWorkID ? x.WorkID : x.WorkName) ?? string.Empty).Contains(text));
+            List<NDBRecord_EmployeeDetails> found = this.m_employeeList.FindAll(x => ((byWorkID ? x.WorkID : x.WorkName) ?? string.Empty).Contains(keyword));
             this.showEmployees(found);
             this.toolStripStatusLabelEmployeeInfoManage.Text = string.Format("查询到{0}名员工", found.Count);
             if (found.Count > 0)
