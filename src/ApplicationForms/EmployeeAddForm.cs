@@ -444,8 +444,8 @@ namespace BraraVia.ApplicationForms
                 DataTable dt = PermissionBLL.SelectManagement(m);
                 if (dt.Rows.Count > 0)
                 {
-                    List<string> dutyList = dt.Rows[0]["StationList"].ToString().Split(';').ToList();
-                    dutyList.ForEach(x =>
+                    List<string> stationList = dt.Rows[0]["StationList"].ToString().Split(';').ToList();
+                    stationList.ForEach(x =>
                     {
                         if (!string.IsNullOrEmpty(x))
                         {
