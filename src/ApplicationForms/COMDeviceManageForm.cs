@@ -465,14 +465,14 @@ namespace BraraVia.ApplicationForms
         private void tsMenuItemModifyConfig_Click(object sender, EventArgs e)
         {
             UpperCommModel com = (UpperCommModel)mRightClickNode.Tag;
-            using (COMConfigForm strCOMConfig = new COMConfigForm())
+            using (COMConfigForm comconfig = new COMConfigForm())
             {
-                strCOMConfig.uiMode = 1;
-                strCOMConfig.strCOMConfig = com.strConfig;                    //对话框的初始值为当前配置项的值
-                if (DialogResult.OK == strCOMConfig.ShowDialog())
+                comconfig.uiMode = 1;
+                comconfig.strCOMConfig = com.strConfig;                    //对话框的初始值为当前配置项的值
+                if (DialogResult.OK == comconfig.ShowDialog())
                 {
-                    com.IsAutoOpenCOM = strCOMConfig.strCOMConfig._IsAutoOpen;
-                    com.PollingInterval = strCOMConfig.strCOMConfig._PollingInterval;
+                    com.IsAutoOpenCOM = comconfig.strCOMConfig._IsAutoOpen;
+                    com.PollingInterval = comconfig.strCOMConfig._PollingInterval;
                     CommConfig.SaveUpperConfig(com.strConfig);
                     onUpdateViewStatus(string.Format("串口设备(COM{0})已更新配置", com.CommPort), null);
                 }
