@@ -61,12 +61,12 @@ namespace BraraVia.ApplicationForms
             }
             for (int i = 0; i < list.Count; i++)
             {
-                var x = list[i];
+                var scene = list[i];
                 var addRow = this.dataGridViewScene.Rows[this.dataGridViewScene.Rows.Add(dTable.Rows[i]["UniqueID"],
-                    x.SerialPortStatusDescb, x.SerialPortCreatedTime.ToString("yyyy-MM-dd HH:mm:ss"),
-                    x.PipadCardReaderStatusDescb, x.PipadCardReaderStatusCreatedTime.ToString("yyyy-MM-dd HH:mm:ss"))];
-                addRow.Cells[1].Style.BackColor = x.SerialPortStatus == 0 ? Color.Green : Color.Red;
-                addRow.Cells[3].Style.BackColor = x.PipadCardReaderStatus == 0 ? Color.Green : Color.Red;
+                    scene.SerialPortStatusDescb, scene.SerialPortCreatedTime.ToString("yyyy-MM-dd HH:mm:ss"),
+                    scene.PipadCardReaderStatusDescb, scene.PipadCardReaderStatusCreatedTime.ToString("yyyy-MM-dd HH:mm:ss"))];
+                addRow.Cells[1].Style.BackColor = scene.SerialPortStatus == 0 ? Color.Green : Color.Red;
+                addRow.Cells[3].Style.BackColor = scene.PipadCardReaderStatus == 0 ? Color.Green : Color.Red;
             }
         }
 
