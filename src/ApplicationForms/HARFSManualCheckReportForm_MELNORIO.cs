@@ -131,9 +131,8 @@ namespace BraraVia.ApplicationForms
 
             foreach (var main in mManualCheckMainList)
             {
-                BIMS_DBA.Model.NDBRecord_Model model = main;
                 iActualRow++;
-                BIMS_DBA.Model.NDBRecord_ManualCheckMain mainmodel = (BIMS_DBA.Model.NDBRecord_ManualCheckMain)model;
+                BIMS_DBA.Model.NDBRecord_ManualCheckMain mainmodel = (BIMS_DBA.Model.NDBRecord_ManualCheckMain)main;
                 ListViewItem item = new ListViewItem(iActualRow.ToString());
                 item.Tag = mainmodel;
                 item.SubItems.Add(mainmodel.cCheckman);
@@ -157,9 +156,8 @@ namespace BraraVia.ApplicationForms
             iActualRow = 0;
             foreach (var sample in mManualCheckSampleList)
             {
-                BIMS_DBA.Model.NDBRecord_Model model = sample;
                 iActualRow++;
-                BIMS_DBA.Model.NDBRecord_ManualCheckSample samplemodel = (BIMS_DBA.Model.NDBRecord_ManualCheckSample)model;
+                BIMS_DBA.Model.NDBRecord_ManualCheckSample samplemodel = (BIMS_DBA.Model.NDBRecord_ManualCheckSample)sample;
                 ListViewItem item = new ListViewItem(iActualRow.ToString());
                 item.Tag = samplemodel;
                 item.SubItems.Add(samplemodel.cIndex.ToString());

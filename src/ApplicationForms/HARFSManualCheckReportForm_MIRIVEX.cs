@@ -222,9 +222,8 @@ namespace BraraVia.ApplicationForms
             decimal allScore = new decimal(0);
             foreach (NDBRecord_Model _model in mManualCheckMainList)
             {
-                NDBRecord_Model mBaseModel = _model;
                 index++;
-                NDBRecord_ManualCheckMain mBase = (NDBRecord_ManualCheckMain)mBaseModel;                
+                NDBRecord_ManualCheckMain mBase = (NDBRecord_ManualCheckMain)_model;                
                 ListViewItem _subItem = new ListViewItem(index.ToString());
                 _subItem.Tag = mBase;
                 _subItem.SubItems.Add(mBase.cCheckman);
@@ -246,9 +245,8 @@ namespace BraraVia.ApplicationForms
             index = 0;
             foreach (NDBRecord_Model _model in mManualCheckSampleList)
             {
-                NDBRecord_Model mBaseModel = _model;
                 index++;
-                NDBRecord_ManualCheckSample mBase = (NDBRecord_ManualCheckSample)mBaseModel;                
+                NDBRecord_ManualCheckSample mBase = (NDBRecord_ManualCheckSample)_model;                
                 ListViewItem _subItem = new ListViewItem(index.ToString());
                 _subItem.Tag = mBase;
                 _subItem.SubItems.Add(mBase.cIndex.ToString());
