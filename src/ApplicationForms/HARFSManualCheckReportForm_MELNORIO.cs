@@ -149,7 +149,7 @@ namespace BraraVia.ApplicationForms
 
             if (sumsample != 0)
             {
-                labelEMScore.Text = Math.Round((decimal)sumsample /(listViewCheckerInfo.Items.Count - iUnscored),2).ToString();
+                labelEMScore.Text = Math.Round(sumsample /(listViewCheckerInfo.Items.Count - iUnscored),2).ToString();
             }
 
             listViewSampleDetail.BeginUpdate();
