@@ -219,7 +219,7 @@ namespace BraraVia.ApplicationForms
             this.listViewCheckerInfo.BeginUpdate();
             int index = 0;
             int unscored = 0;
-            decimal allScore = new decimal(0);
+            decimal allScore = 0;
             foreach (NDBRecord_Model _model in mManualCheckMainList)
             {
                 index++;
