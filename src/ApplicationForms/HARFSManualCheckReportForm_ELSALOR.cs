@@ -260,7 +260,7 @@ namespace BraraVia.ApplicationForms
             }
 
             NDBRecord_ManualCheckMain tempCheckRcode = (NDBRecord_ManualCheckMain)listViewCheckerInfo.SelectedItems[0].Tag;
-            dataGridViewCheckReport.Rows[21].Cells[13].Value = tempCheckRcode.cScore.ToString(); ;
+            dataGridViewCheckReport.Rows[21].Cells[13].Value = tempCheckRcode.cScore.ToString();
         }
         
         /// <summary>
