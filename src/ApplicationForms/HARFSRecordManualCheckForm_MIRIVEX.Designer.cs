@@ -474,7 +474,7 @@ namespace BraraVia.ApplicationForms
             this.Name = "HARFSRecordManualCheckForm_MIRIVEX";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "文明礼仪考评记录稽查窗口";
-            this.Load += new System.EventHandler(this.HARFSRecordManualCheckForm_ELSALOR_Load);
+            this.Load += new System.EventHandler(this.HARFSRecordManualCheckForm_MIRIVEX_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

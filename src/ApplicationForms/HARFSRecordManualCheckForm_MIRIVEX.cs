@@ -169,7 +169,7 @@ namespace BraraVia.ApplicationForms
             }
         }
 
-        private void HARFSRecordManualCheckForm_ELSALOR_Load(object sender, EventArgs e)
+        private void HARFSRecordManualCheckForm_MIRIVEX_Load(object sender, EventArgs e)
         {
             this.labelDateTime.Text = DateTime.Now.ToString();   //日期
             for (int i = 0; i < 10; i++)
