@@ -157,7 +157,7 @@ namespace BraraVia.ApplicationForms
                                     if (item.strText == null)
                                     {
                                         item.strText = e.Value.ToString();
-                                        e.Graphics.DrawString(item.strText, e.CellStyle.Font, Brushes.Black, (float)(e.CellBounds.X + 2), (float)(e.CellBounds.Y + 2));
+                                        e.Graphics.DrawString(item.strText, e.CellStyle.Font, Brushes.Black, e.CellBounds.X + 2, e.CellBounds.Y + 2);
                                     }
                                 }
                                 e.Handled = true;
@@ -692,7 +692,7 @@ namespace BraraVia.ApplicationForms
             {
                 All += mSampleScore[iOtherIndex];
             }
-            All = All / (decimal)cCount;
+            All = All / cCount;
             dataGridView1.Rows[16].Cells[13].Value = All.ToString();
             return;
         }
