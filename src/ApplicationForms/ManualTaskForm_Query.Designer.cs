@@ -91,7 +91,7 @@ namespace BraraVia.ApplicationForms
             this.listViewSamples.TabIndex = 0;
             this.listViewSamples.UseCompatibleStateImageBehavior = false;
             this.listViewSamples.View = System.Windows.Forms.View.Details;
-            this.listViewSamples.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewSampleDetail_MouseDoubleClick);
+            this.listViewSamples.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listViewSamples_MouseDoubleClick);
             // 
             // columnHeader5
             // 
@@ -497,7 +497,7 @@ namespace BraraVia.ApplicationForms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "文明礼仪人工考核明细报表窗口";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ManualTaskForm_Query_FormClosed);
-            this.Load += new System.EventHandler(this.HARFSManualCheckReportForm_Load);
+            this.Load += new System.EventHandler(this.ManualTaskForm_Query_Load);
             this.contextMenuStripRecord.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCheckReport)).EndInit();
             this.groupBox1.ResumeLayout(false);

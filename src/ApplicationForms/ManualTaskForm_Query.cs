@@ -52,7 +52,7 @@ namespace BraraVia.ApplicationForms
         #region 窗口事件响应
 
         //窗口加载事件
-        private void HARFSManualCheckReportForm_Load(object sender, EventArgs e)
+        private void ManualTaskForm_Query_Load(object sender, EventArgs e)
         {
             update_resultInfo();
             update_sampleList();
@@ -211,7 +211,7 @@ namespace BraraVia.ApplicationForms
         }
 
         //双击记录项目改变播放
-        private void listViewSampleDetail_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void listViewSamples_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             ListViewItem lvi = this.listViewSamples.GetItemAt(e.X, e.Y);
             if (null == lvi || null == lvi.Tag)
