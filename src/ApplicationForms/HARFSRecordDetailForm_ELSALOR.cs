@@ -91,16 +91,16 @@ namespace BraraVia.ApplicationForms
             }
 
             DataTable dt = PermissionBLL.SelectEmployeeAssess(
-                (NDBQuery_Model)mQueryParam,
+                mQueryParam,
                 currentWorkID,
                 ConnectionString.connectionString);
 
             if (dt != null && dt.Rows.Count > 0)
             {
-                ModelHandler<NDBRecord_HARFSObjectAssessment> mblFaceRegister = new ModelHandler<NDBRecord_HARFSObjectAssessment>();
+                ModelHandler<NDBRecord_HARFSObjectAssessment> recordHandler = new ModelHandler<NDBRecord_HARFSObjectAssessment>();
                 List<NDBRecord_HARFSObjectAssessment> mlist
-                    = mblFaceRegister.FillModel(dt);
-                mblFaceRegister.Dispose();
+                    = recordHandler.FillModel(dt);
+                recordHandler.Dispose();
 
                 mlist.ForEach(X => mRecordList.Add(X));
 
