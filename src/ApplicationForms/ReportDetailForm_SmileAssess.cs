@@ -131,7 +131,7 @@ namespace BraraVia.ApplicationForms
             }
             labelQueryInfo.Text = string.Format("查询结果：共{0}页，{1}条记录", count_pages, mRecordList.Count);
         }
-        private void HARFSRecordDetailForm_ELSALOR_Load(object sender, EventArgs e)
+        private void ReportDetailForm_SmileAssess_Load(object sender, EventArgs e)
         {
             count_pages = 0;
             mRecordList.Clear();
@@ -464,7 +464,7 @@ namespace BraraVia.ApplicationForms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "收费员服务考核记录明细表";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.HARFSRecordDetailForm_ELSALOR_Load);
+            this.Load += new System.EventHandler(this.ReportDetailForm_SmileAssess_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
