@@ -13,6 +13,7 @@ using BIMS_DBA.DAL;
 using BIMS_FormControlLibrary.AnimationControls;
 using BIMS_GlobalHelper.GHelper_WinBase;
 using BIMS_GlobalHelper.GHelper_Excel;
+using BIMS_GlobalSTR;
 
 using BraraVia.CartogramControls;
 
@@ -89,17 +90,17 @@ namespace BraraVia.ApplicationForms
 
             switch ( mReportMode )
             {
-                case 0: // 月报表
+                case (int)emReportEvaluationAndAttendanceMode.MONTH: // 月报表
                     {
                         stitle = string.Format( "{0}年{1}月考核报表", mReportEndTime.Year, mReportEndTime.Month );
                     }
                     break;
-                case 1: // 周报表
+                case (int)emReportEvaluationAndAttendanceMode.WEEK: // 周报表
                     {
                         stitle = string.Format( "{0}年{1}月第{2}周考核报表", mReportStartTime.Year, mReportStartTime.Month, mReportEndTime.GetWeekOfMonth() );
                     }
                     break;
-                case 2: // 日报表
+                case (int)emReportEvaluationAndAttendanceMode.DAY: // 日报表
                     {
                         stitle = string.Format( "{0}年{1}月{2}日考核报表", mReportEndTime.Year, mReportEndTime.Month, mReportEndTime.Day );
                     }
@@ -114,13 +115,13 @@ namespace BraraVia.ApplicationForms
         {
             switch ( mReportMode )
             {
-                case 0: // 月报表
+                case (int)emReportEvaluationAndAttendanceMode.MONTH: // 月报表
                     {
                         mReportStartTime = new DateTime( mReportEndTime.Year, mReportEndTime.Month, mReportEndTime.FirstDayOfMonth(), 0, 0, 0 );
                         mReportEndTime = new DateTime( mReportEndTime.Year, mReportEndTime.Month, mReportEndTime.LastDayOfMonth(), 23, 59, 59 );
                     }
                     break;
-                case 1: // 周报表
+                case (int)emReportEvaluationAndAttendanceMode.WEEK: // 周报表
                     {
                         DateTime dt1 = mReportEndTime.GetMonthWeekFirstDay();
                         mReportStartTime = new DateTime( dt1.Year, dt1.Month, dt1.Day, 0, 0, 0 );
@@ -129,7 +130,7 @@ namespace BraraVia.ApplicationForms
                         mReportEndTime = new DateTime( dt2.Year, dt2.Month, dt2.Day, 23, 59, 59 );
                     }
                     break;
-                case 2: // 日报表
+                case (int)emReportEvaluationAndAttendanceMode.DAY: // 日报表
                     {
                         mReportStartTime = new DateTime( mReportEndTime.Year, mReportEndTime.Month, mReportEndTime.Day, 0, 0, 0 );
                         mReportEndTime = new DateTime( mReportEndTime.Year, mReportEndTime.Month, mReportStartTime.Day, 23, 59, 59 );

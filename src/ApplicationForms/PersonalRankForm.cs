@@ -8,6 +8,7 @@ using BIMS_DBA.BLL;
 using BIMS_DBA.Model;
 using BIMS_GlobalHelper.GHelper_Excel;
 using BIMS_RuntimeObject;
+using BIMS_GlobalSTR;
 
 namespace BraraVia.ApplicationForms
 {
@@ -88,16 +89,16 @@ namespace BraraVia.ApplicationForms
             String reportTitle = string.Format("{0}年{1}月文明礼仪考核个人排名表--{2}", mReportEndTime.Year, mReportEndTime.Month, mStation);
             switch (mReportMode)
             {
-                case 0:
+                case (int)emReportEvaluationAndAttendanceMode.MONTH:
                     reportTitle = string.Format("{0}年{1}月文明礼仪考核个人排名表--{2}", mReportEndTime.Year, mReportEndTime.Month, mStation);
                     break;
-                case 1:
+                case (int)emReportEvaluationAndAttendanceMode.WEEK:
                     reportTitle = string.Format("{0}年{1}月第{2}周文明礼仪考核个人排名表--{3}", mReportEndTime.Year, mReportEndTime.Month, DateTimeHelper.GetWeekOfMonth(mReportEndTime), mStation);
                     break;
-                case 2:
+                case (int)emReportEvaluationAndAttendanceMode.DAY:
                     reportTitle = string.Format("{0}年{1}月{2}日文明礼仪考核个人排名表--{3}", mReportEndTime.Year, mReportEndTime.Month, mReportEndTime.Day, mStation);
                     break;
-                case 3:
+                case (int)emReportEvaluationAndAttendanceMode.CUSTOM:
                     reportTitle = string.Format("{0}年{1}月{2}日--{3}年{4}月{5}日文明礼仪考核个人排名表--{6}", mReportStartTime.Year, mReportStartTime.Month, mReportStartTime.Day, mReportEndTime.Year, mReportEndTime.Month, mReportEndTime.Day, mStation);
                     break;
             }
