@@ -217,13 +217,13 @@ namespace BraraVia.CartogramControls
                         // 分值 坐标绘制
                         int tmpYMaxCount = 10 - iYStart;
                         int iYIgnoreHeight = DrawRect.Height / 10 * iYIgnore;
-                        int tmpHeightPerDay = (DrawRect.Height - iYIgnoreHeight) / tmpYMaxCount;
+                        int tmpHeightPerStep = (DrawRect.Height - iYIgnoreHeight) / tmpYMaxCount;
                         for (int i = tmpYMaxCount; i >= 0; i--)
                         {
-                            tmpGraphics.DrawString(string.Format("{0}", (iYStart + i) * 10), this.Font, Brushes.Black, new Point(DrawRect.X - 20, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerDay));
+                            tmpGraphics.DrawString(string.Format("{0}", (iYStart + i) * 10), this.Font, Brushes.Black, new Point(DrawRect.X - 20, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerStep));
                             // 绘制纵坐标
-                            tmpGraphics.DrawLine(Pens.Black, new Point(DrawRect.X, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerDay),
-                                new Point(DrawRect.X + DrawRect.Width, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerDay));
+                            tmpGraphics.DrawLine(Pens.Black, new Point(DrawRect.X, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerStep),
+                                new Point(DrawRect.X + DrawRect.Width, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerStep));
                         }
 
                         // 绘制数据说明
@@ -323,26 +323,26 @@ namespace BraraVia.CartogramControls
                         tmpGraphics.DrawLine(tmpForePen1, new Point(DrawRect.X, DrawRect.Y), new Point(DrawRect.X, DrawRect.Y + DrawRect.Height));
                         tmpGraphics.DrawLine(tmpForePen1, new Point(DrawRect.X, DrawRect.Y + DrawRect.Height), new Point(DrawRect.X + DrawRect.Width, DrawRect.Y + DrawRect.Height));
                         // 时 坐标绘制
-                        int tmpWidthPerDay = DrawRect.Width / 23;
+                        int tmpWidthPerHour = DrawRect.Width / 23;
                         for (int i = 0; i < 24; i++)
                         {
-                            tmpGraphics.DrawString(string.Format("{0:00}时", i), this.Font, Brushes.Black, new Point(DrawRect.X + i * tmpWidthPerDay, DrawRect.Y + DrawRect.Height + 1));
+                            tmpGraphics.DrawString(string.Format("{0:00}时", i), this.Font, Brushes.Black, new Point(DrawRect.X + i * tmpWidthPerHour, DrawRect.Y + DrawRect.Height + 1));
                             // 绘制横坐标
-                            tmpGraphics.DrawLine(Pens.Black, new Point(DrawRect.X + i * tmpWidthPerDay, DrawRect.Y + DrawRect.Height),
-                                new Point(DrawRect.X + i * tmpWidthPerDay, DrawRect.Y));
+                            tmpGraphics.DrawLine(Pens.Black, new Point(DrawRect.X + i * tmpWidthPerHour, DrawRect.Y + DrawRect.Height),
+                                new Point(DrawRect.X + i * tmpWidthPerHour, DrawRect.Y));
                         }
 
 
                         // 分值 坐标绘制
                         int tmpYMaxCount = 10 - iYStart;
                         int iYIgnoreHeight = DrawRect.Height / 10 * iYIgnore;
-                        int tmpHeightPerDay = (DrawRect.Height - iYIgnoreHeight) / tmpYMaxCount;
+                        int tmpHeightPerStep = (DrawRect.Height - iYIgnoreHeight) / tmpYMaxCount;
                         for (int i = tmpYMaxCount; i >= 0; i--)
                         {
-                            tmpGraphics.DrawString(string.Format("{0}", (iYStart + i) * 10), this.Font, Brushes.Black, new Point(DrawRect.X - 20, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerDay));
+                            tmpGraphics.DrawString(string.Format("{0}", (iYStart + i) * 10), this.Font, Brushes.Black, new Point(DrawRect.X - 20, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerStep));
                             // 绘制纵坐标
-                            tmpGraphics.DrawLine(Pens.Black, new Point(DrawRect.X, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerDay),
-                                new Point(DrawRect.X + DrawRect.Width, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerDay));
+                            tmpGraphics.DrawLine(Pens.Black, new Point(DrawRect.X, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerStep),
+                                new Point(DrawRect.X + DrawRect.Width, DrawRect.Y + (tmpYMaxCount - i) * tmpHeightPerStep));
                         }
 
                         // 绘制数据说明
@@ -371,7 +371,7 @@ namespace BraraVia.CartogramControls
 
                         for (int i = 0; i < 24; i++)
                         {
-                            tmpPointWidth = DrawRect.X + i * tmpWidthPerDay;
+                            tmpPointWidth = DrawRect.X + i * tmpWidthPerHour;
 
                             if (mDateData1[mCurrentDate, i] < 50)
                             {
@@ -392,7 +392,7 @@ namespace BraraVia.CartogramControls
                             tmpLastPointHeight = tmpPointHeight;
 
                             // 绘制第二组的数据
-                            tmpPointWidth2 = DrawRect.X + i * tmpWidthPerDay;
+                            tmpPointWidth2 = DrawRect.X + i * tmpWidthPerHour;
                             if (mDateData2[mCurrentDate, i] < 50)
                             {
                                 tmpPointHeight2 = (int)(DrawRect.Y + DrawRect.Height - mDateData2[mCurrentDate, i] / 50 * iYIgnoreHeight);
