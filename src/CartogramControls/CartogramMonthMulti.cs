@@ -140,7 +140,7 @@ namespace BraraVia.CartogramControls
                             float Sumw = DrawRect.Width * 1.0f / this.mMainData.Count;
 
                             float width = 0.8f * Sumw;
-                            float sex = 0.1f * Sumw;
+                            float gapw = 0.1f * Sumw;
 
                             float pluswidth = width;
 
@@ -166,7 +166,7 @@ namespace BraraVia.CartogramControls
                                     dishBrush = Brushes.Green;
                                 }
 
-                                x = DrawRect.X + (2 * index + 1) * sex + index * width;
+                                x = DrawRect.X + (2 * index + 1) * gapw + index * width;
 
                                 if (pair.Value < 59.9999f)
                                 {
