@@ -351,7 +351,7 @@ namespace BraraVia.ApplicationForms
                         else
                         {
                             string _url = string.Format("net.tcp;{0};{1};{2};", _model.ServerIP, "38889", _model.RecordPath);
-                            mMediaPlayer.SetMediaURL_DALNEVEXNet(_url);
+                            mMediaPlayer.SetMediaURL_BIMSNet(_url);
                             mMediaPlayer.SetPlayState(1);
                         }
                     }
@@ -375,7 +375,7 @@ namespace BraraVia.ApplicationForms
                         else
                         {
                             string _url = string.Format("net.tcp;{0};{1};{2};", _model.ServerIP, "38889", _model.RecordPath);
-                            mMediaPlayer.SetMediaURL_DALNEVEXNet(_url);
+                            mMediaPlayer.SetMediaURL_BIMSNet(_url);
                             mMediaPlayer.SetPlayState(1);
                         }
                     }
@@ -1106,7 +1106,7 @@ namespace BraraVia.ApplicationForms
             this.mMediaPlayer.Location = new Point(6, 18);
             this.mMediaPlayer.Name = "mMediaPlayer";
             this.mMediaPlayer.Size = new Size(352, 288);
-            this.mMediaPlayer.strBGText = "DALNEVEX-媒体播放器";
+            this.mMediaPlayer.strBGText = "BIMS-媒体播放器";
             this.mMediaPlayer.strMissVideoText = "视频信号中断";
             this.mMediaPlayer.TabIndex = 4;
             // 

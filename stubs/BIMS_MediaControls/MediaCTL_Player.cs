@@ -64,11 +64,6 @@ namespace BIMS_MediaControls
             ShowRTMsg("载入：" + FTSPath.FileName(mFile));
         }
 
-        public void SetMediaURL_DALNEVEXNet(string url)
-        {
-            SetMediaURL_BIMSNet(url);
-        }
-
         /// <param name="state">0：停止，1：播放</param>
         public void SetPlayState(int state)
         {
