@@ -11,6 +11,3 @@ namespace BIMS_FormControlLibrary { internal static class NamespaceMarker { } }
 namespace BIMS_FormControlLibrary.GenericForms { internal static class NamespaceMarker { } }
 namespace BIMS_FormControlLibrary.ApplicationForms { internal static class NamespaceMarker { } }
 namespace BIMS_HardwareDevice { internal static class NamespaceMarker { } }
-namespace BIMS_FTSObjects { internal static class NamespaceMarker { } }
-namespace BIMS_HLFaceSDK { internal static class NamespaceMarker { } }
-namespace BIMS_MediaControls { internal static class NamespaceMarker { } }
