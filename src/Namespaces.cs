@@ -1,4 +1,4 @@
-// 首次提交的 using 指令所列、但其中类型均未被使用的命名空间：各放一个内部标记类型，使 using 能够解析
+// 窗体的 using 指令引入、本程序中没有类型的命名空间：各放一个内部标记类型，使 using 能够解析
 
 namespace BIMS_GlobalHelper { internal static class NamespaceMarker { } }
 namespace BIMS_GlobalHelper.GHelper_File { internal static class NamespaceMarker { } }

@@ -1,4 +1,4 @@
-//首次提交的 FileUploadForm.cs 引用此命名空间，其中无类型被使用
+//FileUploadForm.cs 的 using 指令引入的命名空间（本程序中没有类型）
 namespace BIMS_DBA.DBEntity
 {
 }
