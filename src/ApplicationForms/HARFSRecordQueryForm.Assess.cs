@@ -10,6 +10,7 @@ using BIMS_DBA.Model;
 using BIMS_DBA.BLL;
 using BIMS_DBA.DAL;
 using BIMS_DBA.Helper;
+using BIMS_GlobalSTR;
 
 namespace BraraVia.ApplicationForms
 {
@@ -176,9 +177,9 @@ namespace BraraVia.ApplicationForms
         /// </summary>
         private static void setReportModeControls(int mode, ComboBox year, ComboBox month, ComboBox day, Panel customPanel)
         {
-            year.Enabled = month.Enabled = mode != 3;
-            day.Enabled = mode == 1 || mode == 2;
-            customPanel.Visible = mode == 3;
+            year.Enabled = month.Enabled = mode != (int)emReportEvaluationAndAttendanceMode.CUSTOM;
+            day.Enabled = mode == (int)emReportEvaluationAndAttendanceMode.WEEK || mode == (int)emReportEvaluationAndAttendanceMode.DAY;
+            customPanel.Visible = mode == (int)emReportEvaluationAndAttendanceMode.CUSTOM;
         }
 
         /// <summary>
@@ -186,15 +187,15 @@ namespace BraraVia.ApplicationForms
         /// </summary>
         private static void getReportPeriod(int mode, ComboBox year, ComboBox month, ComboBox day, DateTimePicker picker1, DateTimePicker picker2, out DateTime start, out DateTime end)
         {
-            if (mode == 3)
+            if (mode == (int)emReportEvaluationAndAttendanceMode.CUSTOM)
             {
                 start = picker1.Value.Date;
                 end = picker2.Value.Date.AddDays(1).AddSeconds(-1);
                 return;
             }
-            DateTime date = new DateTime(Convert.ToInt32(year.Text), Convert.ToInt32(month.Text), mode == 0 ? 1 : Convert.ToInt32(day.Text));
-            start = mode == 0 ? date : mode == 1 ? date.GetMonthWeekFirstDay().Date : date;
-            end = (mode == 0 ? date.AddMonths(1) : mode == 1 ? date.GetMonthWeekLastDay().Date.AddDays(1) : date.AddDays(1)).AddSeconds(-1);
+            DateTime date = new DateTime(Convert.ToInt32(year.Text), Convert.ToInt32(month.Text), mode == (int)emReportEvaluationAndAttendanceMode.MONTH ? 1 : Convert.ToInt32(day.Text));
+            start = mode == (int)emReportEvaluationAndAttendanceMode.MONTH ? date : mode == (int)emReportEvaluationAndAttendanceMode.WEEK ? date.GetMonthWeekFirstDay().Date : date;
+            end = (mode == (int)emReportEvaluationAndAttendanceMode.MONTH ? date.AddMonths(1) : mode == (int)emReportEvaluationAndAttendanceMode.WEEK ? date.GetMonthWeekLastDay().Date.AddDays(1) : date.AddDays(1)).AddSeconds(-1);
         }
 
         #endregion
@@ -484,7 +485,7 @@ namespace BraraVia.ApplicationForms
 
         private void btReport_Click(object sender, EventArgs e)
         {
-            if (comboBoxReportType.SelectedIndex == 3)
+            if (comboBoxReportType.SelectedIndex == (int)emReportEvaluationAndAttendanceMode.CUSTOM)
             {
                 MessageBox.Show("全部统计支持按月、按周、按天统计，请选择统计方式", "操作提示");
                 return;
