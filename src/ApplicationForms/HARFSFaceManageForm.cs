@@ -146,7 +146,7 @@ namespace BraraVia.ApplicationForms
                 //进行一次人脸检测，以得到人脸检测结果
                 IntPtr detectresult;
                 int facenum = 0;//检出人脸的人脸数量
-                int result = 0; ;
+                int result = 0;
                 DateTime time1 = DateTime.Now;
                 result = HLFaceAPI.HL_Face_Detect(faceDetectHandle, regbytes, registerimg.Width, registerimg.Height, out detectresult, out facenum, 100);
 
