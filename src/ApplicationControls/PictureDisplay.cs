@@ -59,7 +59,7 @@ namespace BraraVia.ApplicationControls
                 catch
                 {
                     label1.Visible = true;
-                    label1.Text = @"开始加载..."; ;
+                    label1.Text = @"开始加载...";
                     flag = m_stream_downloader.StartDownload(url, null, AsyncRecvChannelID);
                     //下载开始失败
                     if (0 != flag)
@@ -71,7 +71,7 @@ namespace BraraVia.ApplicationControls
             else
             {
                 label1.Visible = true;
-                label1.Text = @"开始加载..."; ;
+                label1.Text = @"开始加载...";
                 flag = m_stream_downloader.StartDownload(url, null, AsyncRecvChannelID);
                 //下载开始失败
                 if (0 != flag)

@@ -92,7 +92,7 @@ namespace BraraVia.ApplicationForms
             listViewTaskInfo.Items.Clear();
 
             string[] parts = null;
-            string strKey = null; ;
+            string strKey = null;
             ListViewItem lvItem;
             foreach (string strTask in list_task)
             {
