@@ -820,7 +820,7 @@ namespace BraraVia.ApplicationForms
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 dialog.Filter = "Excel文件(*.xlsx)|*.xlsx";
-                dialog.FileName = autoExcelName(); ;
+                dialog.FileName = autoExcelName();
                 if (DialogResult.OK == dialog.ShowDialog())
                 {
                     //等待
