@@ -15,7 +15,7 @@ using BraraVia.ApplicationForms;
 namespace BraraVia.Tests
 {
     /// <summary>
-    /// 通过首次提交的窗体测试文件下载/上传、人脸注册与串口设备管理
+    /// 通过程序的窗体测试文件下载/上传、人脸注册与串口设备管理
     /// </summary>
     public class StandInJobTests : IDisposable
     {
